@@ -1,0 +1,1181 @@
+internal partial class Module
+{
+    /// <summary>
+    /// Returns true exactly when an interface pointer is held.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool cmt(ew* self)
+    {
+        return *(int*)self != 0;
+    }
+
+    /// <summary>
+    /// Unlike cmt, this raises a COM error through _com_issue_error rather than handing out a null
+    /// IWMCodecInfo3 pointer.
+    /// </summary>
+    public static unsafe IWMCodecInfo3* cmv(ex* self)
+    {
+        if (*(int*)self == 0)
+            _com_issue_error(-2147467261);
+        return (IWMCodecInfo3*)*(int*)self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool cmw(ex* self)
+    {
+        return *(int*)self != 0;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe ey* cmx(ey* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// There is no null check: the pointer stays zero after cmx until an interface is stored.
+    /// </summary>
+    public static unsafe IWMProfileManager* cmz(ey* self)
+    {
+        return (IWMProfileManager*)*(int*)self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe ez* cnb(ez* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    public static unsafe IWMProfile* cnd(ez* self)
+    {
+        return (IWMProfile*)*(int*)self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool cnf(ez* self)
+    {
+        return *(int*)self != 0;
+    }
+
+    /// <summary>
+    /// Offsets 4, 8 and 12 hold first, last and end of the char block. The word at offset 0 is left
+    /// untouched.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.fa* cng(std.fa* self)
+    {
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// Deletes only a non-zero block and then clears first, last and end. A repeated call finds
+    /// zero and deletes nothing.
+    /// </summary>
+    public static unsafe void cnh(std.fa* self)
+    {
+        uint buffer = (uint)*(int*)((nint)self + 4);
+        if (buffer != 0)
+            delete((void*)buffer);
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
+    }
+
+    public static unsafe void cni(std.fa* self, uint _Newsize)
+    {
+        cni(self, _Newsize, '\0');
+    }
+
+    /// <summary>
+    /// Raises a COM error on an empty slot rather than returning a null pointer.
+    /// </summary>
+    public static unsafe IWMProfileManager2* cnl(fb* self)
+    {
+        if (*(int*)self == 0)
+            _com_issue_error(-2147467261);
+        return (IWMProfileManager2*)*(int*)self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool cnm(fb* self)
+    {
+        return *(int*)self != 0;
+    }
+
+    /// <summary>
+    /// Raises a COM error on an empty slot rather than returning a null pointer.
+    /// </summary>
+    public static unsafe IConfigAsfWriter* cno(fc* self)
+    {
+        if (*(int*)self == 0)
+            _com_issue_error(-2147467261);
+        return (IConfigAsfWriter*)*(int*)self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool cnp(fc* self)
+    {
+        return *(int*)self != 0;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe fd* cnq(fd* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// There is no null check, so an empty slot comes back as a null IAMTimeline pointer.
+    /// </summary>
+    public static unsafe IAMTimeline* cns(fd* self)
+    {
+        return (IAMTimeline*)*(int*)self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe fe* cnu(fe* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    public static unsafe IAMTimelineObj* cnw(fe* self)
+    {
+        return (IAMTimelineObj*)*(int*)self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe ff* cny(ff* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    public static unsafe IMediaDet* coa(ff* self)
+    {
+        return (IMediaDet*)*(int*)self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe fg* coc(fg* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    public static unsafe IRenderEngine* coe(fg* self)
+    {
+        return (IRenderEngine*)*(int*)self;
+    }
+
+    /// <summary>
+    /// Allocates a normal GCHandle for t and stores it in the first 4-byte slot. The handle keeps
+    /// the array reachable but does not pin it, so its address can move. Each Alloc must be matched
+    /// by exactly one coh.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gh* cog(gh* self, System.Byte[] t)
+    {
+        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
+        System.IntPtr handlePtr = (System.IntPtr)handle;
+        *(int*)self = (int)handlePtr;
+        return self;
+    }
+
+    /// <summary>
+    /// Frees the handle and zeroes the slot. Until cog stores a new handle, the other accessors
+    /// must not be used, because they rebuild a GCHandle from the slot without checking it.
+    /// </summary>
+    public static unsafe void coh(gh* self)
+    {
+        System.Runtime.InteropServices.GCHandle handle;
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    /// <summary>
+    /// Retargets the existing handle to t without allocating, so the slot must already hold a live
+    /// handle from cog.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gh* coi(gh* self, System.Byte[] t)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Target = t;
+        return self;
+    }
+
+    /// <summary>
+    /// coj and cok return the same current target. The result is null if the target was set to
+    /// null.
+    /// </summary>
+    public static unsafe System.Byte[] coj(gh* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.Byte[])handle.Target;
+    }
+
+    public static unsafe System.Byte[] cok(gh* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.Byte[])handle.Target;
+    }
+
+    /// <summary>
+    /// Follows the same handle pattern as cog, for a Bitmap. The Bitmap is kept reachable but not
+    /// pinned, and coq frees the handle once.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gi* cop(gi* self, System.Drawing.Bitmap t)
+    {
+        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
+        System.IntPtr handlePtr = (System.IntPtr)handle;
+        *(int*)self = (int)handlePtr;
+        return self;
+    }
+
+    public static unsafe void coq(gi* self)
+    {
+        System.Runtime.InteropServices.GCHandle handle;
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    /// <summary>
+    /// The slot must already hold a live handle from cop.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gi* cor(gi* self, System.Drawing.Bitmap t)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Target = t;
+        return self;
+    }
+
+    public static unsafe System.Drawing.Bitmap cos(gi* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.Drawing.Bitmap)handle.Target;
+    }
+
+    public static unsafe System.Drawing.Bitmap cot(gi* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.Drawing.Bitmap)handle.Target;
+    }
+
+    /// <summary>
+    /// Follows the same handle pattern, for BitmapData, and cov frees the handle once.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gj* cou(gj* self, System.Drawing.Imaging.BitmapData t)
+    {
+        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
+        System.IntPtr handlePtr = (System.IntPtr)handle;
+        *(int*)self = (int)handlePtr;
+        return self;
+    }
+
+    public static unsafe void cov(gj* self)
+    {
+        System.Runtime.InteropServices.GCHandle handle;
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    /// <summary>
+    /// The slot must already hold a live handle from cou.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gj* cow(gj* self, System.Drawing.Imaging.BitmapData t)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Target = t;
+        return self;
+    }
+
+    public static unsafe System.Drawing.Imaging.BitmapData cox(gj* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.Drawing.Imaging.BitmapData)handle.Target;
+    }
+
+    public static unsafe System.Drawing.Imaging.BitmapData coy(gj* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.Drawing.Imaging.BitmapData)handle.Target;
+    }
+
+    /// <summary>
+    /// Builds an empty section, with the dimension count, data pointer and type descriptor all
+    /// zero.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe dralaro.Imaging.fm* coz(dralaro.Imaging.fm* self)
+    {
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)self = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// Passes 2 as the dimension count to byt, together with the data, type and layout.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe dralaro.Imaging.fm* coz(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
+    {
+        byt((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
+        return self;
+    }
+
+    public static unsafe void cpa(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect)
+    {
+        byv((dralaro.Imaging.ortho_data_section_n_t*)self, max_dim, data_sect);
+    }
+
+    /// <summary>
+    /// Uses the dimension count stored at offset 0 as max_dim, the same value that cpb returns.
+    /// </summary>
+    public static unsafe void cpa(dralaro.Imaging.fm* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
+    {
+        byv((dralaro.Imaging.ortho_data_section_n_t*)self, (uint)*(int*)self, data_sect);
+    }
+
+    public static unsafe uint cpb(dralaro.Imaging.fm* self)
+    {
+        return (uint)*(int*)self;
+    }
+
+    public static unsafe byte* cpc(dralaro.Imaging.fm* self)
+    {
+        return (byte*)*(int*)((nint)self + 4);
+    }
+
+    /// <summary>
+    /// Replaces only the data pointer at offset 4. The type descriptor at offset 8 is left as it
+    /// was.
+    /// </summary>
+    public static unsafe dralaro.Imaging.fm* cpd(dralaro.Imaging.fm* self, byte* data_ptr)
+    {
+        *(int*)((nint)self + 4) = (int)data_ptr;
+        return self;
+    }
+
+    public static unsafe dralaro.numeric_data_descriptor* cpe(dralaro.Imaging.fm* self)
+    {
+        return (dralaro.numeric_data_descriptor*)*(int*)((nint)self + 8);
+    }
+
+    public static unsafe uint cpf(dralaro.Imaging.fm* self)
+    {
+        return dxp((dralaro.Imaging.ortho_data_section_n_t*)self);
+    }
+
+    public static unsafe dralaro.Imaging.ortho_data_size_n_t* cpg(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size)
+    {
+        return cww(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)self, size);
+    }
+
+    /// <summary>
+    /// fm begins with the section fields, so the same address can serve as a section pointer. ctj
+    /// and eav make the same cast.
+    /// </summary>
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* cph(dralaro.Imaging.fm* self)
+    {
+        return (dralaro.Imaging.ortho_data_section_n_t*)self;
+    }
+
+    /// <summary>
+    /// Builds a two-dimensional layout: the dimension count is fixed at 2, followed by the offset,
+    /// the element size, and a length and stride for each dimension. Strides are signed, so
+    /// negative values can be stored.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe dralaro.Imaging.fl* cpi(dralaro.Imaging.fl* self, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
+    {
+        *(int*)self = 2;
+        *(int*)((nint)self + 4) = offset;
+        *(int*)((nint)self + 8) = (int)elem_size;
+        *(int*)((nint)self + 12) = (int)l_0;
+        *(int*)((nint)self + 16) = s_0;
+        *(int*)((nint)self + 20) = (int)l_1;
+        *(int*)((nint)self + 24) = s_1;
+        return self;
+    }
+
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* cpj(dralaro.Imaging.fl* self)
+    {
+        return (dralaro.Imaging.ortho_data_layout_n_t*)self;
+    }
+
+    /// <summary>
+    /// Copies 25 doubles, 200 bytes, from [t2, t2 + 200) into this object.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe dralaro.geometry.fq* cpn(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
+    {
+        std._Scalar_ptr_iterator_tag iteratorTag;
+        iteratorTag = default(std._Scalar_ptr_iterator_tag);
+        dew((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe dralaro.geometry.fq* cpo(dralaro.geometry.fq* self, dralaro.operation.identity op)
+    {
+        ctn(self, op);
+        return self;
+    }
+
+    public static unsafe int cpp(dralaro.fr* self)
+    {
+        return *(int*)self;
+    }
+
+    /// <summary>
+    /// The point count is the byte distance from first to last divided by 8, the size of a
+    /// tagPOINT, so 24 bytes apart gives 3.
+    /// </summary>
+    public static unsafe uint cpq(dralaro.fs* self)
+    {
+        return (uint)(*(int*)((nint)self + 4) - *(int*)self >> 3);
+    }
+
+    /// <summary>
+    /// There is no bounds check: idx must be below the count from cpq, or the pointer lands past
+    /// the stored points.
+    /// </summary>
+    public static unsafe tagPOINT* cpr(dralaro.fs* self, uint idx)
+    {
+        return (tagPOINT*)((int)(idx * (uint)8) + *(int*)self);
+    }
+
+    /// <summary>
+    /// Follows the same handle pattern, for a Stream. Freeing the handle in cpt does not close or
+    /// dispose the stream.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gk* cps(gk* self, System.IO.Stream t)
+    {
+        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
+        System.IntPtr handlePtr = (System.IntPtr)handle;
+        *(int*)self = (int)handlePtr;
+        return self;
+    }
+
+    public static unsafe void cpt(gk* self)
+    {
+        System.Runtime.InteropServices.GCHandle handle;
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    public static unsafe System.IO.Stream cpu(gk* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.IO.Stream)handle.Target;
+    }
+
+    public static unsafe System.IO.Stream cpv(gk* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (System.IO.Stream)handle.Target;
+    }
+
+    /// <summary>
+    /// Follows the same handle pattern, for IUnmanagedData, and cpy frees the handle once.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gl* cpx(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
+    {
+        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
+        System.IntPtr handlePtr = (System.IntPtr)handle;
+        *(int*)self = (int)handlePtr;
+        return self;
+    }
+
+    public static unsafe void cpy(gl* self)
+    {
+        System.Runtime.InteropServices.GCHandle handle;
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    /// <summary>
+    /// The slot must already hold a live handle from cpx.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe gl* cpz(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        handle.Target = t;
+        return self;
+    }
+
+    public static unsafe TeldaZo.SyroLix.IUnmanagedData cqa(gl* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (TeldaZo.SyroLix.IUnmanagedData)handle.Target;
+    }
+
+    public static unsafe TeldaZo.SyroLix.IUnmanagedData cqb(gl* self)
+    {
+        System.IntPtr handlePtr;
+        handlePtr = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        return (TeldaZo.SyroLix.IUnmanagedData)handle.Target;
+    }
+
+    /// <summary>
+    /// count is ignored, and the whole block is deleted as one allocation.
+    /// </summary>
+    public static unsafe void cqe(std.w* self, char* _Ptr, uint count)
+    {
+        delete(_Ptr);
+    }
+
+    /// <summary>
+    /// Allocates 2 bytes per char, so 100 chars take 200 bytes.
+    /// </summary>
+    public static unsafe char* cqf(std.w* self, uint _Count)
+    {
+        return (char*)@new((uint)(_Count << 1));
+    }
+
+    /// <summary>
+    /// x is stored at offset 0 and y at offset 8.
+    /// </summary>
+    public static unsafe dralaro.fz* cqg(dralaro.fz* self, double x_, double y_)
+    {
+        *(double*)self = x_;
+        *(double*)((nint)self + 8) = y_;
+        return self;
+    }
+
+    /// <summary>
+    /// Stores six doubles at 8-byte steps in the order m00, m01, t0, m10, m11, t1: two rows of a
+    /// 2-by-3 matrix, each ending with its translation.
+    /// </summary>
+    public static unsafe dralaro.geometry.cd* cqh(dralaro.geometry.cd* self, double m00, double m01, double t0, double m10, double m11, double t1)
+    {
+        *(double*)self = m00;
+        *(double*)((nint)self + 8) = m01;
+        *(double*)((nint)self + 16) = t0;
+        *(double*)((nint)self + 24) = m10;
+        *(double*)((nint)self + 32) = m11;
+        *(double*)((nint)self + 40) = t1;
+        return self;
+    }
+
+    /// <summary>
+    /// Exchanges the held I_DataBuffer pointers. Neither side is released or added to, so ownership
+    /// travels with the pointer.
+    /// </summary>
+    public static unsafe void cqi(boost.ce* self, boost.ce* rhs)
+    {
+        dralaro.I_DataBuffer* previous = (dralaro.I_DataBuffer*)*(int*)self;
+        *(int*)self = *(int*)rhs;
+        *(int*)rhs = (int)previous;
+    }
+
+    /// <summary>
+    /// Reserves _Capacity elements of 12 bytes each and leaves the vector empty, with first and
+    /// last at the block start and end _Capacity * 12 bytes later. The pointers are cleared first,
+    /// so a zero capacity returns false with no block and nothing to free.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool cql(std.cv* self, uint _Capacity)
+    {
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
+        if (_Capacity == 0)
+            return false;
+        else
+        {
+            // 357913941 is the largest count of 12-byte elements whose byte size fits in 32 bits:
+            // 357913941 * 12 = 4294967292, and one more would wrap the multiplication below.
+            // Larger requests go to cts before anything is allocated.
+            if (_Capacity > 357913941)
+                cts(self);
+            int buffer = (int)@new(_Capacity * (uint)12);
+            *(int*)((nint)self + 4) = buffer;
+            *(int*)((nint)self + 8) = buffer;
+            *(int*)((nint)self + 12) = buffer + (int)(_Capacity * (uint)12);
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// The pointers are zeroed afterwards, so a second call finds first at zero and does nothing.
+    /// </summary>
+    public static unsafe void cqm(std.cv* self)
+    {
+        uint first = (uint)*(int*)((nint)self + 4);
+        if (first != 0)
+        {
+            std._Nonscalar_ptr_iterator_tag iteratorTag;
+            iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
+            // The elements in [first, last) are released through dbe before the block is deleted,
+            // because they live inside it.
+            dbe((dralaro.managed_data_range*)first, (dralaro.managed_data_range*)*(int*)((nint)self + 8), (std.ge*)self, iteratorTag);
+            delete((void*)*(int*)((nint)self + 4));
+        }
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.gm* cqn(std.gm* self, std.ge* _Al)
+    {
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.cv.const_iterator* cqo(std.cv.const_iterator* self, dralaro.managed_data_range* _Ptr)
+    {
+        *(int*)self = (int)_Ptr;
+        return self;
+    }
+
+    /// <summary>
+    /// Starts empty: the start and the current position are both beg, cap marks the end, and the
+    /// word at offset 12 is cleared.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe dralaro.db* cqx(dralaro.db* self, char* beg, char* cap)
+    {
+        *(int*)self = (int)beg;
+        *(int*)((nint)self + 4) = (int)beg;
+        *(int*)((nint)self + 8) = (int)cap;
+        *(int*)((nint)self + 12) = 0;
+        return self;
+    }
+
+    public static unsafe char* cqy(dralaro.db* self)
+    {
+        return (char*)*(int*)self;
+    }
+
+    /// <summary>
+    /// Returns the current position. cqy returns the start.
+    /// </summary>
+    public static unsafe char* cqz(dralaro.db* self)
+    {
+        return (char*)*(int*)((nint)self + 4);
+    }
+
+    /// <summary>
+    /// Returns the i-th 2-byte char counted from self. There is no bounds check.
+    /// </summary>
+    public static unsafe char* cra(boost.gn* self, uint i)
+    {
+        return (char*)((nint)self + (int)(i * (uint)2));
+    }
+
+    public static void crb()
+    {
+    }
+
+    /// <summary>
+    /// Node layout is three link pointers at offsets 0, 4 and 8, then the stored value at 12, whose
+    /// first member is the GUID key.
+    /// </summary>
+    public static unsafe _GUID* crh(std.go._Node* _Pnode)
+    {
+        return (_GUID*)((nint)_Pnode + 12);
+    }
+
+    /// <summary>
+    /// Stores into result the node that cui finds for _Keyval.
+    /// </summary>
+    public static unsafe std.dw.iterator* crk(std.dw* self, std.dw.iterator* result, _GUID* _Keyval)
+    {
+        *(int*)result = (int)cui(self, _Keyval);
+        return result;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.gf* crm(std.gf* self)
+    {
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.dw.iterator* crn(std.dw.iterator* self, std.go._Node* _Pnode)
+    {
+        *(int*)self = (int)_Pnode;
+        return self;
+    }
+
+    public static unsafe std.gg* cro(std.dw.iterator* self)
+    {
+        return (std.gg*)(*(int*)self + 12);
+    }
+
+    /// <summary>
+    /// Iterators are equal exactly when they point at the same node.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool crp(std.dw.const_iterator* self, std.dw.const_iterator* _Right)
+    {
+        return *(int*)self == *(int*)_Right;
+    }
+
+    public static unsafe std.go._Node* crq(std.dw.const_iterator* self)
+    {
+        return (std.go._Node*)*(int*)self;
+    }
+
+    /// <summary>
+    /// Compares against a null literal. Any non-zero argument raises a COM error, so only 0 may be
+    /// passed, and the result is true when no interface is held.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool cru(dz* self, int @null)
+    {
+        if (@null != 0)
+            _com_issue_error(-2147467261);
+        return *(int*)self == 0;
+    }
+
+    /// <summary>
+    /// Follows the same rule as cru.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool csf(ei* self, int @null)
+    {
+        if (@null != 0)
+            _com_issue_error(-2147467261);
+        return *(int*)self == 0;
+    }
+
+    /// <summary>
+    /// Follows the same rule as cru.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool csh(ej* self, int @null)
+    {
+        if (@null != 0)
+            _com_issue_error(-2147467261);
+        return *(int*)self == 0;
+    }
+
+    public static unsafe dralaro.geometry.eq* csm(dralaro.geometry.eq* self, int* x1_, int* y1_, int* x2_, int* y2_)
+    {
+        int y1Value;
+        int x2Value;
+        int y2Value;
+        // All three remaining inputs are read into locals before any field is written, and x1 is
+        // read in the same store that writes offset 0. A source pointer that points into this
+        // rectangle therefore still supplies its old value.
+        y2Value = *y2_;
+        x2Value = *x2_;
+        y1Value = *y1_;
+        *(int*)self = *x1_;
+        *(int*)((nint)self + 4) = y1Value;
+        *(int*)((nint)self + 8) = x2Value;
+        *(int*)((nint)self + 12) = y2Value;
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe dralaro.gq* csn(dralaro.gq* self)
+    {
+        return self;
+    }
+
+    public static unsafe std.fa.iterator* csw(std.fa* self, std.fa.iterator* result)
+    {
+        *(int*)result = *(int*)((nint)self + 4);
+        return result;
+    }
+
+    /// <summary>
+    /// Reserves _Capacity chars of 2 bytes each, with first and last both at the block start. A
+    /// zero capacity leaves all three pointers zero and returns false without allocating.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe bool csx(std.fa* self, uint _Capacity)
+    {
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
+        if (_Capacity == 0)
+            return false;
+        else
+        {
+            // 2147483647 is the largest count of 2-byte chars whose byte size fits in 32 bits:
+            // 2147483647 * 2 = 4294967294. Larger requests go to cva before allocating.
+            if (_Capacity > 2147483647)
+                cva(self);
+            int buffer = (int)@new(_Capacity * (uint)2);
+            *(int*)((nint)self + 4) = buffer;
+            *(int*)((nint)self + 8) = buffer;
+            *(int*)((nint)self + 12) = buffer + (int)(_Capacity * (uint)2);
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// This does the same as cnh: it deletes only a non-zero block and leaves all three pointers
+    /// zero.
+    /// </summary>
+    public static unsafe void csy(std.fa* self)
+    {
+        uint buffer = (uint)*(int*)((nint)self + 4);
+        if (buffer != 0)
+            delete((void*)buffer);
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.gr* csz(std.gr* self, std.w* _Al)
+    {
+        return self;
+    }
+
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* ctj(dralaro.Imaging.fm* self)
+    {
+        return (dralaro.Imaging.ortho_data_section_n_t*)self;
+    }
+
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* eav(dralaro.Imaging.fm* self)
+    {
+        return (dralaro.Imaging.ortho_data_section_n_t*)self;
+    }
+
+    public static unsafe dralaro.Imaging.fm* ctk(dralaro.Imaging.fm* self)
+    {
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)self = 0;
+        return self;
+    }
+
+    public static unsafe dralaro.Imaging.fm* ctk(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
+    {
+        byt((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
+        return self;
+    }
+
+    /// <summary>
+    /// Writes the same 28 bytes as cpi but takes the dimension count from the caller. Only two
+    /// length and stride pairs are written, whatever num_dim is.
+    /// </summary>
+    public static unsafe dralaro.Imaging.fl* ctl(dralaro.Imaging.fl* self, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
+    {
+        *(int*)self = (int)num_dim;
+        *(int*)((nint)self + 4) = offset;
+        *(int*)((nint)self + 8) = (int)elem_size;
+        *(int*)((nint)self + 12) = (int)l_0;
+        *(int*)((nint)self + 16) = s_0;
+        *(int*)((nint)self + 20) = (int)l_1;
+        *(int*)((nint)self + 24) = s_1;
+        return self;
+    }
+
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* ctm(dralaro.Imaging.fl* self)
+    {
+        return (dralaro.Imaging.ortho_data_layout_n_t*)self;
+    }
+
+    /// <summary>
+    /// Makes the same 200-byte copy as cpn.
+    /// </summary>
+    public static unsafe dralaro.geometry.fq* ctn(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
+    {
+        std._Scalar_ptr_iterator_tag iteratorTag;
+        iteratorTag = default(std._Scalar_ptr_iterator_tag);
+        dew((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
+        return self;
+    }
+
+    public static unsafe char* cto(std.fa.iterator* self)
+    {
+        return (char*)*(int*)self;
+    }
+
+    public static unsafe double* eat(dralaro.fz* self)
+    {
+        return (double*)self;
+    }
+
+    public static unsafe double* eau(dralaro.fz* self)
+    {
+        return (double*)((nint)self + 8);
+    }
+
+    public static unsafe uint ctq(std.cv* self)
+    {
+        // This is the same element limit that cql checks before allocating, so the two values must
+        // stay equal.
+        return 357913941;
+    }
+
+    public static unsafe void ctr(std.cv* self, dralaro.managed_data_range* _First, dralaro.managed_data_range* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag iteratorTag;
+        iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
+        dbe(_First, _Last, (std.ge*)self, iteratorTag);
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.ge* ctt(std.ge* self, std.ge* other)
+    {
+        return self;
+    }
+
+    /// <summary>
+    /// count is ignored, and the block is deleted as one allocation.
+    /// </summary>
+    public static unsafe void ctu(std.ge* self, dralaro.managed_data_range* _Ptr, uint count)
+    {
+        delete(_Ptr);
+    }
+
+    /// <summary>
+    /// Allocates 12 bytes per managed_data_range, so 4 ranges take 48 bytes.
+    /// </summary>
+    public static unsafe dralaro.managed_data_range* ctv(std.ge* self, uint _Count)
+    {
+        return (dralaro.managed_data_range*)@new(_Count * (uint)12);
+    }
+
+    public static unsafe sbyte* cty(std.go._Node* _Pnode)
+    {
+        return (sbyte*)((nint)_Pnode + 33);
+    }
+
+    public static unsafe std.go._Node** ctz(std.go._Node* _Pnode)
+    {
+        return (std.go._Node**)_Pnode;
+    }
+
+    public static unsafe std.go._Node** cua(std.go._Node* _Pnode)
+    {
+        return (std.go._Node**)((nint)_Pnode + 4);
+    }
+
+    public static unsafe std.go._Node** cub(std.go._Node* _Pnode)
+    {
+        return (std.go._Node**)((nint)_Pnode + 8);
+    }
+
+    public static unsafe std.gg* cuc(std.go._Node* _Pnode)
+    {
+        return (std.gg*)((nint)_Pnode + 12);
+    }
+
+    /// <summary>
+    /// The element count is kept at offset 8.
+    /// </summary>
+    public static unsafe uint cue(std.dw* self)
+    {
+        return (uint)*(int*)((nint)self + 8);
+    }
+
+    /// <summary>
+    /// Reads the head node pointer at offset 4 and returns the address of that node's third link,
+    /// at its offset 8.
+    /// </summary>
+    public static unsafe std.go._Node** cuj(std.dw* self)
+    {
+        return (std.go._Node**)(*(int*)((nint)self + 4) + 8);
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.gt* cuk(std.gt* self, dralaro.COM.guid_less* _Parg, std.gf* _Al)
+    {
+        return self;
+    }
+
+    public static unsafe _GUID* cul(std.gg* _Val)
+    {
+        return (_GUID*)_Val;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.gf* crm(std.gf* self, std.gf* other)
+    {
+        return self;
+    }
+
+    public static unsafe void cum(std.gu* self, std.go._Node* _Ptr, uint count)
+    {
+        delete(_Ptr);
+    }
+
+    public static unsafe void cun(std.gv* self, std.go._Node** _Ptr)
+    {
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.dw.iterator* crn(std.dw.iterator* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// Steps through cwo and returns self so calls can be chained.
+    /// </summary>
+    public static unsafe std.dw.iterator* cuo(std.dw.iterator* self)
+    {
+        cwo((std.dw.const_iterator*)self);
+        return self;
+    }
+
+    /// <summary>
+    /// Steps through cwn and returns self so calls can be chained.
+    /// </summary>
+    public static unsafe std.dw.iterator* cup(std.dw.iterator* self)
+    {
+        cwn((std.dw.const_iterator*)self);
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe std.dw.const_iterator* cuq(std.dw.const_iterator* self, std.go._Node* _Pnode)
+    {
+        *(int*)self = (int)_Pnode;
+        return self;
+    }
+
+    public static unsafe std.gg* cur(std.dw.const_iterator* self)
+    {
+        return (std.gg*)(*(int*)self + 12);
+    }
+
+    public static unsafe void cut(dralaro.gq* v, int x1, int y1, int x2, int y2)
+    {
+        *(int*)v = x1;
+        *(int*)((nint)v + 4) = y1;
+        *(int*)((nint)v + 8) = x2;
+        *(int*)((nint)v + 12) = y2;
+    }
+
+    public static unsafe std.fa.iterator* cuu(std.fa* self, std.fa.iterator* result)
+    {
+        *(int*)result = *(int*)((nint)self + 8);
+        return result;
+    }
+
+    /// <summary>
+    /// The element count is the byte distance from first to last halved, since each char is 2
+    /// bytes, so 10 bytes apart gives 5. A null first means there is no block and gives 0.
+    /// </summary>
+    public static unsafe uint cuv(std.fa* self)
+    {
+        uint first = (uint)*(int*)((nint)self + 4);
+        int count;
+        if (first == 0)
+            count = 0;
+        else
+            count = *(int*)((nint)self + 8) - (int)first >> 1;
+        return (uint)count;
+    }
+
+    public static unsafe uint cuw(std.fa* self)
+    {
+        // This is the same limit that csx checks, so the two values must stay equal.
+        return 2147483647;
+    }
+
+    public static unsafe void cuy(std.fa* self, char* _First, char* _Last)
+    {
+    }
+
+    public static unsafe double* cve(dralaro.geometry.fq* self)
+    {
+        return (double*)self;
+    }
+
+    public static unsafe double* eaw(dralaro.geometry.fq* self)
+    {
+        return (double*)self;
+    }
+
+    /// <summary>
+    /// Returns the position one past the last of the 25 doubles.
+    /// </summary>
+    public static unsafe double* cvf(dralaro.geometry.fq* self)
+    {
+        return (double*)((nint)self + 200);
+    }
+
+    /// <summary>
+    /// Writes 0.0 into each of the 25 doubles between self and self + 200. end never equals self,
+    /// so the loop always runs 25 times.
+    /// </summary>
+    public static unsafe dralaro.geometry.fq* ctn(dralaro.geometry.fq* self, dralaro.operation.zero zero)
+    {
+        dralaro.geometry.fq* cursor = self;
+        dralaro.geometry.fq* end = (dralaro.geometry.fq*)((nint)self + 200);
+        if (self != end)
+        {
+            do
+            {
+                *(double*)cursor = 0;
+                cursor = (dralaro.geometry.fq*)((nint)cursor + 8);
+            }
+            while (cursor != end);
+        }
+        return self;
+    }
+}

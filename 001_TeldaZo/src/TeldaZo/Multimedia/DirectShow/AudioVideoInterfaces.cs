@@ -1,0 +1,5 @@
+using TeldaZo.Multimedia.Util;
+
+namespace TeldaZo.Multimedia.DirectShow
+{
+}

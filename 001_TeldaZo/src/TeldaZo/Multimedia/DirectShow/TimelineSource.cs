@@ -1,0 +1,20 @@
+using System;
+
+using TeldaZo.Multimedia.DirectShow.Util;
+using TeldaZo.Multimedia.Exceptions;
+
+namespace TeldaZo.Multimedia.DirectShow
+{
+    /// <summary>
+    /// Adds nothing to TimelineObject apart from the finalizer.
+    /// </summary>
+    public class TimelineSource : TimelineObject
+    {
+        #region IDispose pattern
+        ~TimelineSource() 
+        {
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace TeldaZo.Imaging.ImageOp {
+	unsafe public class
+	ImageOp_BilinearInterpolate {
+	}
+	
+}

@@ -1,0 +1,7 @@
+namespace TeldaZo.Imaging.ImageOp {	
+	public class
+	ImageOp_Composite
+	{
+	}
+	
+}

@@ -1,0 +1,6 @@
+namespace TeldaZo.Imaging.ImageOp {
+	public class
+	ImageOp_Convert
+	{	
+	}
+}

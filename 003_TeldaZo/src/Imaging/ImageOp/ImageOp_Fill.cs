@@ -1,0 +1,8 @@
+namespace TeldaZo.Imaging.ImageOp {
+	public class
+	ImageOp_Fill
+	{
+	}
+	
+
+}

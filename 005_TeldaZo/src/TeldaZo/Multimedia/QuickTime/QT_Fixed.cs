@@ -1,0 +1,32 @@
+using System.Runtime.InteropServices;
+
+namespace TeldaZo.Multimedia.QuickTime {
+	public partial class QT {
+		/// <summary>
+		/// Single-field sequential layout keeps this exactly one 4-byte value, so it can sit inside
+		/// native structs.
+		/// </summary>
+		[StructLayout (LayoutKind.Sequential)]
+		public struct Fixed
+		{
+			int _value;
+
+			public Fixed (int value)
+			{
+				_value = value;
+			}
+
+			/// <summary>
+			/// Get and set pass the raw bits through untouched; callers do any fixed-point math.
+			/// </summary>
+			public int Value {
+				get {
+					return _value;
+				}
+				set {
+					_value = value;
+				}
+			}
+		}
+	}
+}
