@@ -57,6 +57,18 @@ namespace TeldaZo.SyroLix
 											System.Byte* src_buff, 
 											System.Int64 length
 											);
+
+		/// <summary>
+		/// Copies the whole data into a new managed array.
+		/// </summary>
+		public unsafe System.Byte[] GetDataAsArray ()
+		{
+			System.Byte[] array = new System.Byte[this.Length];
+			fixed (System.Byte* buff = array) {
+				this.GetData (0, buff, array.Length);
+			}
+			return array;
+		}
 											
 	}
 

@@ -57,6 +57,43 @@ namespace TeldaZo.SyroLix
 													);
 			return bytes_written;
 		}
+
+		/// <summary>
+		/// Copies length bytes from src_data at src_off to dst_data at dst_off, a block at a time,
+		/// and returns the count copied; it stops early where the source holds no more.
+		/// </summary>
+		public static unsafe System.Int64 GetDataToData (
+								IUnmanagedData src_data,
+								System.Int64 src_off,
+								IUnmanagedData dst_data,
+								System.Int64 dst_off,
+								System.Int64 length
+								)
+		{
+			byte[] block = new byte[Math.Min (length, 65536)];
+			Int64 copied = 0;
+			
+			fixed ( byte* buff = block ) {
+				while ( copied < length ) {
+					Int64 bytes_read = src_data.GetData (src_off + copied, buff, Math.Min (length - copied, block.Length));
+					if ( bytes_read <= 0 )
+						break;
+					copied += dst_data.SetData (dst_off + copied, buff, bytes_read);
+				}
+			}
+			return copied;
+		}
+		
+		public static System.Int64 SetDataFromData (
+									IUnmanagedData dst_data,
+									System.Int64 dst_off,
+									IUnmanagedData src_data,
+									System.Int64 src_off,
+									System.Int64 length
+									)
+		{
+			return IUnmanagedDataStatics.GetDataToData (src_data, src_off, dst_data, dst_off, length);
+		}
 	
 								
 	}

@@ -166,6 +166,48 @@ namespace TeldaZo.SyroLix {
 			return ret_val;
 		}
 		
+		/// <summary>
+		/// Reads from the current position; past the end of the data only what is there is
+		/// returned.
+		/// </summary>
+		public override
+		unsafe
+		int
+		Read (
+				byte[] buffer,
+				int offset,
+				int count
+				)
+		{
+			if ( this.m_Data == null )
+				throw new System.ObjectDisposedException ("IUnmanagedDataStream");
+			
+			Int64 bytes_read = 0;
+			fixed ( byte* buff = buffer ) {
+				bytes_read = this.m_Data.GetData (this.m_Position, buff + offset, count);
+			}
+			
+			this.m_Position += bytes_read;
+			return (int)bytes_read;
+		}
+		
+		public override
+		unsafe
+		void
+		Write (
+				byte[] buffer,
+				int offset,
+				int count
+				)
+		{
+			if ( this.m_Data == null )
+				throw new System.ObjectDisposedException ("IUnmanagedDataStream");
+			
+			fixed ( byte* buff = buffer ) {
+				this.m_Position += this.m_Data.SetData (this.m_Position, buff + offset, count);
+			}
+		}
+		
 		public override
 		void
 		SetLength (

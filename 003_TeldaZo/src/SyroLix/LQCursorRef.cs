@@ -21,7 +21,7 @@ namespace TeldaZo.SyroLix
             {
                 // Counts this wrapper's reference before storing it. A null imp gives an empty
                 // wrapper that Dispose ignores.
-                Module.incRefCount((synchronized_ref_count*)imp, 0);
+                Module.ref_count_add_ref((synchronized_ref_count*)imp, 0);
             }
             m_Imp = imp;
         }
@@ -51,7 +51,7 @@ namespace TeldaZo.SyroLix
             {
                 return;
             }
-            if (Module.decRefCount((synchronized_ref_count*)lqCursorRefImp) == 0)
+            if (Module.ref_count_release((synchronized_ref_count*)lqCursorRefImp) == 0)
             {
                 // cleanup runs while the object still exists, and delete comes after it.
                 Module.cleanup(lqCursorRefImp);

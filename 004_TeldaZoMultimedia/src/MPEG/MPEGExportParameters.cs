@@ -70,6 +70,14 @@ namespace TeldaZo.Multimedia.MPEG {
         }
 
         /// <summary>
+        /// Takes a copy of another block, so that a clone and its source never share one.
+        /// </summary>
+        private unsafe MPEGExportParameters(VideoExportParameters* source) {
+            m_Imp = (VideoExportParameters*)Module.@new((uint)sizeof(VideoExportParameters));
+            *m_Imp = *source;
+        }
+
+        /// <summary>
         /// The block stays owned by this object and is deleted by Dispose; callers must not keep it
         /// past that.
         /// </summary>

@@ -17,6 +17,17 @@ namespace TeldaZo.Imaging.ImageOp {
 			ImageOpGlobals.sGlobals = new ImageOpGlobals();
 		}
 	
+		/// <summary>
+		/// Creates the imaging manager that the shared instance holds.
+		/// </summary>
+		private
+		ImageOpGlobals ()
+		{
+			m_ImagingManager = Module.ImagingManager_ctor (
+					(dralaro.Imaging.ImagingManager*)Module.@new ((uint)sizeof(dralaro.Imaging.ImagingManager))
+					);
+		}
+		
 		public static
 		ImageOpGlobals
 		GetGlobals ()

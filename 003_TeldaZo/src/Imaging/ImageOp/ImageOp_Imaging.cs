@@ -22,6 +22,15 @@ namespace TeldaZo.Imaging.ImageOp
   {
       private unsafe ortho_data_size_n_t *m_Imp;
 
+    /// <summary>
+    /// Allocates a native size of num_dim dimensions: the count, then one int length a dimension.
+    /// </summary>
+    public unsafe OrthoDataSize(uint num_dim)
+    {
+      m_Imp = (ortho_data_size_n_t*)Module.@new(4u + num_dim * 4u);
+      *((int*)m_Imp) = (int)num_dim;
+    }
+
     public virtual void Dispose()
     {
       GC.SuppressFinalize(this);
@@ -138,6 +147,36 @@ namespace TeldaZo.Imaging.ImageOp
             get
             {
                 return this.m_Imp;
+            }
+        }
+
+        /// <summary>
+        /// A clone holds one more count on the same native data (the int after its vtable).
+        /// </summary>
+        private unsafe LockedOrthoData(I_LockedOrthoData* imp)
+        {
+            if (imp != null)
+            {
+                Module.ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)imp + sizeof(void*)), 0);
+            }
+            m_Imp = imp;
+        }
+
+        public virtual unsafe object Clone()
+        {
+            return new LockedOrthoData(m_Imp);
+        }
+
+        /// <summary>
+        /// Releases this wrapper's count once; the last holder frees the native data.
+        /// </summary>
+        protected unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            I_LockedOrthoData* imp = m_Imp;
+            m_Imp = null;
+            if (imp != null && Module.ref_count_release((dralaro.synchronized_ref_count*)((byte*)imp + sizeof(void*))) == 0)
+            {
+                Module.delete((void*)imp);
             }
         }
     }

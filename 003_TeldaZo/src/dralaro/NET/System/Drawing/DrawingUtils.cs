@@ -37,7 +37,7 @@ namespace dralaro.NET.System.Drawing {
 				break;
 			}
 			
-			return dralaro.Module.blo (*img_mgr, data_format);
+			return Module.ImagingManager_get_type_desc (img_mgr->px, data_format);
 		}
 
 	}

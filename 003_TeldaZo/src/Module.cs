@@ -1,0 +1,66 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+
+internal unsafe partial class Module
+{
+    /// <summary>
+    /// The product's thread-safe reference count: one int at the start of the counted object. The
+    /// second argument is passed as 0 at every call site. Returns the count after the increment.
+    /// </summary>
+    public static int ref_count_add_ref(dralaro.synchronized_ref_count* self, int value)
+    {
+        return Interlocked.Increment(ref *(int*)self);
+    }
+
+    /// <summary>
+    /// Returns the count left after the decrement; the caller destroys the object when it is 0.
+    /// </summary>
+    public static int ref_count_release(dralaro.synchronized_ref_count* self)
+    {
+        return Interlocked.Decrement(ref *(int*)self);
+    }
+
+    /// <summary>
+    /// Constructs the imaging manager in place, held once, with a descriptor for each data type
+    /// code from 0 up to the highest ImageDataType.
+    /// </summary>
+    public static dralaro.Imaging.ImagingManager* ImagingManager_ctor(dralaro.Imaging.ImagingManager* self)
+    {
+        int count = (int)TeldaZo.Imaging.ImageOp.ImageDataType.PRGBA_UINT8_1 + 1;
+        self->m_RefCount = 1;
+        self->m_NumTypeDescs = count;
+        self->m_TypeDescs = (dralaro.numeric_data_descriptor*)@new((uint)(count * sizeof(dralaro.numeric_data_descriptor)));
+        for (int type_id = 0; type_id < count; type_id++)
+            self->m_TypeDescs[type_id].m_TypeId = type_id;
+        return self;
+    }
+
+    /// <summary>
+    /// The descriptor of a data type code; null for a code the manager does not know.
+    /// </summary>
+    public static dralaro.numeric_data_descriptor* ImagingManager_get_type_desc(dralaro.Imaging.ImagingManager* self, int type_id)
+    {
+        if ((uint)type_id >= (uint)self->m_NumTypeDescs)
+            return null;
+        return &self->m_TypeDescs[type_id];
+    }
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void cleanup(LQCursorRefImp* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void I_DataBuffer_add_ref(dralaro.I_DataBuffer* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void I_DataBuffer_release(dralaro.I_DataBuffer* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern uint I_DataBuffer_get_access(dralaro.I_DataBuffer* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern ulong I_DataBuffer_get_size(dralaro.I_DataBuffer* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern ulong I_DataBuffer_set_size(dralaro.I_DataBuffer* self, ulong size);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern ulong I_DataBuffer_read(dralaro.I_DataBuffer* self, ulong src_off, byte* dst_buff, ulong des_len);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern ulong I_DataBuffer_write(dralaro.I_DataBuffer* self, ulong dst_off, byte* src_buff, ulong des_len);
+}

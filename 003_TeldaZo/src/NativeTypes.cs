@@ -1,0 +1,33 @@
+// Native types of the product's own imaging and data code. The managed wrappers only hold and pass
+// pointers to them.
+namespace dralaro
+{
+    public struct numeric_data_descriptor
+    {
+        public int m_TypeId;
+    }
+    public struct I_DataBuffer
+    {
+        // Access bits of a buffer.
+        public const uint can_read = 1, can_write = 2, can_resize = 4;
+    }
+    public struct synchronized_ref_count { }
+}
+
+namespace dralaro.Imaging
+{
+    public struct ortho_data_size_n_t { }
+    public struct ortho_data_section_n_t { }
+    public struct I_LockedOrthoData { }
+    /// <summary>
+    /// The shared imaging manager: a reference count and the descriptor of each data type code.
+    /// </summary>
+    public unsafe struct ImagingManager
+    {
+        public int m_RefCount;
+        public numeric_data_descriptor* m_TypeDescs;
+        public int m_NumTypeDescs;
+    }
+}
+
+struct LQCursorRefImp { }

@@ -1,0 +1,13 @@
+using Xunit;
+
+public class ModuleHookTests
+{
+    [Fact]
+    public void EachPartsHooksReturnZero()
+    {
+        Assert.Equal(0, TeldaZo.Imaging.ImageOp.DLL.ModuleInitialize());
+        Assert.Equal(0, TeldaZo.Imaging.ImageOp.DLL.ModuleTerminate());
+        Assert.Equal(0, TeldaZo.Multimedia.MPEG.DLL.ModuleInitialize());
+        Assert.Equal(0, TeldaZo.Multimedia.MPEG.DLL.ModuleTerminate());
+    }
+}
