@@ -10,6 +10,7 @@ static class Program
     {
         Console.WriteLine("imaging hook: " + TeldaZo.Imaging.ImageOp.DLL.ModuleInitialize());
         Console.WriteLine("MPEG hook: " + TeldaZo.Multimedia.MPEG.DLL.ModuleInitialize());
+        Console.WriteLine("DVD hook: " + TeldaZo.DVD.DLL.ModuleInitialize());
 
         Console.WriteLine("SourceOver in GDI+: " + ImageOpGlobals.ImageOpToNetDrawing(CompositingMode.SourceOver));
         using (var size = OrthoDataSize.FromSizes(640, 480))
@@ -24,6 +25,10 @@ static class Program
                 Console.WriteLine("MPEG frame: " + copy.FrameWidth + "x" + copy.FrameHeight + " at " + copy.BitRate + " bit/s");
         }
 
+        using (var burner = new TeldaZo.DVD.SolneRo.LQCDBurner())
+            Console.WriteLine("CD burner ready");
+
+        Console.WriteLine("DVD hook end: " + TeldaZo.DVD.DLL.ModuleTerminate());
         Console.WriteLine("MPEG hook end: " + TeldaZo.Multimedia.MPEG.DLL.ModuleTerminate());
         Console.WriteLine("imaging hook end: " + TeldaZo.Imaging.ImageOp.DLL.ModuleTerminate());
     }

@@ -1668,7 +1668,7 @@ internal unsafe partial class Module
         // burner_object passed here must be one.
         if (ptr != null && ref_count_release((dralaro.synchronized_ref_count*)ptr) == 0)
         {
-            CDBurnerImp_dtor((TeldaZo.DVD.SolneRo.LQCDBurnerImp*)ptr);
+            DestroyLQCDBurnerImp((TeldaZo.DVD.SolneRo.LQCDBurnerImp*)ptr);
             delete(ptr);
         }
     }
@@ -2025,9 +2025,26 @@ internal unsafe partial class Module
         *(int*)((byte*)self + 12) = 0;
     }
 
+    /// <summary>
+    /// Sets up the burner's 44-byte block; its reference count, at offset 0, starts at 0.
+    /// </summary>
+    public static TeldaZo.DVD.SolneRo.LQCDBurnerImp* ConstructLQCDBurnerImp(TeldaZo.DVD.SolneRo.LQCDBurnerImp* self)
+    {
+        *self = default(TeldaZo.DVD.SolneRo.LQCDBurnerImp);
+        return self;
+    }
+
+    /// <summary>
+    /// Tears the burner's block down; the caller frees the memory.
+    /// </summary>
+    public static void DestroyLQCDBurnerImp(TeldaZo.DVD.SolneRo.LQCDBurnerImp* self)
+    {
+        *self = default(TeldaZo.DVD.SolneRo.LQCDBurnerImp);
+    }
+
     public static void* CDBurnerImp_deleting_dtor(TeldaZo.DVD.SolneRo.LQCDBurnerImp* self, uint flags)
     {
-        CDBurnerImp_dtor(self);
+        DestroyLQCDBurnerImp(self);
         if ((flags & 1u) != 0u)
         {
             delete(self);

@@ -14,21 +14,7 @@ internal unsafe partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void bad_cast_dtor(bad_cast* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void delete(void* ptr);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void delete_array(void* ptr);
-    /// <summary>
-    /// The second argument is passed as 0 at every call site shown. The returned count is not read
-    /// by any add-ref caller here.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ref_count_add_ref(dralaro.synchronized_ref_count* self, int value);
-    /// <summary>
-    /// Returns the count left after the decrement. Callers destroy the object only when this
-    /// reaches 0, so a second release of the same reference would free it early.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ref_count_release(dralaro.synchronized_ref_count* self);
     /// <summary>
     /// Copy-constructs into uninitialized storage at self. The string must later be freed with
     /// string_dtor exactly once.
@@ -153,11 +139,6 @@ internal unsafe partial class Module
     public static extern std.string_wchar* wstring_append(std.string_wchar* self, char* text);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern std.string_wchar* wstring_append(std.string_wchar* self, char ch);
-    /// <summary>
-    /// Native allocation. Memory from here must be released with delete.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void* @new(uint size);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void ImagingManager_dtor(dralaro.Imaging.ImagingManager* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
@@ -186,8 +167,6 @@ internal unsafe partial class Module
     public static extern int __CxxDetectRethrow(void* exceptionPointers);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* catchObject);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern dralaro.numeric_data_descriptor* ImagingManager_get_type_desc(dralaro.Imaging.ImagingManager* self, int type_id);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool istream_char_ipfx(std.istream_char* self, bool noskip);
@@ -335,4 +314,50 @@ internal unsafe partial class Module
     public static extern solnero.DiskFormatting.DiskVolume* DiskVolume_ctor(solnero.DiskFormatting.DiskVolume* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern std.locale.id* locale_id_ctor(std.locale.id* self, uint value);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void vector_data_range_throw_length(std.vector_managed_data_range* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void managed_data_range_dtor(dralaro.managed_data_range* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern dralaro.managed_data_range* uninit_copy_data_range_impl(std.vector_managed_data_range.const_iterator first, std.vector_managed_data_range.const_iterator last, dralaro.managed_data_range* dest, std.allocator_managed_data_range* al, std._Nonscalar_ptr_iterator_tag tag);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern dralaro.managed_data_range* managed_data_range_copy_ctor(dralaro.managed_data_range* self, dralaro.managed_data_range* other);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern std.tree_wstring._Node* tree_lbound(std.map_wstring* self, std.string_wchar* keyval);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void map_const_iterator_inc(std.map_wstring.const_iterator* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void map_const_iterator_dec(std.map_wstring.const_iterator* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void tree_node_value_dtor(std.tree_wstring._Node* node);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void vector_int_throw_length(std.vector_int* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern int* uninit_copy_int_impl(std.vector_int.const_iterator first, std.vector_int.const_iterator last, int* dest, std.allocator_int* al, std._Nonscalar_ptr_iterator_tag tag);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern dralaro.Imaging.ortho_data_section_n_t.dim_info_t* copy_dim_info_impl(dralaro.Imaging.ortho_data_section_n_t.dim_info_t* first, dralaro.Imaging.ortho_data_section_n_t.dim_info_t* last, dralaro.Imaging.ortho_data_section_n_t.dim_info_t* dest, std._Nonscalar_ptr_iterator_tag tag);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void ortho_data_section_get_section(dralaro.Imaging.ortho_data_section_n_t* self, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern dralaro.Imaging.ortho_data_size_n_t* compute_max_sizes(uint max_dim, dralaro.Imaging.ortho_data_section_n_t* section, dralaro.Imaging.ortho_data_size_n_t* size);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern dralaro.geometry.color_transform* color_transform_assign(dralaro.geometry.color_transform* self, dralaro.operation.identity op);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void counted_time_rep_init(boost.date_time.counted_time_rep* self, boost.gregorian.date* day, boost.posix_time.time_duration* tod);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern long int_adapter_int64_value(boost.date_time.int_adapter_int64 i);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void function_visitor_assign(boost.function_visitor* self, TeldaZo.DVD.SolneRo.SetFileTimes f);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void LogicalDisk_dtor(solnero.DiskFormatting.LogicalDisk* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void FileSystemObject_set_creation_time(solnero.DiskFormatting.FileSystemObject* self, boost.posix_time.ptime time);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern void FileSystemObject_set_modification_time(solnero.DiskFormatting.FileSystemObject* self, boost.posix_time.ptime time);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern uint lock_array_segments(System.Array array, ulong size, ulong des_off, ulong des_len, uint max_num_seg, dralaro.I_DataBuffer.locked_data_t* lock_seg);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern ulong read_array_data(System.Array array, ulong size, ulong src_off, byte* dst_buff, ulong des_len);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static extern ulong write_array_data(System.Array array, ulong size, ulong dst_off, byte* src_buff, ulong des_len);
 }

@@ -10,6 +10,8 @@ namespace dralaro
     {
         // Access bits of a buffer.
         public const uint can_read = 1, can_write = 2, can_resize = 4;
+
+        public struct locked_data_t { }
     }
     public struct synchronized_ref_count { }
 }
@@ -17,7 +19,10 @@ namespace dralaro
 namespace dralaro.Imaging
 {
     public struct ortho_data_size_n_t { }
-    public struct ortho_data_section_n_t { }
+    public struct ortho_data_section_n_t
+    {
+        public struct dim_info_t { }
+    }
     public struct I_LockedOrthoData { }
     /// <summary>
     /// The shared imaging manager: a reference count and the descriptor of each data type code.

@@ -9,5 +9,7 @@ public class ModuleHookTests
         Assert.Equal(0, TeldaZo.Imaging.ImageOp.DLL.ModuleTerminate());
         Assert.Equal(0, TeldaZo.Multimedia.MPEG.DLL.ModuleInitialize());
         Assert.Equal(0, TeldaZo.Multimedia.MPEG.DLL.ModuleTerminate());
+        Assert.Equal(0, TeldaZo.DVD.DLL.ModuleInitialize());
+        Assert.Equal(0, TeldaZo.DVD.DLL.ModuleTerminate());
     }
 }

@@ -32,7 +32,7 @@ namespace TeldaZo.DVD.SolneRo
       Monitor.Exit(this);
 
       // Destroy and free only when the last reference is released.
-      if (tempMImp != null && Module.ReleaseRef((dralaro.synchronized_ref_count*)tempMImp) == 0)
+      if (tempMImp != null && Module.ref_count_release((dralaro.synchronized_ref_count*)tempMImp) == 0)
       {
         Module.DestroyLQCDBurnerImp(tempMImp);
         Module.delete((void*)tempMImp);
@@ -74,7 +74,7 @@ namespace TeldaZo.DVD.SolneRo
       if (impRef != null)
       {
         // This is the reference that Dispose releases.
-        Module.AddRefPtr((dralaro.synchronized_ref_count*)impRef, null);
+        Module.ref_count_add_ref((dralaro.synchronized_ref_count*)impRef, 0);
       }
     }
   }
