@@ -11,6 +11,7 @@ static class Program
         Console.WriteLine("imaging hook: " + TeldaZo.Imaging.ImageOp.DLL.ModuleInitialize());
         Console.WriteLine("MPEG hook: " + TeldaZo.Multimedia.MPEG.DLL.ModuleInitialize());
         Console.WriteLine("DVD hook: " + TeldaZo.DVD.DLL.ModuleInitialize());
+        Console.WriteLine("text services hook: " + TeldaZo.TextServices.DLL.ModuleInitialize());
 
         Console.WriteLine("SourceOver in GDI+: " + ImageOpGlobals.ImageOpToNetDrawing(CompositingMode.SourceOver));
         using (var size = OrthoDataSize.FromSizes(640, 480))
@@ -28,6 +29,13 @@ static class Program
         using (var burner = new TeldaZo.DVD.SolneRo.LQCDBurner())
             Console.WriteLine("CD burner ready");
 
+        using (var box = new System.Windows.Forms.RichTextBox())
+        {
+            TeldaZo.RichText.RichEditControl.SetAdvancedTypography(box.Handle);
+            Console.WriteLine("advanced typography set on a rich text box");
+        }
+
+        Console.WriteLine("text services hook end: " + TeldaZo.TextServices.DLL.ModuleTerminate());
         Console.WriteLine("DVD hook end: " + TeldaZo.DVD.DLL.ModuleTerminate());
         Console.WriteLine("MPEG hook end: " + TeldaZo.Multimedia.MPEG.DLL.ModuleTerminate());
         Console.WriteLine("imaging hook end: " + TeldaZo.Imaging.ImageOp.DLL.ModuleTerminate());

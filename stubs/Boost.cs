@@ -5,11 +5,15 @@ using System.Runtime.InteropServices;
 
 namespace boost
 {
+    public struct an { }
     public struct bad_weak_ptr { }
     public unsafe struct bc
     {
         public dralaro.Imaging.ImagingManager* px;
     }
+    public struct bp { }
+    public struct bx { }
+    public struct ci { }
     namespace date_time
     {
         public struct counted_time_rep { }
@@ -30,8 +34,10 @@ namespace boost
         public struct sp_counted_impl_UDFBridge { }
         public struct weak_count { }
     }
+    public struct FormattedTextLayoutPtr { }
     public struct function_base { }
     public struct function_visitor { }
+    public struct GraphicsPathListPtr { }
     namespace gregorian
     {
         public struct date { }

@@ -15,6 +15,14 @@ namespace std
     public struct _Lockit { }
     public struct _Nonscalar_ptr_iterator_tag { }
     public struct _Scalar_ptr_iterator_tag { }
+    public struct ae
+    {
+        public struct sentry { }
+    }
+    public struct af
+    {
+        public struct sentry { }
+    }
     public struct allocator_char { }
     public struct allocator_char_val { }
     public struct allocator_dim_info { }
@@ -28,9 +36,42 @@ namespace std
     public struct allocator_vector_val { }
     public struct allocator_wchar { }
     public struct allocator_wchar_val { }
+    public struct bz
+    {
+        public struct iterator { }
+    }
+    public struct ca
+    {
+        public struct iterator { }
+    }
+    public struct ce
+    {
+        public struct const_iterator { }
+        public struct iterator { }
+    }
     public struct char_traits_char { }
     public struct ctype_char { }
     public struct ctype_wchar { }
+    public struct cw
+    {
+        public struct const_iterator { }
+    }
+    public struct dr { }
+    public struct ds { }
+    public struct dt
+    {
+        public struct const_iterator { }
+        public struct iterator { }
+    }
+    public struct du { }
+    public struct dv
+    {
+        public struct const_iterator { }
+        public struct iterator { }
+    }
+    public struct dz { }
+    public struct eb { }
+    public struct ec { }
     public struct ios_base { }
     public struct ios_char { }
     public struct ios_wchar { }
@@ -75,6 +116,7 @@ namespace std
     {
         public struct _Node { }
     }
+    public struct u { }
     public struct vector_int
     {
         public struct const_iterator { }
@@ -85,6 +127,8 @@ namespace std
     }
     public struct vector_val_int { }
     public struct vector_val_managed_data_range { }
+    public struct w { }
+    public struct z { }
 }
 public struct tm { }
 public struct type_info { }

@@ -72,25 +72,25 @@ internal partial class Module {
         *pathSlot = 0;
     }
     public static unsafe void AddReference(dralaro.NET.System.DotNetByteArrayDataBuffer* buffer) {
-        bxg((dralaro.synchronized_ref_count*)((byte*)buffer + 8), 0);
+        ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)buffer + 8), 0);
     }
     public static unsafe ulong GetSize(dralaro.NET.System.DotNetByteArrayDataBuffer* buffer) {
         return (ulong)(*(int*)((byte*)buffer + 12));
     }
     public static unsafe uint LockData(dralaro.NET.System.DotNetByteArrayDataBuffer* buffer, ulong des_off, ulong des_len, uint max_num_seg, dralaro.I_DataBuffer.locked_data_t* lock_seg) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((byte*)buffer + 8));
-        return bcr((System.Array)handle.Target, (ulong)(*(int*)((byte*)buffer + 12)), des_off, des_len, max_num_seg, lock_seg);
+        return lock_array_segments((System.Array)handle.Target, (ulong)(*(int*)((byte*)buffer + 12)), des_off, des_len, max_num_seg, lock_seg);
     }
     public static unsafe ulong ReadData(dralaro.NET.System.DotNetByteArrayDataBuffer* buffer, ulong src_off, byte* dst_buff, ulong des_len) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((byte*)buffer + 8));
-        return bcs((System.Array)handle.Target, (ulong)(*(int*)((byte*)buffer + 12)), src_off, dst_buff, des_len);
+        return read_array_data((System.Array)handle.Target, (ulong)(*(int*)((byte*)buffer + 12)), src_off, dst_buff, des_len);
     }
     public static unsafe ulong WriteData(dralaro.NET.System.DotNetByteArrayDataBuffer* buffer, ulong dst_off, byte* src_buff, ulong des_len) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((byte*)buffer + 8));
-        return bct((System.Array)handle.Target, (ulong)(*(int*)((byte*)buffer + 12)), dst_off, src_buff, des_len);
+        return write_array_data((System.Array)handle.Target, (ulong)(*(int*)((byte*)buffer + 12)), dst_off, src_buff, des_len);
     }
     public static unsafe void ReleaseObject(dralaro.I_DataBuffer* buffer) {
-        bxp((dralaro.I_Object*)buffer);
+        I_Object_dtor((dralaro.I_Object*)buffer);
     }
     public static unsafe void Destroy(dralaro.NET.System.Drawing.BitmapLocker* locker) {
         System.Runtime.InteropServices.GCHandle bitmapHandle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)locker);
@@ -195,7 +195,7 @@ internal partial class Module {
         return colorMatrix;
     }
     public static unsafe void AddReference(dralaro.NET.System.IO.DotNetStream* stream) {
-        bxg((dralaro.synchronized_ref_count*)((byte*)stream + 8), 0);
+        ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)stream + 8), 0);
     }
     public static unsafe ulong GetStreamLength(dralaro.NET.System.IO.DotNetStream* stream) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((byte*)stream + 8));
@@ -213,7 +213,7 @@ internal partial class Module {
         return (ulong)((System.IO.Stream)handle.Target).Position;
     }
     public static unsafe void ReleaseObject(dralaro.IO.I_Stream* stream) {
-        bxp((dralaro.I_Object*)stream);
+        I_Object_dtor((dralaro.I_Object*)stream);
     }
     public static unsafe std.u* Construct(std.u* value) {
         return value;
@@ -257,7 +257,7 @@ internal partial class Module {
     }
     public static unsafe dralaro.geometry.ah* Construct(dralaro.geometry.ah* result, dralaro.geometry.ah* t2) {
         // This copies the six doubles of the affine.
-        btq((double*)t2, (double*)t2 + 6, (double*)result, default(std._Scalar_ptr_iterator_tag));
+        copy_doubles((double*)t2, (double*)t2 + 6, (double*)result, default(std._Scalar_ptr_iterator_tag));
         return result;
     }
     public static unsafe dralaro.geometry.ah* Construct(dralaro.geometry.ah* result, dralaro.operation.identity op) {
@@ -356,7 +356,7 @@ internal partial class Module {
         // The pointer is copied before the count is raised. A null source gives a null copy and
         // the count is left untouched.
         if (pointer != 0) {
-            bxg((dralaro.synchronized_ref_count*)pointer, 0);
+            ref_count_add_ref((dralaro.synchronized_ref_count*)pointer, 0);
         }
         return result;
     }
@@ -366,8 +366,8 @@ internal partial class Module {
             dralaro.Imaging.ImagingManager* manager = (dralaro.Imaging.ImagingManager*)pointer;
             // The count is dropped, and only the call that takes it to zero tears down and deletes
             // the manager. A null pointer is ignored.
-            if (bxh((dralaro.synchronized_ref_count*)manager) == 0) {
-                byi(manager);
+            if (ref_count_release((dralaro.synchronized_ref_count*)manager) == 0) {
+                ImagingManager_dtor(manager);
                 delete(manager);
             }
         }
@@ -440,17 +440,17 @@ internal partial class Module {
         return section;
     }
     public static unsafe dralaro.Imaging.ap* Construct(dralaro.Imaging.ap* section, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout) {
-        alx((dralaro.Imaging.ortho_data_section_n_t*)section, 2u, data_ptr, type_desc, data_layout);
+        ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)section, 2u, data_ptr, type_desc, data_layout);
         return section;
     }
     public static unsafe void CopySection(dralaro.Imaging.ap* section, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect) {
-        alz((dralaro.Imaging.ortho_data_section_n_t*)section, max_dim, data_sect);
+        ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)section, max_dim, data_sect);
     }
     /// <summary>
     /// The stored dimension count serves as the limit for the copy.
     /// </summary>
     public static unsafe void CopySection(dralaro.Imaging.ap* section, dralaro.Imaging.ortho_data_section_n_t* data_sect) {
-        alz((dralaro.Imaging.ortho_data_section_n_t*)section, (uint)(*(int*)section), data_sect);
+        ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)section, (uint)(*(int*)section), data_sect);
     }
     public static unsafe uint GetDimensionCount(dralaro.Imaging.ap* section) {
         return (uint)(*(int*)section);
@@ -466,10 +466,10 @@ internal partial class Module {
         return (dralaro.numeric_data_descriptor*)(*(int*)((byte*)section + 8));
     }
     public static unsafe uint GetElementCount(dralaro.Imaging.ap* section) {
-        return bys((dralaro.Imaging.ortho_data_section_n_t*)section);
+        return ortho_data_section_get_size((dralaro.Imaging.ortho_data_section_n_t*)section);
     }
     public static unsafe dralaro.Imaging.ortho_data_size_n_t* GetDataSize(dralaro.Imaging.ap* section, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size) {
-        return blf(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)section, size);
+        return compute_max_sizes(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)section, size);
     }
     public static unsafe dralaro.Imaging.ortho_data_section_n_t* AsSection(dralaro.Imaging.ap* section) {
         return (dralaro.Imaging.ortho_data_section_n_t*)section;
@@ -521,7 +521,7 @@ internal partial class Module {
     }
     public static unsafe dralaro.geometry.av* Construct(dralaro.geometry.av* result, dralaro.geometry.av* t2) {
         // This copies all 25 doubles of the 5x5 matrix.
-        btq((double*)t2, (double*)t2 + 25, (double*)result, default(std._Scalar_ptr_iterator_tag));
+        copy_doubles((double*)t2, (double*)t2 + 25, (double*)result, default(std._Scalar_ptr_iterator_tag));
         return result;
     }
     public static unsafe dralaro.geometry.av* Construct(dralaro.geometry.av* result, dralaro.operation.identity op) {
@@ -532,7 +532,7 @@ internal partial class Module {
         // The copy is skipped on self-assignment, when source and destination are the same 25
         // doubles.
         if (t2 != result) {
-            btq((double*)t2, (double*)t2 + 25, (double*)result, default(std._Scalar_ptr_iterator_tag));
+            copy_doubles((double*)t2, (double*)t2 + 25, (double*)result, default(std._Scalar_ptr_iterator_tag));
         }
         return result;
     }

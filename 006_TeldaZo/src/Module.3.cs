@@ -9,7 +9,7 @@ internal partial class Module {
         }
         // An out-of-range index raises this exception code instead of returning a pointer. The
         // null return after it is reached only if the raise returns.
-        RaiseException(3221225612u, 1u, 0u, 0);
+        RaiseException(3221225612u, 1u, 0u, null);
         return null;
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -19,7 +19,7 @@ internal partial class Module {
         int target = *(int*)rhs;
         *(int*)ptr = target;
         if (target != 0) {
-            bxg((dralaro.synchronized_ref_count*)target, 0);
+            ref_count_add_ref((dralaro.synchronized_ref_count*)target, 0);
         }
         return ptr;
     }
@@ -32,7 +32,7 @@ internal partial class Module {
             // Only the holder whose decrement makes bxh return zero tears the object down. It runs
             // byj and then frees the memory, in that order, so the object's cleanup sees valid
             // storage.
-            if (bxh((dralaro.synchronized_ref_count*)target) == 0) {
+            if (ref_count_release((dralaro.synchronized_ref_count*)target) == 0) {
                 byj(target);
                 delete((void*)target);
             }
@@ -142,7 +142,7 @@ internal partial class Module {
         // for an object that was just created with its own count would leave that count one too
         // high.
         if (p != null && add_ref) {
-            bxg((dralaro.synchronized_ref_count*)p, 0);
+            ref_count_add_ref((dralaro.synchronized_ref_count*)p, 0);
         }
         return ptr;
     }
@@ -153,8 +153,8 @@ internal partial class Module {
             target = (int)raw;
             // The teardown order is the same as in ReleaseIntrusivePtr: asm runs on the layout
             // first, and only then is the storage deleted.
-            if (bxh((dralaro.synchronized_ref_count*)target) == 0) {
-                asm((TeldaZo.TextServices.LQFormattedTextLayoutBase*)target);
+            if (ref_count_release((dralaro.synchronized_ref_count*)target) == 0) {
+                DestroyFormattedTextLayout((TeldaZo.TextServices.LQFormattedTextLayoutBase*)target);
                 delete((void*)target);
             }
         }
@@ -303,7 +303,7 @@ internal partial class Module {
             std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
             // Each entry is destroyed through bpg over the range first to last before the storage
             // is freed. Skipping this step would leak whatever the entries hold.
-            bpg((TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)first, (TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)(*(int*)((nint)vector + 8)), (std.dr*)vector, tag);
+            DestroyRange((TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)first, (TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)(*(int*)((nint)vector + 8)), (std.dr*)vector, tag);
             // The base is read again from the vector instead of from the first value read above.
             delete((void*)(*(int*)((nint)vector + 4)));
         }
@@ -349,7 +349,7 @@ internal partial class Module {
     public static unsafe boost.ci* InitPathListPtr(boost.ci* ptr, TeldaZo.TextServices.RichTextGraphicsPathList* p, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool add_ref) {
         *(int*)ptr = (int)p;
         if (p != null && add_ref) {
-            bxg((dralaro.synchronized_ref_count*)p, 0);
+            ref_count_add_ref((dralaro.synchronized_ref_count*)p, 0);
         }
         return ptr;
     }
@@ -360,7 +360,7 @@ internal partial class Module {
         int target = *(int*)rhs;
         *(int*)ptr = target;
         if (target != 0) {
-            bxg((dralaro.synchronized_ref_count*)target, 0);
+            ref_count_add_ref((dralaro.synchronized_ref_count*)target, 0);
         }
         return ptr;
     }
@@ -371,8 +371,8 @@ internal partial class Module {
             target = (int)raw;
             // When the last holder is released, atm runs on the path list before its storage is
             // deleted.
-            if (bxh((dralaro.synchronized_ref_count*)target) == 0) {
-                atm((TeldaZo.TextServices.RichTextGraphicsPathList*)target);
+            if (ref_count_release((dralaro.synchronized_ref_count*)target) == 0) {
+                DestroyGraphicsPathList((TeldaZo.TextServices.RichTextGraphicsPathList*)target);
                 delete((void*)target);
             }
         }
@@ -617,7 +617,7 @@ internal partial class Module {
         std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
         // This copies six doubles (48 bytes), matching the m00, m01, t0, m10, m11, t1 layout set
         // by the other overload.
-        btq((double*)t2, (double*)((nint)t2 + 48), (double*)transform, tag);
+        copy_doubles((double*)t2, (double*)((nint)t2 + 48), (double*)transform, tag);
         return transform;
     }
     public static unsafe dralaro.geometry.ah* InitAffineTransform(dralaro.geometry.ah* transform, double m00, double m01, double t0, double m10, double m11, double t1) {
@@ -672,7 +672,7 @@ internal partial class Module {
     public static unsafe dralaro.Imaging.ap* InitDataSection(dralaro.Imaging.ap* section, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout) {
         // The 2 passed to alx is the dimension count, matching the two axis lengths and strides
         // set by InitDataLayout.
-        alx((dralaro.Imaging.ortho_data_section_n_t*)section, 2u, data_ptr, type_desc, data_layout);
+        ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)section, 2u, data_ptr, type_desc, data_layout);
         return section;
     }
     /// <summary>
@@ -698,7 +698,7 @@ internal partial class Module {
     public static unsafe dralaro.geometry.av* CopyMatrix(dralaro.geometry.av* matrix, dralaro.geometry.av* t2) {
         std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
         // This copies 200 bytes, which is 25 doubles, from t2 into matrix.
-        btq((double*)t2, (double*)((nint)t2 + 200), (double*)matrix, tag);
+        copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)matrix, tag);
         return matrix;
     }
     public static unsafe int GetRectX1(dralaro.geometry.bq* rect) {
@@ -860,7 +860,7 @@ internal partial class Module {
         uint first = (uint)(*(int*)((nint)vector + 4));
         if (first != 0u) {
             std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-            bpg((TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)first, (TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)(*(int*)((nint)vector + 8)), (std.dr*)vector, tag);
+            DestroyRange((TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)first, (TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)(*(int*)((nint)vector + 8)), (std.dr*)vector, tag);
             delete((void*)(*(int*)((nint)vector + 4)));
         }
         *(int*)((nint)vector + 4) = 0;

@@ -9,7 +9,7 @@ internal partial class Module
         // Destroys each element in order. The memory itself is not freed.
         while (first != last)
         {
-            atu(first);
+            Destroy(first);
             first++;
         }
     }
@@ -55,7 +55,7 @@ internal partial class Module
     {
         while (first != last)
         {
-            avs(first);
+            managed_data_range_dtor(first);
             // Advances by a fixed 12 bytes per element, so this assumes a managed_data_range is 12
             // bytes.
             first = (dralaro.managed_data_range*)((byte*)first + 12);
@@ -164,7 +164,7 @@ internal partial class Module
 
     public static unsafe void Destroy(std.dr* allocator, RichTextGraphicsPathList.Entry* ptr)
     {
-        atu(ptr);
+        Destroy(ptr);
     }
 
     public static unsafe void Destroy(std.ds* allocator, tagPOINT* ptr)
@@ -178,7 +178,7 @@ internal partial class Module
 
     public static unsafe void Destroy(std.dz* allocator, dralaro.managed_data_range* ptr)
     {
-        avs(ptr);
+        managed_data_range_dtor(ptr);
     }
 
     // Gets the [begin, end) range of a point vector
@@ -259,7 +259,7 @@ internal partial class Module
 
     public static unsafe void DivideWithRemainder(int value, int divisor, int* quotient, int* remainder)
     {
-        byn(value, divisor, quotient, remainder);
+        integer_divide(value, divisor, quotient, remainder);
     }
 
     public static unsafe void FillCount(byte* first, uint count, byte* value)
@@ -360,11 +360,6 @@ internal partial class Module
         return (byte)value;
     }
 
-    public static unsafe void Destroy(RichTextGraphicsPathList.Entry* ptr)
-    {
-        atu(ptr);
-    }
-
     public static unsafe void Destroy(tagPOINT* ptr)
     {
     }
@@ -375,18 +370,18 @@ internal partial class Module
         // A null target skips the copy-construction without raising an error.
         if (ptr != null)
         {
-            avt(ptr, value);
+            managed_data_range_copy_ctor(ptr, value);
         }
     }
 
     public static unsafe void Destroy(dralaro.managed_data_range* ptr)
     {
-        avs(ptr);
+        managed_data_range_dtor(ptr);
     }
 
     public static unsafe void* DestroyAndDelete(RichTextGraphicsPathList.Entry* entry, uint flags)
     {
-        atu(entry);
+        Destroy(entry);
         // Bit 0 of flags also frees the memory. The returned pointer is no longer valid in that
         // case.
         if ((flags & 1u) != 0u)
@@ -398,7 +393,7 @@ internal partial class Module
 
     public static unsafe void* DestroyAndDelete(dralaro.managed_data_range* range, uint flags)
     {
-        avs(range);
+        managed_data_range_dtor(range);
         // Bit 0 of flags also frees the memory. The returned pointer is no longer valid in that
         // case.
         if ((flags & 1u) != 0u)

@@ -206,7 +206,7 @@ internal unsafe partial class Module
 	{
 		// The first word of the source is its dimension count, and it tells the copy how many
 		// sizes to take.
-		byo(self, *(uint*)source, source);
+		ortho_data_size_copy(self, *(uint*)source, source);
 		return self;
 	}
 
@@ -315,7 +315,7 @@ internal unsafe partial class Module
 
 	public static void OrthoDataSectionCopyDims(dralaro.Imaging.ortho_data_section_n_t* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
 	{
-		alz(self, *(uint*)self, data_sect);
+		ortho_data_section_get_section(self, *(uint*)self, data_sect);
 	}
 
 	public static uint OrthoDataSectionNumDim(dralaro.Imaging.ortho_data_section_n_t* self)
@@ -342,7 +342,7 @@ internal unsafe partial class Module
 
 	public static dralaro.Imaging.ortho_data_size_n_t* OrthoDataSectionGetSize(dralaro.Imaging.ortho_data_section_n_t* self, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size)
 	{
-		return blf(max_dim, self, size);
+		return compute_max_sizes(max_dim, self, size);
 	}
 
 	// Smart pointer counts
@@ -433,12 +433,12 @@ internal unsafe partial class Module
 
 	public static void LockedOrthoDataBitmapDtor(dralaro.NET.System.Drawing.LockedOrthoData_Bitmap* self)
 	{
-		bxg((dralaro.synchronized_ref_count*)((byte*)self + 4), 0);
+		ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)self + 4), 0);
 	}
 
 	public static void LockedOrthoDataBitmapInPlaceDtor(dralaro.NET.System.Drawing.LockedOrthoData_Bitmap_InPlace* self)
 	{
-		bxg((dralaro.synchronized_ref_count*)((byte*)self + 4), 0);
+		ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)self + 4), 0);
 	}
 
 	// Graphics locker

@@ -11,5 +11,7 @@ public class ModuleHookTests
         Assert.Equal(0, TeldaZo.Multimedia.MPEG.DLL.ModuleTerminate());
         Assert.Equal(0, TeldaZo.DVD.DLL.ModuleInitialize());
         Assert.Equal(0, TeldaZo.DVD.DLL.ModuleTerminate());
+        Assert.Equal(0, TeldaZo.TextServices.DLL.ModuleInitialize());
+        Assert.Equal(0, TeldaZo.TextServices.DLL.ModuleTerminate());
     }
 }

@@ -14,6 +14,18 @@ namespace TeldaZo.RichText
 			ALL                 = 0x0004,  // Set text replaces entire contents of the RichEdit control.
 		}
 
+		// The rich edit messages sent to the control
+		internal enum WindowMessages : uint
+		{
+			EM_SETTYPOGRAPHYOPTIONS = 0x0400 + 202,  // WM_USER + 202
+		}
+
+		// The typography options of EM_SETTYPOGRAPHYOPTIONS
+		internal enum TypographyOptions : uint
+		{
+			ADVANCEDTYPOGRAPHY  = 0x0001,
+		}
+
 		// SetAdvancedTypography - Turn on Advanced Typographic (ATO) support for the specified rich edit control
 		public static unsafe void SetAdvancedTypography(IntPtr hwnd)
 		{

@@ -50,7 +50,7 @@ namespace TeldaZo.TextServices
 
 					// Takes a reference of its own, given back in Dispose, so the native layout
 					// stays alive while this wrapper holds it.
-					Module.AddReference(rawImp, (uint) 0);
+					Module.ref_count_add_ref((dralaro.synchronized_ref_count*)rawImp, 0);
 					this.m_Imp = (LQFormattedTextLayoutBase*)(*(int*)imp);
 				}
 			}
@@ -68,7 +68,7 @@ namespace TeldaZo.TextServices
 
 				// Only the holder whose release drops the count to zero destroys and frees the
 				// native layout.
-				if ((imp != null)  && (Module.ReleaseReference(imp) == 0))  {
+				if ((imp != null)  && (Module.ref_count_release((dralaro.synchronized_ref_count*)imp) == 0))  {
 					Module.DestroyFormattedTextLayout(imp);
 					Module.delete((void*)imp);
 				}

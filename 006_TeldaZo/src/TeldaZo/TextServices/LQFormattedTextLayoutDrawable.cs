@@ -25,10 +25,28 @@ namespace TeldaZo.TextServices
 
 					// Adds this wrapper's own reference before storing the pointer; Dispose
 					// releases it.
-					Module.AddReference(rawImp, (uint) 0);
+					Module.ref_count_add_ref((dralaro.synchronized_ref_count*)rawImp, 0);
 					this.m_Imp = (RichTextGraphicsPathList*)(*(int*)imp);
 				}
 			}
+		}
+
+		unsafe public override System.Drawing.SizeF CalcCanonicalSize(System.Drawing.Graphics graphics)  {
+			return Module.CalcCanonicalSize(this.m_Imp, graphics);
+		}
+
+		unsafe public override System.Drawing.RectangleF CalcSupportRect(System.Drawing.Graphics graphics, System.Drawing.PointF[] points)  {
+			return Module.CalcSupportRect(this.m_Imp, graphics, points);
+		}
+
+		unsafe public override void RenderDrawable(System.Drawing.Graphics graphics, System.Drawing.PointF[] points, System.Drawing.Imaging.ColorMatrix cm)  {
+			Module.RenderDrawable(this.m_Imp, graphics, points, cm);
+		}
+
+		// A clone holds its own reference on the same path list.
+		unsafe public override object Clone()  {
+			RichTextGraphicsPathList* imp = this.m_Imp;
+			return new LQFormattedTextLayoutDrawable((boost.GraphicsPathListPtr*)&imp);
 		}
 
 		public override void Dispose()  {
@@ -41,7 +59,7 @@ namespace TeldaZo.TextServices
 
 				// The path list is destroyed and freed only when this release leaves no other
 				// holder.
-				if ((imp != null)  && (Module.ReleaseReference(imp) == 0))  {
+				if ((imp != null)  && (Module.ref_count_release((dralaro.synchronized_ref_count*)imp) == 0))  {
 					Module.DestroyGraphicsPathList(imp);
 					Module.delete((void*)imp);
 				}
