@@ -5,12 +5,17 @@ using System.Runtime.InteropServices;
 
 namespace boost
 {
+    public struct ai { }
+    public struct am { }
     public struct an { }
+    public struct at { }
     public struct bad_weak_ptr { }
     public unsafe struct bc
     {
         public dralaro.Imaging.ImagingManager* px;
     }
+    public struct bg { }
+    public struct bi { }
     public struct bp { }
     public struct bx { }
     public struct ci { }
@@ -34,6 +39,9 @@ namespace boost
         public struct sp_counted_impl_UDFBridge { }
         public struct weak_count { }
     }
+    public struct ea { }
+    public struct eb { }
+    public struct ec { }
     public struct FormattedTextLayoutPtr { }
     public struct function_base { }
     public struct function_visitor { }

@@ -15,6 +15,10 @@ namespace std
     public struct _Lockit { }
     public struct _Nonscalar_ptr_iterator_tag { }
     public struct _Scalar_ptr_iterator_tag { }
+    public struct aa { }
+    public struct ab { }
+    public struct ac { }
+    public struct ad { }
     public struct ae
     {
         public struct sentry { }
@@ -36,6 +40,7 @@ namespace std
     public struct allocator_vector_val { }
     public struct allocator_wchar { }
     public struct allocator_wchar_val { }
+    public struct bf { }
     public struct bz
     {
         public struct iterator { }
@@ -49,7 +54,11 @@ namespace std
         public struct const_iterator { }
         public struct iterator { }
     }
+    public struct ch { }
     public struct char_traits_char { }
+    public struct cj { }
+    public struct ck { }
+    public struct cl { }
     public struct ctype_char { }
     public struct ctype_wchar { }
     public struct cw

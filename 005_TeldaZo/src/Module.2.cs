@@ -85,11 +85,6 @@ internal unsafe partial class Module
     return ret;
   }
 
-  public static scalar_ptr_iterator_tag ptr_category(double* __unnamed000, double* __unnamed001)
-  {
-    scalar_ptr_iterator_tag ret = default(scalar_ptr_iterator_tag);
-    return ret;
-  }
   #endregion
 
   #region const_ptr_category
@@ -108,20 +103,9 @@ internal unsafe partial class Module
 
   #region Module operator
   #region operator new
-  /// <summary>
-  /// Placement form: it allocates nothing and returns _Where unchanged, so it must be paired with
-  /// the matching no-op delete.
-  /// </summary>
-  public static void* @new(uint __unnamed000, void* _Where)
-  {
-    return _Where;
-  }
   #endregion
 
   #region operator delete
-  public static void delete(void* __unnamed000, void* __unnamed001)
-  {
-  }
   #endregion
   #endregion
 
@@ -159,18 +143,9 @@ internal unsafe partial class Module
 
   #region Module std
   #region Method logic_error.what()
-  public static int8* logic_error_what(logic_error* a)
-  {
-    // The message string is stored 12 bytes into the exception object.
-    return string_c_str((std.basic_string*)((uint8*)a + 12));
-  }
   #endregion
 
   #region Method runtime_error.what()
-  public static int8* runtime_error_what(runtime_error* a)
-  {
-    return string_c_str((std.basic_string*)((uint8*)a + 12));
-  }
   #endregion
   #endregion
 
@@ -280,7 +255,7 @@ internal unsafe partial class Module
   #region Method ortho_data_size_t.operator=()
   public static ortho_data_size_n_t* assign(ortho_data_size_n_t* a, ortho_data_size_n_t* s2)
   {
-    assign(a, (uint32)(*(int32*)s2), s2);
+    ortho_data_size_copy(a, (uint32)(*(int32*)s2), s2);
     return a;
   }
   #endregion
@@ -413,7 +388,7 @@ internal unsafe partial class Module
   #region Method ortho_data_section_t.clone()
   public static void clone(ortho_data_section_n_t* a, ortho_data_section_n_t* data_sect)
   {
-    clone(a, (uint32)(*(int32*)a), data_sect);
+    ortho_data_section_get_section(a, (uint32)(*(int32*)a), data_sect);
   }
   #endregion
 
@@ -443,7 +418,7 @@ internal unsafe partial class Module
   #region Method ortho_data_section_t.get_size()
   public static ortho_data_size_n_t* get_size(ortho_data_section_n_t* a, uint32 max_dim, ortho_data_size_n_t* size)
   {
-    return get_size(max_dim, a, size);
+    return compute_max_sizes(max_dim, a, size);
   }
   #endregion
   #endregion
@@ -610,7 +585,7 @@ internal unsafe partial class Module
   #region Method free()
   public static void free(LockedOrthoData_Bitmap* a)
   {
-    release((synchronized_ref_count_t*)((uint8*)a + 4), 0);
+    ref_count_add_ref((synchronized_ref_count_t*)((uint8*)a + 4), 0);
   }
   #endregion
   #endregion
@@ -620,7 +595,7 @@ internal unsafe partial class Module
   #region Method free()
   public static void free(LockedOrthoData_Bitmap_InPlace* a)
   {
-    release((synchronized_ref_count_t*)((uint8*)a + 4), 0);
+    ref_count_add_ref((synchronized_ref_count_t*)((uint8*)a + 4), 0);
   }
   #endregion
   #endregion
@@ -673,7 +648,7 @@ internal unsafe partial class Module
   #region Method free()
   public static void free(LockedOrthoData_QTGWorld* a)
   {
-    release((synchronized_ref_count_t*)((uint8*)a + 4), 0);
+    ref_count_add_ref((synchronized_ref_count_t*)((uint8*)a + 4), 0);
   }
   #endregion
 
@@ -765,14 +740,14 @@ internal unsafe partial class Module
     uint32 handle1 = (uint32)(*(int32*)((uint8*)a + 48));
     if (handle1 != 0u)
     {
-      UnlockPixels(GetGWorldPixMap(handle1));
+      UnlockPixels(GetGWorldPixMap((int32)handle1));
       DisposeGWorld(*(int32*)((uint8*)a + 48));
       *(int32*)((uint8*)a + 48) = 0;
     }
     uint32 handle2 = (uint32)(*(int32*)((uint8*)a + 44));
     if (handle2 != 0u)
     {
-      DisposeHandle(handle2);
+      DisposeHandle((int32)handle2);
       *(int32*)((uint8*)a + 44) = 0;
     }
     System.IntPtr ptr1 = new System.IntPtr(*(int32*)((uint8*)a + 40));
@@ -848,7 +823,7 @@ internal unsafe partial class Module
   #region Method free()
   public static void free(DotNetByteArrayDataBuffer* a)
   {
-    release((synchronized_ref_count_t*)((uint8*)a + 8), 0);
+    ref_count_add_ref((synchronized_ref_count_t*)((uint8*)a + 8), 0);
   }
   #endregion
 
@@ -867,7 +842,7 @@ internal unsafe partial class Module
   {
     System.IntPtr ptr1 = new System.IntPtr(*(int32*)((uint8*)a + 8));
     System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr1;
-    return lock_with_array_data((System.Array)gchandle.Target, (ulong)(*(int32*)((uint8*)a + 12)), des_off, des_len, max_num_seg, lock_seg);
+    return lock_array_segments((System.Array)gchandle.Target, (ulong)(*(int32*)((uint8*)a + 12)), des_off, des_len, max_num_seg, lock_seg);
   }
   #endregion
 
@@ -876,7 +851,7 @@ internal unsafe partial class Module
   {
     System.IntPtr ptr1 = new System.IntPtr(*(int32*)((uint8*)a + 8));
     System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr1;
-    return copy_to_buffer((System.Array)gchandle.Target, (ulong)(*(int32*)((uint8*)a + 12)), src_off, dst_buff, des_len);
+    return read_array_data((System.Array)gchandle.Target, (ulong)(*(int32*)((uint8*)a + 12)), src_off, dst_buff, des_len);
   }
   #endregion
 
@@ -885,7 +860,7 @@ internal unsafe partial class Module
   {
     System.IntPtr ptr1 = new System.IntPtr(*(int32*)((uint8*)a + 8));
     System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr1;
-    return copy_from_buffer((System.Array)gchandle.Target, (ulong)(*(int32*)((uint8*)a + 12)), dst_off, src_buff, des_len);
+    return write_array_data((System.Array)gchandle.Target, (ulong)(*(int32*)((uint8*)a + 12)), dst_off, src_buff, des_len);
   }
   #endregion
   #endregion
@@ -1086,7 +1061,7 @@ internal unsafe partial class Module
   #region Method free()
   public static void free(DotNetStream* a)
   {
-    release((synchronized_ref_count_t*)((uint8*)a + 8), 0);
+    ref_count_add_ref((synchronized_ref_count_t*)((uint8*)a + 8), 0);
   }
   #endregion
 
@@ -1130,7 +1105,7 @@ internal unsafe partial class Module
   #region Method free()
   public static void free(DotNetUnmanagedDataDataBuffer* a)
   {
-    release((synchronized_ref_count_t*)((uint8*)a + 8), 0);
+    ref_count_add_ref((synchronized_ref_count_t*)((uint8*)a + 8), 0);
   }
   #endregion
   #endregion

@@ -13,16 +13,7 @@ internal partial class Module
     public static extern unsafe void DestroyBadCast(bad_cast* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DeleteBlock(void* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int AdjustRefCount(dralaro.synchronized_ref_count* p0, int p1);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetRefCount(dralaro.synchronized_ref_count* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
@@ -52,9 +43,6 @@ internal partial class Module
     public static extern unsafe void ReleaseWeakCount(boost.detail.sp_counted_base* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
     public static extern int FixRatio(short p0, short p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -64,43 +52,28 @@ internal partial class Module
     public static extern unsafe sbyte** NewHandleClear(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeHandle(sbyte** p0);
+    public static extern unsafe void DisposeHandle(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void HLock(sbyte** p0);
+    public static extern unsafe void HLock(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void HUnlock(sbyte** p0);
+    public static extern unsafe void HUnlock(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetHandleSize(sbyte** p0);
+    public static extern unsafe int GetHandleSize(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern int __CxxQueryExceptionSize();
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxDetectRethrow(void* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ComponentRecord* FindNextComponent(ComponentRecord* p0, ComponentDescription* p1);
+    public static extern unsafe ComponentRecord* FindNextComponent(int p0, ComponentDescription* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int CountComponents(ComponentDescription* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetComponentInfo(ComponentRecord* p0, ComponentDescription* p1, sbyte** p2, sbyte** p3, sbyte** p4);
+    public static extern unsafe short GetComponentInfo(int p0, ComponentDescription* p1, int p2, int p3, int p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ComponentInstanceRecord* OpenComponent(ComponentRecord* p0);
+    public static extern unsafe ComponentInstanceRecord* OpenComponent(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short ParseSndHeader(SndListResource** p0, SoundComponentData* p1, uint* p2, uint* p3);
@@ -124,286 +97,286 @@ internal partial class Module
     public static extern unsafe MovieType** NewMovie(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeMovie(MovieType** p0);
+    public static extern unsafe void DisposeMovie(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StartMovie(MovieType** p0);
+    public static extern unsafe void StartMovie(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StopMovie(MovieType** p0);
+    public static extern unsafe void StopMovie(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte IsMovieDone(MovieType** p0);
+    public static extern unsafe byte IsMovieDone(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MoviesTask(MovieType** p0, int p1);
+    public static extern unsafe void MoviesTask(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short UpdateMovieInStorage(MovieType** p0, ComponentInstanceRecord* p1);
+    public static extern unsafe short UpdateMovieInStorage(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short CloseMovieStorage(ComponentInstanceRecord* p0);
+    public static extern unsafe short CloseMovieStorage(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short DeleteMovieStorage(sbyte** p0, uint p1);
+    public static extern unsafe short DeleteMovieStorage(int p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe TimeBaseRecord* GetMovieTimeBase(MovieType** p0);
+    public static extern unsafe TimeBaseRecord* GetMovieTimeBase(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetMovieCreationTime(MovieType** p0);
+    public static extern unsafe uint GetMovieCreationTime(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetMovieModificationTime(MovieType** p0);
+    public static extern unsafe uint GetMovieModificationTime(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMovieTimeScale(MovieType** p0);
+    public static extern unsafe int GetMovieTimeScale(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetMovieTimeScale(MovieType** p0, int p1);
+    public static extern unsafe void SetMovieTimeScale(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMovieDuration(MovieType** p0);
+    public static extern unsafe int GetMovieDuration(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMovieRate(MovieType** p0);
+    public static extern unsafe int GetMovieRate(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetMovieRate(MovieType** p0, int p1);
+    public static extern unsafe void SetMovieRate(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMovieTrackCount(MovieType** p0);
+    public static extern unsafe int GetMovieTrackCount(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe TrackType** GetMovieTrack(MovieType** p0, int p1);
+    public static extern unsafe TrackType** GetMovieTrack(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe TrackType** GetMovieIndTrack(MovieType** p0, int p1);
+    public static extern unsafe TrackType** GetMovieIndTrack(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetTrackID(TrackType** p0);
+    public static extern unsafe int GetTrackID(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe MovieType** GetTrackMovie(TrackType** p0);
+    public static extern unsafe MovieType** GetTrackMovie(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe TrackType** NewMovieTrack(MovieType** p0, int p1, int p2, short p3);
+    public static extern unsafe TrackType** NewMovieTrack(int p0, int p1, int p2, short p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeMovieTrack(TrackType** p0);
+    public static extern unsafe void DisposeMovieTrack(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetTrackCreationTime(TrackType** p0);
+    public static extern unsafe uint GetTrackCreationTime(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetTrackModificationTime(TrackType** p0);
+    public static extern unsafe uint GetTrackModificationTime(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetTrackDuration(TrackType** p0);
+    public static extern unsafe int GetTrackDuration(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetTrackOffset(TrackType** p0);
+    public static extern unsafe int GetTrackOffset(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetTrackOffset(TrackType** p0, int p1);
+    public static extern unsafe void SetTrackOffset(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetTrackVolume(TrackType** p0, short p1);
+    public static extern unsafe void SetTrackVolume(int p0, short p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe MediaType** NewTrackMedia(TrackType** p0, uint p1, int p2, sbyte** p3, uint p4);
+    public static extern unsafe MediaType** NewTrackMedia(int p0, uint p1, int p2, int p3, uint p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeTrackMedia(MediaType** p0);
+    public static extern unsafe void DisposeTrackMedia(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe MediaType** GetTrackMedia(TrackType** p0);
+    public static extern unsafe MediaType** GetTrackMedia(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe TrackType** GetMediaTrack(MediaType** p0);
+    public static extern unsafe TrackType** GetMediaTrack(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetMediaCreationTime(MediaType** p0);
+    public static extern unsafe uint GetMediaCreationTime(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetMediaModificationTime(MediaType** p0);
+    public static extern unsafe uint GetMediaModificationTime(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMediaTimeScale(MediaType** p0);
+    public static extern unsafe int GetMediaTimeScale(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetMediaTimeScale(MediaType** p0, int p1);
+    public static extern unsafe void SetMediaTimeScale(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe UserDataRecord** GetMovieUserData(MovieType** p0);
+    public static extern unsafe UserDataRecord** GetMovieUserData(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetMediaInputMap(MediaType** p0, sbyte*** p1);
+    public static extern unsafe short GetMediaInputMap(int p0, sbyte*** p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short SetMediaInputMap(MediaType** p0, sbyte** p1);
+    public static extern unsafe short SetMediaInputMap(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short BeginMediaEdits(MediaType** p0);
+    public static extern unsafe short BeginMediaEdits(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short EndMediaEdits(MediaType** p0);
+    public static extern unsafe short EndMediaEdits(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMediaSampleDescriptionCount(MediaType** p0);
+    public static extern unsafe int GetMediaSampleDescriptionCount(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void GetMediaSampleDescription(MediaType** p0, int p1, SampleDescription** p2);
+    public static extern unsafe void GetMediaSampleDescription(int p0, int p1, int p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMediaSampleCount(MediaType** p0);
+    public static extern unsafe int GetMediaSampleCount(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMediaSyncSampleCount(MediaType** p0);
+    public static extern unsafe int GetMediaSyncSampleCount(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SampleNumToMediaTime(MediaType** p0, int p1, int* p2, int* p3);
+    public static extern unsafe void SampleNumToMediaTime(int p0, int p1, int* p2, int* p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MediaTimeToSampleNum(MediaType** p0, int p1, int* p2, int* p3, int* p4);
+    public static extern unsafe void MediaTimeToSampleNum(int p0, int p1, int* p2, int* p3, int* p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short AddMediaSample(MediaType** p0, sbyte** p1, int p2, uint p3, int p4, SampleDescription** p5, int p6, short p7, int* p8);
+    public static extern unsafe short AddMediaSample(int p0, int p1, int p2, uint p3, int p4, int p5, int p6, short p7, int* p8);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetMediaSample(MediaType** p0, sbyte** p1, int p2, int* p3, int p4, int* p5, int* p6, SampleDescription** p7, int* p8, int p9, int* p10, short* p11);
+    public static extern unsafe short GetMediaSample(int p0, int p1, int p2, int* p3, int p4, int* p5, int* p6, int p7, int* p8, int p9, int* p10, short* p11);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetMediaSampleReferences64(MediaType** p0, int p1, int* p2, SampleDescription** p3, int* p4, int p5, int* p6, SampleReference64Record* p7);
+    public static extern unsafe short GetMediaSampleReferences64(int p0, int p1, int* p2, int p3, int* p4, int p5, int* p6, SampleReference64Record* p7);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short InsertMediaIntoTrack(TrackType** p0, int p1, int p2, int p3, int p4);
+    public static extern unsafe short InsertMediaIntoTrack(int p0, int p1, int p2, int p3, int p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short InsertTrackSegment(TrackType** p0, TrackType** p1, int p2, int p3, int p4);
+    public static extern unsafe short InsertTrackSegment(int p0, int p1, int p2, int p3, int p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short InsertMovieSegment(MovieType** p0, MovieType** p1, int p2, int p3, int p4);
+    public static extern unsafe short InsertMovieSegment(int p0, int p1, int p2, int p3, int p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short CopyTrackSettings(TrackType** p0, TrackType** p1);
+    public static extern unsafe short CopyTrackSettings(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short CopyMovieSettings(MovieType** p0, MovieType** p1);
+    public static extern unsafe short CopyMovieSettings(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short AddEmptyTrackToMovie(TrackType** p0, MovieType** p1, sbyte** p2, uint p3, TrackType*** p4);
+    public static extern unsafe short AddEmptyTrackToMovie(int p0, int p1, int p2, uint p3, TrackType*** p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short AddTrackReference(TrackType** p0, TrackType** p1, uint p2, int* p3);
+    public static extern unsafe short AddTrackReference(int p0, int p1, uint p2, int* p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short DeleteTrackReference(TrackType** p0, uint p1, int p2);
+    public static extern unsafe short DeleteTrackReference(int p0, uint p1, int p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short SetTrackReference(TrackType** p0, TrackType** p1, uint p2, int p3);
+    public static extern unsafe short SetTrackReference(int p0, int p1, uint p2, int p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe TrackType** GetTrackReference(TrackType** p0, uint p1, int p2);
+    public static extern unsafe TrackType** GetTrackReference(int p0, uint p1, int p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetNextTrackReferenceType(TrackType** p0, uint p1);
+    public static extern unsafe uint GetNextTrackReferenceType(int p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetTrackReferenceCount(TrackType** p0, uint p1);
+    public static extern unsafe int GetTrackReferenceCount(int p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetUserData(UserDataRecord** p0, sbyte** p1, uint p2, int p3);
+    public static extern unsafe short GetUserData(int p0, int p1, uint p2, int p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short AddUserData(UserDataRecord** p0, sbyte** p1, uint p2);
+    public static extern unsafe short AddUserData(int p0, int p1, uint p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short RemoveUserData(UserDataRecord** p0, uint p1, int p2);
+    public static extern unsafe short RemoveUserData(int p0, uint p1, int p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short CountUserDataType(UserDataRecord** p0, uint p1);
+    public static extern unsafe short CountUserDataType(int p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetNextUserDataType(UserDataRecord** p0, uint p1);
+    public static extern unsafe int GetNextUserDataType(int p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetUserDataText(UserDataRecord** p0, sbyte** p1, uint p2, int p3, short p4);
+    public static extern unsafe short GetUserDataText(int p0, int p1, uint p2, int p3, short p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short QTNewAtomContainer(sbyte*** p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short QTDisposeAtomContainer(sbyte** p0);
+    public static extern unsafe short QTDisposeAtomContainer(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int QTFindChildByIndex(sbyte** p0, int p1, int p2, short p3, int* p4);
+    public static extern unsafe int QTFindChildByIndex(int p0, int p1, int p2, short p3, int* p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short QTSetAtomData(sbyte** p0, int p1, int p2, void* p3);
+    public static extern unsafe short QTSetAtomData(int p0, int p1, int p2, void* p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short QTGetAtomTypeAndID(sbyte** p0, int p1, int* p2, int* p3);
+    public static extern unsafe short QTGetAtomTypeAndID(int p0, int p1, int* p2, int* p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe TimeBaseRecord* NewTimeBase();
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeTimeBase(TimeBaseRecord* p0);
+    public static extern unsafe void DisposeTimeBase(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetTimeBaseTime(TimeBaseRecord* p0, int p1, TimeRecord* p2);
+    public static extern unsafe int GetTimeBaseTime(int p0, int p1, TimeRecord* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetTimeBaseTime(TimeBaseRecord* p0, TimeRecord* p1);
+    public static extern unsafe void SetTimeBaseTime(int p0, TimeRecord* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetTimeBaseValue(TimeBaseRecord* p0, int p1, int p2);
+    public static extern unsafe void SetTimeBaseValue(int p0, int p1, int p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetTimeBaseStartTime(TimeBaseRecord* p0, int p1, TimeRecord* p2);
+    public static extern unsafe int GetTimeBaseStartTime(int p0, int p1, TimeRecord* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetTimeBaseStartTime(TimeBaseRecord* p0, TimeRecord* p1);
+    public static extern unsafe void SetTimeBaseStartTime(int p0, TimeRecord* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetTimeBaseStopTime(TimeBaseRecord* p0, int p1, TimeRecord* p2);
+    public static extern unsafe int GetTimeBaseStopTime(int p0, int p1, TimeRecord* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetTimeBaseStopTime(TimeBaseRecord* p0, TimeRecord* p1);
+    public static extern unsafe void SetTimeBaseStopTime(int p0, TimeRecord* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void ConvertTimeScale(TimeRecord* p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetTrackLoadSettings(TrackType** p0, int p1, int p2, int p3, int p4);
+    public static extern unsafe void SetTrackLoadSettings(int p0, int p1, int p2, int p3, int p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SCGetInfo(ComponentInstanceRecord* p0, uint p1, void* p2);
+    public static extern unsafe int SCGetInfo(int p0, uint p1, void* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SCSetSettingsFromAtomContainer(ComponentInstanceRecord* p0, sbyte** p1);
+    public static extern unsafe int SCSetSettingsFromAtomContainer(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SCGetSettingsAsAtomContainer(ComponentInstanceRecord* p0, sbyte*** p1);
+    public static extern unsafe int SCGetSettingsAsAtomContainer(int p0, sbyte*** p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MovieExportToHandle(ComponentInstanceRecord* p0, sbyte** p1, MovieType** p2, TrackType** p3, int p4, int p5);
+    public static extern unsafe int MovieExportToHandle(int p0, int p1, int p2, int p3, int p4, int p5);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MovieExportSetSampleDescription(ComponentInstanceRecord* p0, SampleDescription** p1, uint p2);
+    public static extern unsafe int MovieExportSetSampleDescription(int p0, int p1, uint p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MovieExportDoUserDialog(ComponentInstanceRecord* p0, MovieType** p1, TrackType** p2, int p3, int p4, byte* p5);
+    public static extern unsafe int MovieExportDoUserDialog(int p0, int p1, int p2, int p3, int p4, byte* p5);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MovieExportGetSettingsAsAtomContainer(ComponentInstanceRecord* p0, sbyte*** p1);
+    public static extern unsafe int MovieExportGetSettingsAsAtomContainer(int p0, sbyte*** p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MovieExportSetSettingsFromAtomContainer(ComponentInstanceRecord* p0, sbyte** p1);
+    public static extern unsafe int MovieExportSetSettingsFromAtomContainer(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MovieExportGetFileNameExtension(ComponentInstanceRecord* p0, uint* p1);
+    public static extern unsafe int MovieExportGetFileNameExtension(int p0, uint* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short GetCompressionName(uint p0, byte* p1);
@@ -413,18 +386,6 @@ internal partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short GetCodecNameList(CodecNameSpecList** p0, short p1);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _DllMainCRTStartup(void* p0, uint p1, void* p2);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern void Sleep(uint p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int InterlockedExchange(int* p0, int p1);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern uint GetCurrentThreadId();
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern short InitializeQTML(int p0);
@@ -442,52 +403,52 @@ internal partial class Module
     public static extern unsafe short OpenADefaultComponent(uint p0, uint p1, ComponentInstanceRecord** p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short CloseComponent(ComponentInstanceRecord* p0);
+    public static extern unsafe short CloseComponent(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GraphicsImportGetMetaData(ComponentInstanceRecord* p0, void* p1);
+    public static extern unsafe int GraphicsImportGetMetaData(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GraphicsImportGetNaturalBounds(ComponentInstanceRecord* p0, Rect* p1);
+    public static extern unsafe int GraphicsImportGetNaturalBounds(int p0, Rect* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SCRequestSequenceSettings(ComponentInstanceRecord* p0);
+    public static extern unsafe int SCRequestSequenceSettings(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SCRequestImageSettings(ComponentInstanceRecord* p0);
+    public static extern unsafe int SCRequestImageSettings(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SCSetInfo(ComponentInstanceRecord* p0, uint p1, void* p2);
+    public static extern unsafe int SCSetInfo(int p0, uint p1, void* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetMovieTime(MovieType** p0, TimeRecord* p1);
+    public static extern unsafe int GetMovieTime(int p0, TimeRecord* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetMovieTime(MovieType** p0, TimeRecord* p1);
+    public static extern unsafe void SetMovieTime(int p0, TimeRecord* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short NewMovieFromStorageOffset(MovieType*** p0, ComponentInstanceRecord* p1, wide* p2, short p3, byte* p4);
+    public static extern unsafe short NewMovieFromStorageOffset(MovieType*** p0, int p1, wide* p2, short p3, byte* p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void GetMovieNaturalBoundsRect(MovieType** p0, Rect* p1);
+    public static extern unsafe void GetMovieNaturalBoundsRect(int p0, Rect* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void GetMovieBox(MovieType** p0, Rect* p1);
+    public static extern unsafe void GetMovieBox(int p0, Rect* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetMovieBox(MovieType** p0, Rect* p1);
+    public static extern unsafe void SetMovieBox(int p0, Rect* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe TrackType** GetMovieIndTrackType(MovieType** p0, int p1, uint p2, int p3);
+    public static extern unsafe TrackType** GetMovieIndTrackType(int p0, int p1, uint p2, int p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short NewUserData(UserDataRecord*** p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short DisposeUserData(UserDataRecord** p0);
+    public static extern unsafe short DisposeUserData(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetUserDataItem(UserDataRecord** p0, void* p1, int p2, uint p3, int p4);
+    public static extern unsafe short GetUserDataItem(int p0, void* p1, int p2, uint p3, int p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void ReleaseObject(dralaro.I_Object* p0);
@@ -584,52 +545,40 @@ internal partial class Module
     public static extern unsafe std.bf* AppendWideString(std.bf* p0, char p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* @new(uint p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void ReleaseImagingManager(dralaro.Imaging.ImagingManager* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyTemporaryBlockProxy(dralaro.Imaging.CompiledImageOpBase.temporary_block_proxy* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DivideWithRemainder(int p0, int p1, int* p2, int* p3);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
     public static extern unsafe dralaro.Imaging.ortho_data_size_n_t* ConstructOrthoDataSize(dralaro.Imaging.ortho_data_size_n_t* p0, uint p1, dralaro.Imaging.ortho_data_size_n_t* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short GetGraphicsImporterForDataRef(sbyte** p0, uint p1, ComponentInstanceRecord** p2);
+    public static extern unsafe short GetGraphicsImporterForDataRef(int p0, uint p1, ComponentInstanceRecord** p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short NewMovieFromDataRef(MovieType*** p0, short p1, short* p2, sbyte** p3, uint p4);
+    public static extern unsafe short NewMovieFromDataRef(MovieType*** p0, short p1, short* p2, int p3, uint p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short CreateMovieStorage(sbyte** p0, uint p1, uint p2, short p3, int p4, ComponentInstanceRecord** p5, MovieType*** p6);
+    public static extern unsafe short CreateMovieStorage(int p0, uint p1, uint p2, short p3, int p4, ComponentInstanceRecord** p5, MovieType*** p6);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short OpenMovieStorage(sbyte** p0, uint p1, int p2, ComponentInstanceRecord** p3);
+    public static extern unsafe short OpenMovieStorage(int p0, uint p1, int p2, ComponentInstanceRecord** p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe MovieType** FlattenMovieDataToDataRef(MovieType** p0, int p1, sbyte** p2, uint p3, uint p4, short p5, int p6);
+    public static extern unsafe MovieType** FlattenMovieDataToDataRef(int p0, int p1, int p2, uint p3, uint p4, short p5, int p6);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MovieExportFromProceduresToDataRef(ComponentInstanceRecord* p0, sbyte** p1, uint p2);
+    public static extern unsafe int MovieExportFromProceduresToDataRef(int p0, int p1, uint p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DisposeGWorld(CGrafPort* p0);
+    public static extern unsafe void DisposeGWorld(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe PixMap** GetGWorldPixMap(CGrafPort* p0);
+    public static extern unsafe PixMap** GetGWorldPixMap(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void UnlockPixels(PixMap** p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe dralaro.numeric_data_descriptor* GetNumericDescriptor(dralaro.Imaging.ImagingManager* p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
@@ -797,9 +746,6 @@ internal partial class Module
     public static extern unsafe dralaro.Imaging.I_LockedOrthoData* ConstructLockedOrthoData(dralaro.Imaging.I_LockedOrthoData* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyLockedOrthoData(dralaro.Imaging.I_LockedOrthoData* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -831,7 +777,7 @@ internal partial class Module
     public static extern short MemError();
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetHandleSize(sbyte** p0, int p1);
+    public static extern unsafe void SetHandleSize(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short MakeImageDescriptionForPixMap(PixMap** p0, ImageDescription*** p1);
@@ -856,7 +802,7 @@ internal partial class Module
     public static extern unsafe void RunImageOp(boost.am* p0, dralaro.Imaging.ImageOpProcessingOptions* p1, boost.at* p2, boost.at* p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short QTInsertChild(sbyte** p0, int p1, int p2, int p3, short p4, int p5, void* p6, int* p7);
+    public static extern unsafe short QTInsertChild(int p0, int p1, int p2, int p3, short p4, int p5, void* p6, int* p7);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void ThrowIfError(int p0);
@@ -865,13 +811,13 @@ internal partial class Module
     public static extern unsafe boost.bg* ConstructHandleHolder(boost.bg* p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe boost.bg* ConstructHandleHolder(boost.bg* p0, sbyte** p1, bool p2);
+    public static extern unsafe boost.bg* ConstructHandleHolder(boost.bg* p0, int p1, bool p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe boost.bi* ConstructSharedHandle(boost.bi* p0, boost.bg* p1, dralaro.dz* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe boost.ea* ConstructMovieHolder(boost.ea* p0, MovieType** p1, bool p2);
+    public static extern unsafe boost.ea* ConstructMovieHolder(boost.ea* p0, int p1, bool p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe boost.ea* InitMovieHolder(boost.ea* p0);
@@ -883,7 +829,7 @@ internal partial class Module
     public static extern unsafe boost.bi* ConstructSharedHandle(boost.bi* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe boost.ec* ConstructComponentHolder(boost.ec* p0, ComponentInstanceRecord* p1, bool p2);
+    public static extern unsafe boost.ec* ConstructComponentHolder(boost.ec* p0, int p1, bool p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint CStringLength(sbyte* p0);
@@ -908,34 +854,34 @@ internal partial class Module
     public static extern unsafe void ReleaseGuard(dralaro.al* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGDisposeChannel(ComponentInstanceRecord* p0, ComponentInstanceRecord* p1);
+    public static extern unsafe int SGDisposeChannel(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGDisposeOutput(ComponentInstanceRecord* p0, SGOutputRecord* p1);
+    public static extern unsafe int SGDisposeOutput(int p0, SGOutputRecord* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGSetChannelSettings(ComponentInstanceRecord* p0, ComponentInstanceRecord* p1, UserDataRecord** p2, int p3);
+    public static extern unsafe int SGSetChannelSettings(int p0, int p1, int p2, int p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short NewUserDataFromHandle(sbyte** p0, UserDataRecord*** p1);
+    public static extern unsafe short NewUserDataFromHandle(int p0, UserDataRecord*** p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe short PutUserDataIntoHandle(UserDataRecord** p0, sbyte** p1);
+    public static extern unsafe short PutUserDataIntoHandle(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGGetChannelSettings(ComponentInstanceRecord* p0, ComponentInstanceRecord* p1, UserDataRecord*** p2, int p3);
+    public static extern unsafe int SGGetChannelSettings(int p0, int p1, UserDataRecord*** p2, int p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short SPBSetDeviceInfo(int p0, uint p1, void* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGGetSoundInputDriver(ComponentInstanceRecord* p0);
+    public static extern unsafe int SGGetSoundInputDriver(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGStartRecord(ComponentInstanceRecord* p0);
+    public static extern unsafe int SGStartRecord(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGPause(ComponentInstanceRecord* p0, byte p1);
+    public static extern unsafe int SGPause(int p0, byte p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe short SPBGetDeviceInfo(int p0, uint p1, void* p2);
@@ -944,39 +890,81 @@ internal partial class Module
     public static extern unsafe short SPBGetRecordingStatus(int p0, short* p1, short* p2, uint* p3, uint* p4, uint* p5, uint* p6);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGIdle(ComponentInstanceRecord* p0);
+    public static extern unsafe int SGIdle(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGPrepare(ComponentInstanceRecord* p0, byte p1, byte p2);
+    public static extern unsafe int SGPrepare(int p0, byte p1, byte p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGSetOutputMaximumOffset(ComponentInstanceRecord* p0, SGOutputRecord* p1, wide* p2);
+    public static extern unsafe int SGSetOutputMaximumOffset(int p0, SGOutputRecord* p1, wide* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGSetChannelOutput(ComponentInstanceRecord* p0, ComponentInstanceRecord* p1, SGOutputRecord* p2);
+    public static extern unsafe int SGSetChannelOutput(int p0, int p1, SGOutputRecord* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGNewOutput(ComponentInstanceRecord* p0, sbyte** p1, uint p2, int p3, SGOutputRecord** p4);
+    public static extern unsafe int SGNewOutput(int p0, int p1, uint p2, int p3, SGOutputRecord** p4);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.bf* AssignWideString(std.bf* p0, std.bf* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGSetDataRef(ComponentInstanceRecord* p0, sbyte** p1, uint p2, int p3);
+    public static extern unsafe int SGSetDataRef(int p0, int p1, uint p2, int p3);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGSetChannelUsage(ComponentInstanceRecord* p0, int p1);
+    public static extern unsafe int SGSetChannelUsage(int p0, int p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGNewChannel(ComponentInstanceRecord* p0, uint p1, ComponentInstanceRecord** p2);
+    public static extern unsafe int SGNewChannel(int p0, uint p1, ComponentInstanceRecord** p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGInitialize(ComponentInstanceRecord* p0);
+    public static extern unsafe int SGInitialize(int p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool CompareMovieHolder(boost.ea* p0, boost.ai* p1);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SGStop(ComponentInstanceRecord* p0);
+    public static extern unsafe int SGStop(int p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void boost_detail_sp_add_ref_copy(int counted);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void boost_detail_sp_add_ref_weak_copy(int counted);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe short GetVideoProperty(TeldaZo.Multimedia.QuickTime.QT.ExportVideoDataSource* self, int track_id, TeldaZo.Multimedia.QuickTime.QT.OSType property_type, void* property_value);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe short GetVideoData(TeldaZo.Multimedia.QuickTime.QT.ExportVideoDataSource* self, MovieExportGetDataParams* @params);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe short GetAudioProperty(TeldaZo.Multimedia.QuickTime.QT.ExportAudioDataSource* self, int track_id, TeldaZo.Multimedia.QuickTime.QT.OSType property_type, void* property_value);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int MovieExportDisposeGetDataAndPropertiesProcs(int ci, void* getPropertyProc, void* getDataProc, int refCon);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bcm(dralaro.QuickTime.SequenceGrabberRefImp* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bcp(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.IUnmanagedData settings_data);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bcq(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.IUnmanagedData settings_data);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe bool bcr(dralaro.QuickTime.SequenceGrabberRefImp* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe double bcx(dralaro.QuickTime.SequenceGrabberRefImp* self);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void SequenceGrabberPrepareCapture(dralaro.QuickTime.SequenceGrabberRefImp* self, string file_path, TeldaZo.SyroLix.IUnmanagedData settings_data);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe bool SequenceGrabberStopCapture(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.LQData audio_data);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe dralaro.QuickTime.I_DataReference* NewHandleDataReference(dralaro.I_DataBuffer* data, string file_name);
 }

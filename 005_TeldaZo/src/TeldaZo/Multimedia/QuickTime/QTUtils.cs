@@ -13,6 +13,27 @@ namespace TeldaZo.Multimedia.QuickTime
     {
         private unsafe I_Handle* m_Imp;
 
+        /// <summary>
+        /// Holds one count on the shared native object; the last holder disposed destroys it.
+        /// </summary>
+        private QTHandle(I_Handle* imp)
+        {
+            m_Imp = null;
+            if (imp != null) Module.ref_count_add_ref((synchronized_ref_count*)imp, 0);
+            m_Imp = imp;
+        }
+
+        private void Dispose(bool disposing)
+        {
+            I_Handle* p_imp = m_Imp;
+            m_Imp = null;
+            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
+            {
+                Module.I_Object_dtor((I_Object*)p_imp);
+                Module.delete(p_imp);
+            }
+        }
+
         public virtual void Dispose()
         {
             System.GC.SuppressFinalize(this);
@@ -48,6 +69,27 @@ namespace TeldaZo.Multimedia.QuickTime
     {
         private unsafe I_Movie* m_Imp;
 
+        /// <summary>
+        /// Holds one count on the shared native object; the last holder disposed destroys it.
+        /// </summary>
+        private QTMovie(I_Movie* imp)
+        {
+            m_Imp = null;
+            if (imp != null) Module.ref_count_add_ref((synchronized_ref_count*)imp, 0);
+            m_Imp = imp;
+        }
+
+        private void Dispose(bool disposing)
+        {
+            I_Movie* p_imp = m_Imp;
+            m_Imp = null;
+            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
+            {
+                Module.I_Object_dtor((I_Object*)p_imp);
+                Module.delete(p_imp);
+            }
+        }
+
         public virtual void Dispose()
         {
             System.GC.SuppressFinalize(this);
@@ -56,6 +98,9 @@ namespace TeldaZo.Multimedia.QuickTime
         }
 
         public I_Movie* get_Imp() { return this.m_Imp; }
+
+        /// <summary>The QuickTime <c>Movie</c> that the native object holds.</summary>
+        private int ToQT { get { return m_Imp->m_Movie; } }
 
         /// <summary>Returns the <c>Movie's</c> TimeUnitsPerSecond. </summary>
         public double TimeUnitsPerSecond { get { return Module.GetMovieTimeScale(ToQT); } }
@@ -86,6 +131,27 @@ namespace TeldaZo.Multimedia.QuickTime
     {
         private unsafe I_DataReference* m_Imp;
 
+        /// <summary>
+        /// Holds one count on the shared native object; the last holder disposed destroys it.
+        /// </summary>
+        private QTDataReference(I_DataReference* imp)
+        {
+            m_Imp = null;
+            if (imp != null) Module.ref_count_add_ref((synchronized_ref_count*)imp, 0);
+            m_Imp = imp;
+        }
+
+        private void Dispose(bool disposing)
+        {
+            I_DataReference* p_imp = m_Imp;
+            m_Imp = null;
+            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
+            {
+                Module.I_Object_dtor((I_Object*)p_imp);
+                Module.delete(p_imp);
+            }
+        }
+
         public virtual void Dispose()
         {
             System.GC.SuppressFinalize(this);
@@ -115,6 +181,15 @@ namespace TeldaZo.Multimedia.QuickTime
         /// Passes null as the second argument of the two-argument overload.
         /// </summary>
         public static QTDataReference FromHandle(LQData src_data)  { return QTDataReference.FromHandle(src_data, null); }
+
+        /// <summary>
+        /// A handle data reference over the bytes of src_data; file_name, when given, names the
+        /// data for importers that look at its extension.
+        /// </summary>
+        public static QTDataReference FromHandle(LQData src_data, string file_name)
+        {
+            return new QTDataReference(Module.NewHandleDataReference(src_data.GetRawDataBufferPtr(), file_name));
+        }
     }
     #endregion
 
@@ -122,6 +197,27 @@ namespace TeldaZo.Multimedia.QuickTime
     public unsafe partial class QTComponentInstance : IDisposable, ICloneable
     {
         private unsafe I_ComponentInstance* m_Imp;
+
+        /// <summary>
+        /// Holds one count on the shared native object; the last holder disposed destroys it.
+        /// </summary>
+        private QTComponentInstance(I_ComponentInstance* imp)
+        {
+            m_Imp = null;
+            if (imp != null) Module.ref_count_add_ref((synchronized_ref_count*)imp, 0);
+            m_Imp = imp;
+        }
+
+        private void Dispose(bool disposing)
+        {
+            I_ComponentInstance* p_imp = m_Imp;
+            m_Imp = null;
+            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
+            {
+                Module.I_Object_dtor((I_Object*)p_imp);
+                Module.delete(p_imp);
+            }
+        }
 
         public virtual void Dispose()
         {
@@ -152,13 +248,13 @@ namespace TeldaZo.Multimedia.QuickTime
         private unsafe SequenceGrabberRefImp* m_Imp;
 
         /// <summary>
-        /// m_Imp stays null until Module.bds has been called on a non-null imp; a null imp gives a
+        /// m_Imp stays null until Module.ref_count_add_ref has been called on a non-null imp; a null imp gives a
         /// wrapper whose Dispose does nothing.
         /// </summary>
         private SequenceGrabberRef(SequenceGrabberRefImp* imp)
         {
             m_Imp = null;
-            if (imp != null) Module.bds((synchronized_ref_count*)imp, 0);
+            if (imp != null) Module.ref_count_add_ref((synchronized_ref_count*)imp, 0);
             m_Imp = imp;
         }
 
@@ -181,9 +277,9 @@ namespace TeldaZo.Multimedia.QuickTime
                 // m_Imp is cleared before releasing, so a repeated Dispose finds null and does
                 // nothing.
                 m_Imp = null;
-                // The shared native object is deleted only when Module.bdt returns zero for it, so
+                // The shared native object is deleted only when Module.ref_count_release returns zero for it, so
                 // other wrappers holding the same pointer keep it alive.
-                if ((p_imp != null) && (Module.bdt((synchronized_ref_count*)p_imp) == 0))
+                if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
                 {
                     Module.bcm(p_imp);
                     Module.delete(p_imp);
@@ -221,6 +317,31 @@ namespace TeldaZo.Multimedia.QuickTime
             QT.ThrowExceptionIfError((QT.ComponentResult)Module.SGIdle(m_Imp->m_SGComponentInstance));
         }
 
+        public override void PrepareCapture(string file_path, IUnmanagedData settings_data)
+        {
+            Module.SequenceGrabberPrepareCapture(m_Imp, file_path, settings_data);
+        }
+
+        public override void StartCapture()
+        {
+            QT.ThrowExceptionIfError((QT.ComponentResult)Module.SGStartRecord(m_Imp->m_SGComponentInstance));
+        }
+
+        public override void PauseCapture()
+        {
+            QT.ThrowExceptionIfError((QT.ComponentResult)Module.SGPause(m_Imp->m_SGComponentInstance, 1));
+        }
+
+        public override void UnpauseCapture()
+        {
+            QT.ThrowExceptionIfError((QT.ComponentResult)Module.SGPause(m_Imp->m_SGComponentInstance, 0));
+        }
+
+        public override bool StopCapture(LQData audio_data)
+        {
+            return Module.SequenceGrabberStopCapture(m_Imp, audio_data);
+        }
+
         /// <summary>
         /// The exact type match means a subclass instance is never Equal to this one, and the
         /// result is true only for the very same wrapper.
@@ -230,7 +351,7 @@ namespace TeldaZo.Multimedia.QuickTime
             return (obj != null) && (obj.GetType() == typeof(SequenceGrabberRef)) && ReferenceEquals(this, obj as SequenceGrabberRef);
         }
 
-        public override object Clone()
+        public virtual object Clone()
         {
             // The clone shares the same native object instead of copying it; it is == to this
             // wrapper but not Equals, since Equals compares wrapper identity.

@@ -1,25 +1,22 @@
 using System.Runtime.InteropServices;
 namespace TeldaZo.Multimedia.QuickTime {
 	public partial class QT {
-		[StructLayout (LayoutKind.Sequential)]
-		public struct UnsignedFixed
+		public partial struct UnsignedFixed
 		{
-			uint _value;
-
 			/// <summary>
 			/// Stores the raw 32-bit pattern as given; no scaling or conversion is applied.
 			/// </summary>
 			public UnsignedFixed (uint value)
 			{
-				_value = value;
+				v = value;
 			}
 
 			public uint Value {
 				get {
-					return _value;
+					return v;
 				}
 				set {
-					_value = value;
+					v = value;
 				}
 			}
 		}

@@ -6,14 +6,11 @@ namespace TeldaZo.Multimedia.QuickTime {
 		/// Single-field sequential layout keeps this exactly one 4-byte value, so it can sit inside
 		/// native structs.
 		/// </summary>
-		[StructLayout (LayoutKind.Sequential)]
-		public struct Fixed
+		public partial struct Fixed
 		{
-			int _value;
-
 			public Fixed (int value)
 			{
-				_value = value;
+				v = value;
 			}
 
 			/// <summary>
@@ -21,10 +18,10 @@ namespace TeldaZo.Multimedia.QuickTime {
 			/// </summary>
 			public int Value {
 				get {
-					return _value;
+					return v;
 				}
 				set {
-					_value = value;
+					v = value;
 				}
 			}
 		}

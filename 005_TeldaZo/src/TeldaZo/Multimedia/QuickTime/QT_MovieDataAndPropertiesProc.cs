@@ -7,6 +7,9 @@ namespace TeldaZo.Multimedia.QuickTime {
 		[StructLayout (LayoutKind.Sequential)]
 		[MiscellaneousBitsAttribute (1)]
 		public partial struct MovieDataAndPropertiesProc {
+			public unsafe void* getPropertyProc;
+			public unsafe void* getDataProc;
+			public int refCon;
 
 			/// <summary>
 			/// Clears both procs and refCon so both validity checks report false until procs are

@@ -23,7 +23,7 @@ namespace TeldaZo.Multimedia.QuickTime {
 		/// *  .<int 16> <USHORT 16>
 		/// </summary>
 		[StructLayout(LayoutKind.Sequential, Pack=4)]
-		unsafe public struct Fixed {
+		unsafe public partial struct Fixed {
 			/// <summary>
 			/// Raw 16.16 value: the high 16 bits are the signed integer part and the low 16 bits
 			/// are an unsigned fraction in units of 1/65536. This is the exact bit pattern passed
@@ -129,7 +129,7 @@ namespace TeldaZo.Multimedia.QuickTime {
 		/// *  .<unsigned unsigned 16> <USHORT 16>
 		/// </summary>
 		[StructLayout(LayoutKind.Sequential, Pack=4)]
-		unsafe public struct UnsignedFixed {
+		unsafe public partial struct UnsignedFixed {
 			/// <summary>
 			/// Raw unsigned 16.16 value: the high 16 bits are the integer part (0..65535) and the
 			/// low 16 bits are the fraction in units of 1/65536.
@@ -254,21 +254,6 @@ namespace TeldaZo.Multimedia.QuickTime {
 		
 		//  Movies.m.i
 		//----------
-
-		[StructLayout(LayoutKind.Sequential, Pack=4)]
-		public struct SCSpatialSettings {
-			public global::SCSpatialSettings __base;
-		}
-		
-		[StructLayout(LayoutKind.Sequential, Pack=4)]
-		public struct SCTemporalSettings {
-			public global::SCTemporalSettings __base;
-		}
-		
-		[StructLayout(LayoutKind.Sequential, Pack=4)]
-		public struct SCDataRateSettings {
-			public global::SCDataRateSettings __base;
-		}
 
 		[StructLayout(LayoutKind.Sequential, Pack=4)]
 		public struct SoundDescription {
@@ -634,6 +619,12 @@ canMovieImportHandles =	(uint) (1 << 0),                                  /*When
 		
 		public enum TimeBase : int {
 			Null = default(int),
+		}
+
+		/// <summary>
+		/// Units of time per second (for example 600) of a movie, media or time base.
+		/// </summary>
+		public enum TimeScale : uint {
 		}
 		
 		//  I18N.h
@@ -1794,6 +1785,27 @@ canMovieImportHandles =	(uint) (1 << 0),                                  /*When
 			return QTInsertChild(container, parentAtom, atomType, id, index, data, ref newAtom);
 		}
 
+		/// <summary>
+		/// Inserts a child atom holding the bytes of data: a byte array as it is, any other value
+		/// in its unmanaged layout, null as no data. The new atom comes back through newAtom.
+		/// </summary>
+		unsafe public static OSErr QTInsertChild(QTAtomContainer container, QTAtom parentAtom, QTAtomType atomType, QTAtomID id, short index, object data, ref QTAtom newAtom) {
+			byte[] bytes = data as byte[];
+			if (bytes == null && data != null) {
+				bytes = new byte[Marshal.SizeOf(data)];
+				fixed (byte* ptr = bytes) {
+					Marshal.StructureToPtr(data, (IntPtr)ptr, false);
+				}
+			}
+			int atom = 0;
+			short err;
+			fixed (byte* ptr = bytes) {
+				err = Module.QTInsertChild((int)container, (int)parentAtom, (int)atomType, (int)id, index, bytes == null ? 0 : bytes.Length, ptr, &atom);
+			}
+			newAtom = (QTAtom)atom;
+			return (OSErr)err;
+		}
+
 		unsafe public static OSErr QTSetAtomData(QTAtomContainer container, QTAtom atom, int dataSize, void* atomData) {
 			// Writes dataSize bytes from atomData into the atom. The pointer must stay valid for
 			// the whole call, and dataSize must not exceed the buffer it points to.
@@ -2119,6 +2131,14 @@ canMovieImportHandles =	(uint) (1 << 0),                                  /*When
 			
 			public int get_ErrorNumber() {
 				return m_err;
+			}
+
+			/// <summary>
+			/// Names the failed call, where it is known, and the QuickTime error code.
+			/// </summary>
+			static string ConstructExceptionString(string source, int err) {
+				string code = "QuickTime error " + err;
+				return source == null ? code : source + " failed: " + code;
 			}
 		}
 		
