@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using TeldaZo.Imaging.ImageOp;
 using TeldaZo.Multimedia.MPEG;
+using TeldaZo.Multimedia.QuickTime;
 
 static class Program
 {
@@ -12,6 +13,7 @@ static class Program
         Console.WriteLine("MPEG hook: " + TeldaZo.Multimedia.MPEG.DLL.ModuleInitialize());
         Console.WriteLine("DVD hook: " + TeldaZo.DVD.DLL.ModuleInitialize());
         Console.WriteLine("text services hook: " + TeldaZo.TextServices.DLL.ModuleInitialize());
+        Console.WriteLine("QuickTime hook: " + QT.ModuleInitialize());
 
         Console.WriteLine("SourceOver in GDI+: " + ImageOpGlobals.ImageOpToNetDrawing(CompositingMode.SourceOver));
         using (var size = OrthoDataSize.FromSizes(640, 480))
@@ -35,6 +37,19 @@ static class Program
             Console.WriteLine("advanced typography set on a rich text box");
         }
 
+        Console.WriteLine("1.5 as QuickTime Fixed: 0x" + new QT.Fixed(1, 0x8000).ToQT().ToString("X8"));
+        QT.ThrowExceptionIfError(QT.InitializeQTML(0));
+        QT.ThrowExceptionIfError(QT.EnterMovies());
+        var movie = QT.NewMovie(QT.NewMovieFlags.newMovieActive);
+        var track = QT.NewMovieTrack(movie, (QT.Fixed)(short)320, (QT.Fixed)(short)240, QT.kFullVolume);
+        QT.NewTrackMedia(track, QT.MediaType.VideoMediaType, (QT.TimeScale)30, QT.Handle.Null, QT.DataHandlerType.None);
+        QT.ThrowExceptionIfError(QT.InsertMediaIntoTrack(track, new QT.TimeValue(-1), new QT.TimeValue(0), new QT.TimeValue(90), (QT.Fixed)(short)1));
+        Console.WriteLine("movie: " + (int)QT.GetMovieDuration(movie) + " units at " + (uint)QT.GetMovieTimeScale(movie) + " a second");
+        QT.DisposeMovie(movie);
+        QT.ExitMovies();
+        QT.TerminateQTML();
+
+        Console.WriteLine("QuickTime hook end: " + QT.ModuleTerminate());
         Console.WriteLine("text services hook end: " + TeldaZo.TextServices.DLL.ModuleTerminate());
         Console.WriteLine("DVD hook end: " + TeldaZo.DVD.DLL.ModuleTerminate());
         Console.WriteLine("MPEG hook end: " + TeldaZo.Multimedia.MPEG.DLL.ModuleTerminate());

@@ -13,5 +13,7 @@ public class ModuleHookTests
         Assert.Equal(0, TeldaZo.DVD.DLL.ModuleTerminate());
         Assert.Equal(0, TeldaZo.TextServices.DLL.ModuleInitialize());
         Assert.Equal(0, TeldaZo.TextServices.DLL.ModuleTerminate());
+        Assert.Equal(0, TeldaZo.Multimedia.QuickTime.QT.ModuleInitialize());
+        Assert.Equal(0, TeldaZo.Multimedia.QuickTime.QT.ModuleTerminate());
     }
 }
