@@ -7,7 +7,7 @@ using TeldaZo.Multimedia.QuickTime;
 
 static class Program
 {
-    static void Main()
+    static unsafe void Main()
     {
         Console.WriteLine("imaging hook: " + TeldaZo.Imaging.ImageOp.DLL.ModuleInitialize());
         Console.WriteLine("MPEG hook: " + TeldaZo.Multimedia.MPEG.DLL.ModuleInitialize());
@@ -48,6 +48,10 @@ static class Program
         QT.DisposeMovie(movie);
         QT.ExitMovies();
         QT.TerminateQTML();
+
+        IUnknown* filterObject = ComStandIn.CreateObject(new Guid("56a86895-0ad4-11ce-b03a-0020af0ba770"));
+        using (var filter = new TeldaZo.Multimedia.DirectShow.ACMWrapperFilter((IBaseFilter*)filterObject))
+            Console.WriteLine("ACM wrapper holds the filter: " + (filter.GetComRawPtr() == filterObject));
 
         Console.WriteLine("QuickTime hook end: " + QT.ModuleTerminate());
         Console.WriteLine("text services hook end: " + TeldaZo.TextServices.DLL.ModuleTerminate());

@@ -18,7 +18,9 @@ namespace boost
     public struct bi { }
     public struct bp { }
     public struct bx { }
+    public struct ce { }
     public struct ci { }
+    public struct cu { }
     namespace date_time
     {
         public struct counted_time_rep { }
@@ -39,12 +41,18 @@ namespace boost
         public struct sp_counted_impl_UDFBridge { }
         public struct weak_count { }
     }
+    public struct di { }
+    public struct dv { }
     public struct ea { }
     public struct eb { }
     public struct ec { }
+    public struct ep { }
+    public struct eu { }
+    public struct fk { }
     public struct FormattedTextLayoutPtr { }
     public struct function_base { }
     public struct function_visitor { }
+    public struct gn { }
     public struct GraphicsPathListPtr { }
     namespace gregorian
     {

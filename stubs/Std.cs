@@ -61,6 +61,10 @@ namespace std
     public struct cl { }
     public struct ctype_char { }
     public struct ctype_wchar { }
+    public struct cv
+    {
+        public struct const_iterator { }
+    }
     public struct cw
     {
         public struct const_iterator { }
@@ -78,9 +82,33 @@ namespace std
         public struct const_iterator { }
         public struct iterator { }
     }
+    public struct dw
+    {
+        public struct const_iterator { }
+        public struct iterator { }
+    }
     public struct dz { }
     public struct eb { }
     public struct ec { }
+    public struct fa
+    {
+        public struct const_iterator { }
+        public struct iterator { }
+    }
+    public struct ge { }
+    public struct gf { }
+    public struct gg { }
+    public struct gm { }
+    public struct go
+    {
+        public struct _Node { }
+    }
+    public struct gr { }
+    public struct gt { }
+    public struct gu { }
+    public struct gv { }
+    public struct gx { }
+    public struct gz { }
     public struct ios_base { }
     public struct ios_char { }
     public struct ios_wchar { }

@@ -15,14 +15,14 @@ internal unsafe partial class Module
 
 	public static void StreamRelease(dralaro.IO.I_Stream* self)
 	{
-		dxj((dralaro.I_Object*)self);
+		I_Object_dtor((dralaro.I_Object*)self);
 	}
 
 	public static void UnmanagedDataBufferAddRef(dralaro.NET.TeldaZo.SyroLix.DotNetUnmanagedDataDataBuffer* self)
 	{
 		// The ref count sits at offset 8, the same slot the other buffer calls read as a GCHandle,
 		// so this shares that word with the count object.
-		dxh((dralaro.synchronized_ref_count*)((byte*)self + 8), 0);
+		ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)self + 8), 0);
 	}
 
 	public static ulong UnmanagedDataBufferGetLength(dralaro.NET.TeldaZo.SyroLix.DotNetUnmanagedDataDataBuffer* self)
@@ -175,7 +175,7 @@ internal unsafe partial class Module
 		*(int*)self = pointer;
 		if (pointer != 0)
 		{
-			dxh((dralaro.synchronized_ref_count*)pointer, 0);
+			ref_count_add_ref((dralaro.synchronized_ref_count*)pointer, 0);
 		}
 		return self;
 	}
@@ -189,9 +189,9 @@ internal unsafe partial class Module
 		int pointer = *(int*)self;
 		if (pointer != 0)
 		{
-			if (dxi((dralaro.synchronized_ref_count*)pointer) == 0)
+			if (ref_count_release((dralaro.synchronized_ref_count*)pointer) == 0)
 			{
-				dxk((dralaro.Imaging.ImagingManager*)pointer);
+				ImagingManager_dtor((dralaro.Imaging.ImagingManager*)pointer);
 				@delete((void*)pointer);
 			}
 		}
@@ -256,7 +256,7 @@ internal unsafe partial class Module
 		}
 		// Out-of-range index raises 0xC000008C (array bounds exceeded) as a structured exception;
 		// the null return is reached only if that exception is continued.
-		RaiseException(0xC000008Cu, 1u, 0u, 0);
+		RaiseException(0xC000008Cu, 1u, 0u, null);
 		return null;
 	}
 
@@ -557,7 +557,7 @@ internal unsafe partial class Module
 		// stored without counting.
 		if (instance != null && add_ref)
 		{
-			dxh((dralaro.synchronized_ref_count*)instance, 0);
+			ref_count_add_ref((dralaro.synchronized_ref_count*)instance, 0);
 		}
 		return self;
 	}
@@ -571,9 +571,9 @@ internal unsafe partial class Module
 		int pointer = *(int*)self;
 		if (pointer != 0)
 		{
-			if (dxi((dralaro.synchronized_ref_count*)pointer) == 0)
+			if (ref_count_release((dralaro.synchronized_ref_count*)pointer) == 0)
 			{
-				dby((TeldaZo.Multimedia.DirectShow.details.ModuleInstance*)pointer);
+				DestroyModuleInstance((TeldaZo.Multimedia.DirectShow.details.ModuleInstance*)pointer);
 				@delete((void*)pointer);
 			}
 		}
@@ -686,7 +686,7 @@ internal unsafe partial class Module
 		*(int*)self = (int)implementation;
 		if (implementation != null && add_ref)
 		{
-			dxh((dralaro.synchronized_ref_count*)implementation, 0);
+			ref_count_add_ref((dralaro.synchronized_ref_count*)implementation, 0);
 		}
 		return self;
 	}
@@ -700,7 +700,7 @@ internal unsafe partial class Module
 		int pointer = *(int*)self;
 		if (pointer != 0)
 		{
-			if (dxi((dralaro.synchronized_ref_count*)pointer) == 0)
+			if (ref_count_release((dralaro.synchronized_ref_count*)pointer) == 0)
 			{
 				cbr((TeldaZo.Multimedia.DirectShow.BaseComPtrImp*)pointer);
 				@delete((void*)pointer);
@@ -1026,7 +1026,7 @@ internal unsafe partial class Module
 	/// </summary>
 	public static void ByteArrayPtrDestroy(boost.ep* self)
 	{
-		dui((void*)(*(int*)self));
+		delete_array((void*)(*(int*)self));
 	}
 
 	public static byte* ByteArrayPtrGet(boost.ep* self)
@@ -1099,7 +1099,7 @@ internal unsafe partial class Module
 
 	public static void CharArrayPtrDestroy(boost.eu* self)
 	{
-		dui((void*)(*(int*)self));
+		delete_array((void*)(*(int*)self));
 	}
 
 	public static char* CharArrayPtrGet(boost.eu* self)

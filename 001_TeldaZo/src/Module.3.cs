@@ -358,13 +358,13 @@ internal partial class Module
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe dralaro.Imaging.fm* coz(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
     {
-        byt((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
+        ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
         return self;
     }
 
     public static unsafe void cpa(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect)
     {
-        byv((dralaro.Imaging.ortho_data_section_n_t*)self, max_dim, data_sect);
+        ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)self, max_dim, data_sect);
     }
 
     /// <summary>
@@ -372,7 +372,7 @@ internal partial class Module
     /// </summary>
     public static unsafe void cpa(dralaro.Imaging.fm* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
     {
-        byv((dralaro.Imaging.ortho_data_section_n_t*)self, (uint)*(int*)self, data_sect);
+        ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)self, (uint)*(int*)self, data_sect);
     }
 
     public static unsafe uint cpb(dralaro.Imaging.fm* self)
@@ -402,12 +402,12 @@ internal partial class Module
 
     public static unsafe uint cpf(dralaro.Imaging.fm* self)
     {
-        return dxp((dralaro.Imaging.ortho_data_section_n_t*)self);
+        return ortho_data_section_get_size((dralaro.Imaging.ortho_data_section_n_t*)self);
     }
 
     public static unsafe dralaro.Imaging.ortho_data_size_n_t* cpg(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size)
     {
-        return cww(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)self, size);
+        return compute_max_sizes(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)self, size);
     }
 
     /// <summary>
@@ -450,7 +450,7 @@ internal partial class Module
     {
         std._Scalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Scalar_ptr_iterator_tag);
-        dew((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
+        copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
         return self;
     }
 
@@ -666,7 +666,7 @@ internal partial class Module
             iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
             // The elements in [first, last) are released through dbe before the block is deleted,
             // because they live inside it.
-            dbe((dralaro.managed_data_range*)first, (dralaro.managed_data_range*)*(int*)((nint)self + 8), (std.ge*)self, iteratorTag);
+            DestroyRanges((dralaro.managed_data_range*)first, (dralaro.managed_data_range*)*(int*)((nint)self + 8), (std.ge*)self, iteratorTag);
             delete((void*)*(int*)((nint)self + 4));
         }
         *(int*)((nint)self + 4) = 0;
@@ -910,7 +910,7 @@ internal partial class Module
 
     public static unsafe dralaro.Imaging.fm* ctk(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
     {
-        byt((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
+        ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
         return self;
     }
 
@@ -942,7 +942,7 @@ internal partial class Module
     {
         std._Scalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Scalar_ptr_iterator_tag);
-        dew((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
+        copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
         return self;
     }
 
@@ -972,7 +972,7 @@ internal partial class Module
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        dbe(_First, _Last, (std.ge*)self, iteratorTag);
+        DestroyRanges(_First, _Last, (std.ge*)self, iteratorTag);
     }
 
     [System.Runtime.CompilerServices.SpecialName]

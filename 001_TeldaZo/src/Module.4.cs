@@ -268,7 +268,7 @@ internal unsafe partial class Module
 	{
 		if (ptr != null)
 		{
-			dxh((synchronized_ref_count*)ptr, 0);
+			ref_count_add_ref((synchronized_ref_count*)ptr, 0);
 		}
 	}
 
@@ -276,7 +276,7 @@ internal unsafe partial class Module
 	{
 		// The object is destroyed only when the decrement returns zero, that is, on the last
 		// release; a null pointer is ignored.
-		if (ptr != null && dxi((synchronized_ref_count*)ptr) == 0)
+		if (ptr != null && ref_count_release((synchronized_ref_count*)ptr) == 0)
 		{
 			DestroyModuleInstance((TeldaZo.Multimedia.DirectShow.details.ModuleInstance*)ptr);
 			delete(ptr);
@@ -287,7 +287,7 @@ internal unsafe partial class Module
 	{
 		if (ptr != null)
 		{
-			dxh((synchronized_ref_count*)ptr, 0);
+			ref_count_add_ref((synchronized_ref_count*)ptr, 0);
 		}
 	}
 
@@ -295,7 +295,7 @@ internal unsafe partial class Module
 	{
 		// Same last-release rule as the module instance: destruction runs only when the shared
 		// count reaches zero.
-		if (ptr != null && dxi((synchronized_ref_count*)ptr) == 0)
+		if (ptr != null && ref_count_release((synchronized_ref_count*)ptr) == 0)
 		{
 			cbr((TeldaZo.Multimedia.DirectShow.BaseComPtrImp*)ptr);
 			delete(ptr);
@@ -822,28 +822,28 @@ internal unsafe partial class Module
 	{
 		if (ptr != null)
 		{
-			dxh((synchronized_ref_count*)ptr, 0);
+			ref_count_add_ref((synchronized_ref_count*)ptr, 0);
 		}
 	}
 
 	public static void ReleaseImagingManager(ha* ptr)
 	{
 		// Same last-release rule; the ImagingManager destructor runs before its memory is freed.
-		if (ptr != null && dxi((synchronized_ref_count*)ptr) == 0)
+		if (ptr != null && ref_count_release((synchronized_ref_count*)ptr) == 0)
 		{
-			dxk((ImagingManager*)ptr);
+			ImagingManager_dtor((ImagingManager*)ptr);
 			delete(ptr);
 		}
 	}
 
 	public static void FreeByteString(byte* x)
 	{
-		dui(x);
+		delete_array(x);
 	}
 
 	public static void FreeCharString(char* x)
 	{
-		dui(x);
+		delete_array(x);
 	}
 
 	public static char* AllocateChars(uint _Count, char* __unnamed001)
@@ -1032,7 +1032,7 @@ internal unsafe partial class Module
 
 	public static void* DeleteImagingManager(ImagingManager* instance, uint flags)
 	{
-		dxk(instance);
+		ImagingManager_dtor(instance);
 		if ((flags & 1) != 0)
 		{
 			delete(instance);
@@ -1059,32 +1059,32 @@ internal unsafe partial class Module
 
 	public static int IncrementImagingManagerRef(ha* manager)
 	{
-		return dxh((synchronized_ref_count*)manager, 0);
+		return ref_count_add_ref((synchronized_ref_count*)manager, 0);
 	}
 
 	public static int DecrementImagingManagerRef(ha* manager)
 	{
-		return dxi((synchronized_ref_count*)manager);
+		return ref_count_release((synchronized_ref_count*)manager);
 	}
 
 	public static int IncrementModuleInstanceRef(dj* instance)
 	{
-		return dxh((synchronized_ref_count*)instance, 0);
+		return ref_count_add_ref((synchronized_ref_count*)instance, 0);
 	}
 
 	public static int DecrementModuleInstanceRef(dj* instance)
 	{
-		return dxi((synchronized_ref_count*)instance);
+		return ref_count_release((synchronized_ref_count*)instance);
 	}
 
 	public static int IncrementComPtrRef(ds* instance)
 	{
-		return dxh((synchronized_ref_count*)instance, 0);
+		return ref_count_add_ref((synchronized_ref_count*)instance, 0);
 	}
 
 	public static int DecrementComPtrRef(ds* instance)
 	{
-		return dxi((synchronized_ref_count*)instance);
+		return ref_count_release((synchronized_ref_count*)instance);
 	}
 
 	public static uint* BitmapInfoSource(uint* s)
@@ -1293,7 +1293,7 @@ internal unsafe partial class Module
 		{
 			do
 			{
-				cbb(_First);
+				managed_data_range_dtor(_First);
 				// Steps by the 12-byte element size; _Last must be reached exactly, or the loop
 				// runs past it.
 				_First = (managed_data_range*)((byte*)_First + 12);

@@ -211,7 +211,7 @@ internal partial class Module{
 				}
 				uint narrow = (uint)(*((int*)a + 1));
 				if (narrow != 0u) {
-					dui(narrow);
+					delete_array((void*)narrow);
 				}
 				delete((void*)a);
 			}
@@ -231,7 +231,7 @@ internal partial class Module{
 		}
 		uint narrow = (uint)(*((int*)a + 1));
 		if (narrow != 0u) {
-			dui(narrow);
+			delete_array((void*)narrow);
 		}
 		// Bit 0 of b decides whether the block itself is freed. The contents are freed either way.
 		if ((b & 1u) != 0u) {
@@ -327,7 +327,7 @@ internal partial class Module{
 		}
 		uint narrow = (uint)(*((int*)a + 1));
 		if (narrow != 0u) {
-			dui(narrow);
+			delete_array((void*)narrow);
 		}
 	}
 
@@ -341,7 +341,7 @@ internal partial class Module{
 		}
 		uint narrow = (uint)(*((int*)a + 1));
 		if (narrow != 0u) {
-			dui(narrow);
+			delete_array((void*)narrow);
 		}
 	}
 
@@ -527,7 +527,7 @@ internal partial class Module{
 	///a: ortho_data_section_n_t*
 	///data_sect: ortho_data_section_n_t*
 	public static unsafe void SectionExtract(dralaro.Imaging.ortho_data_section_n_t* a, dralaro.Imaging.ortho_data_section_n_t* data_sect) {
-		byv(a, (uint)(*(int*)a), data_sect);
+		ortho_data_section_get_section(a, (uint)(*(int*)a), data_sect);
 	}
 
 
@@ -567,7 +567,7 @@ internal partial class Module{
 	///max_dim: unsigned int
 	///size: ortho_data_size_n_t*
 	public static unsafe dralaro.Imaging.ortho_data_size_n_t* SectionGetSize(dralaro.Imaging.ortho_data_section_n_t* a, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size) {
-		return (dralaro.Imaging.ortho_data_size_n_t*)cww(max_dim, a, size);
+		return (dralaro.Imaging.ortho_data_size_n_t*)compute_max_sizes(max_dim, a, size);
 	}
 
 }
@@ -575,14 +575,6 @@ internal partial class Module{
 
 #region Operating System Service function stubs
 internal partial class Module{
-	/// Return Type: PVOID->void*
-	///pp: PVOID*->void**
-	///pNew: PVOID->void*
-	public static unsafe void* InterlockedExchangePointer(void** pp, void* pNew) {
-		// Pointers are handled as 32-bit ints here, as in every field access in this file, so this
-		// holds only in a 32-bit process.
-		return (void*)InterlockedExchange((int*)pp, (int)pNew);
-	}
 }
 #endregion
 
@@ -597,12 +589,6 @@ internal partial class Module{
 
 #region RaiseException function stubs
 internal partial class Module{
-	/// Return Type: void
-	///dwExceptionCode: DWORD->unsigned int
-	///dwExceptionFlags: DWORD->unsigned int
-	public static unsafe void RaiseExceptionNoArguments(uint dwExceptionCode, uint dwExceptionFlags) {
-		RaiseException(dwExceptionCode, dwExceptionFlags, 0u, null);
-	}
 }
 #endregion
 
@@ -620,35 +606,8 @@ internal partial class Module{
 
 #region ATL::CComCriticalSection function stubs
 internal partial class Module{
-	/// Return Type: int
-	///a: ATL::CComCriticalSection*
-	public static unsafe int CriticalSectionInit(ATL.CComCriticalSection* a) {
-		int hr = 0;
-		try {
-			// InitializeCriticalSection can fail by raising a structured exception. The filter
-			// catches it and maps one exception code to the code this file raises for a failed
-			// allocation, and every other code to a general failure HRESULT. Success returns 0.
-			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)a);
-		} catch when (true) {
-			int error;
-			if (-1073741801 == System.Runtime.InteropServices.Marshal.GetExceptionCode()) {
-				error = -2147024882;
-			}
-			else {
-				error = -2147467259;
-			}
-			hr = error;
-		}
-		return hr;
-	}
 
 
-	/// Return Type: int
-	///a: ATL::CComCriticalSection*
-	public static unsafe int CriticalSectionTerm(ATL.CComCriticalSection* a) {
-		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)a);
-		return 0;
-	}
 }
 #endregion
 
@@ -696,16 +655,6 @@ internal partial class Module{
 	}
 
 
-	/// Return Type: BSTR->wchar_t*
-	///a: ATL::CComBSTR*
-	public static unsafe char* ComBstrCopy(ATL.CComBSTR* a) {
-		uint source = (uint)(*(int*)a);
-		if (source == 0u) {
-			return null;
-		}
-		// The caller owns the returned BSTR and must free it. A null source returns null.
-		return (char*)SysAllocStringByteLen((sbyte*)source, SysStringByteLen((char*)source));
-	}
 
 
 	/// Return Type: bool
@@ -745,18 +694,6 @@ internal partial class Module{
 	}
 
 
-	/// Return Type: void
-	///a: ATL::CComVariant*
-	///pSrc: tagVARIANT*
-	public static unsafe void ComVariantCopy(ATL.CComVariant* a, tagVARIANT* pSrc) {
-		// Unlike the copy constructor, the destination is not reset first, so its existing content
-		// is cleared by VariantCopy.
-		int hr = VariantCopy((tagVARIANT*)a, pSrc);
-		if (hr < 0) {
-			*(short*)a = 10;
-			*((int*)a + 2) = hr;
-		}
-	}
 }
 #endregion
 
@@ -776,21 +713,8 @@ internal partial class Module{
 	}
 
 
-	/// Return Type: void
-	///a: ATL::CHandle*
-	///h: HANDLE->void*
-	public static unsafe void HandleAttach(ATL.CHandle* a, void* h) {
-		*(int*)a = (int)h;
-	}
 
 
-	/// Return Type: HANDLE->void*
-	///a: ATL::CHandle*
-	public static unsafe void* HandleDetach(ATL.CHandle* a) {
-		int handle = *(int*)a;
-		*(int*)a = 0;
-		return (void*)handle;
-	}
 }
 #endregion
 
@@ -815,26 +739,10 @@ internal partial class Module{
 
 #region CAtlModule function stubs
 internal partial class Module{
-	/// Return Type: LONG
-	///a: CAtlModule*
-	public static unsafe int AtlModuleLock(ATL.CAtlModule* a) {
-		// The lock count is the third int. The new value is returned.
-		return InterlockedIncrement((int*)a + 2);
-	}
 
 
-	/// Return Type: LONG
-	///a: CAtlModule*
-	public static unsafe int AtlModuleUnlock(ATL.CAtlModule* a) {
-		return InterlockedDecrement((int*)a + 2);
-	}
 
 
-	/// Return Type: LONG
-	///a: CAtlModule*
-	public static unsafe int AtlModuleGetLockCount(ATL.CAtlModule* a) {
-		return *((int*)a + 2);
-	}
 }
 #endregion
 
@@ -854,42 +762,13 @@ internal partial class Module{
 	}
 
 
-	/// Return Type: HKEY
-	///a: CRegKey*
-	public static unsafe HKEY__* RegKeyDetach(ATL.CRegKey* a) {
-		int hKey = *(int*)a;
-		*(int*)a = 0;
-		return (HKEY__*)hKey;
-	}
 
 
-	/// Return Type: void
-	///a: CRegKey*
-	///hKey: HKEY
-	public static unsafe void RegKeyAttach(ATL.CRegKey* a, HKEY__* hKey) {
-		*(int*)a = (int)hKey;
-	}
 }
 #endregion
 
 #region CAtlWin32Module function stubs
 internal partial class Module{
-	/// Return Type: HRESULT
-	///pWinModule: _ATL_WIN_MODULE70*
-	public static unsafe int WinModuleInit(ATL._ATL_WIN_MODULE70* pWinModule) {
-		if (pWinModule == null) {
-			return -2147024809;
-		}
-		// The first field must equal 44. A null module and any other value are both rejected with
-		// the same HRESULT before anything is written.
-		if (*(int*)pWinModule != 44) {
-			return -2147024809;
-		}
-		*((int*)pWinModule + 7) = 0;
-		// The critical section lives at int 1. Its init result is returned as the result of this
-		// call.
-		return CriticalSectionInit((ATL.CComCriticalSection*)((int*)pWinModule + 1));
-	}
 }
 #endregion
 
@@ -1018,7 +897,7 @@ internal partial class Module{
 	/// Return Type: void
 	///a: DotNetByteArrayDataBuffer*
 	public static unsafe void ByteArrayBufferDestruct(dralaro.NET.System.DotNetByteArrayDataBuffer* a) {
-		dxh((dralaro.synchronized_ref_count*)((byte*)a + 8), 0);
+		ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)a + 8), 0);
 	}
 
 
@@ -1039,7 +918,7 @@ internal partial class Module{
 		// The array is reached through the GCHandle at int 2, and its size comes from int 3 and is
 		// passed alongside it.
 		System.Runtime.InteropServices.GCHandle array = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*((int*)a + 2));
-		return com((System.Array)array.Target, (ulong)(*((int*)a + 3)), des_off, des_len, max_num_seg, lock_seg);
+		return lock_array_segments((System.Array)array.Target, (ulong)(*((int*)a + 3)), des_off, des_len, max_num_seg, lock_seg);
 	}
 
 
@@ -1050,7 +929,7 @@ internal partial class Module{
 	///des_len: unsigned long long
 	public static unsafe ulong ByteArrayBufferRead(dralaro.NET.System.DotNetByteArrayDataBuffer* a, ulong src_off, byte* dst_buff, ulong des_len) {
 		System.Runtime.InteropServices.GCHandle array = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*((int*)a + 2));
-		return con((System.Array)array.Target, (ulong)(*((int*)a + 3)), src_off, dst_buff, des_len);
+		return read_array_data((System.Array)array.Target, (ulong)(*((int*)a + 3)), src_off, dst_buff, des_len);
 	}
 
 
@@ -1061,14 +940,14 @@ internal partial class Module{
 	///des_len: unsigned long long
 	public static unsafe ulong ByteArrayBufferWrite(dralaro.NET.System.DotNetByteArrayDataBuffer* a, ulong dst_off, byte* src_buff, ulong des_len) {
 		System.Runtime.InteropServices.GCHandle array = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*((int*)a + 2));
-		return coo((System.Array)array.Target, (ulong)(*((int*)a + 3)), dst_off, src_buff, des_len);
+		return write_array_data((System.Array)array.Target, (ulong)(*((int*)a + 3)), dst_off, src_buff, des_len);
 	}
 
 
 	/// Return Type: void
 	///a: I_DataBuffer*
 	public static unsafe void DataBufferRelease(dralaro.I_DataBuffer* a) {
-		dxj((dralaro.I_Object*)a);
+		I_Object_dtor((dralaro.I_Object*)a);
 	}
 }
 #endregion
@@ -1088,14 +967,14 @@ internal partial class Module{
 	/// Return Type: void
 	///a: LockedOrthoData_Bitmap*
 	public static unsafe void LockedBitmapDestruct(dralaro.NET.System.Drawing.LockedOrthoData_Bitmap* a) {
-		dxh((dralaro.synchronized_ref_count*)((byte*)a + 4), 0);
+		ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)a + 4), 0);
 	}
 
 
 	/// Return Type: void
 	///a: LockedOrthoData_Bitmap_InPlace*
 	public static unsafe void LockedBitmapInPlaceDestruct(dralaro.NET.System.Drawing.LockedOrthoData_Bitmap_InPlace* a) {
-		dxh((dralaro.synchronized_ref_count*)((byte*)a + 4), 0);
+		ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)a + 4), 0);
 	}
 
 
@@ -1272,7 +1151,7 @@ internal partial class Module{
 	/// Return Type: void
 	///a: DotNetStream*
 	public static unsafe void StreamDestruct(dralaro.NET.System.IO.DotNetStream* a) {
-		dxh((dralaro.synchronized_ref_count*)((byte*)a + 8), 0);
+		ref_count_add_ref((dralaro.synchronized_ref_count*)((byte*)a + 8), 0);
 	}
 
 

@@ -29,6 +29,8 @@ public class ByteStoreTests
         }
     }
 
+    internal static IUnmanagedData Over(byte[] bytes) => new MemoryData { Bytes = bytes };
+
     [Fact]
     public void BytesWrittenThroughTheStreamReadBack()
     {
