@@ -19,6 +19,10 @@ static class Program
         using (var size = OrthoDataSize.FromSizes(640, 480))
             Console.WriteLine("image dimensions: " + size.NumDim);
 
+        using (var data = new TeldaZo.SyroLix.LQData(new byte[] { 1, 2, 3 }, TeldaZo.SyroLix.LQData.OwnerStyle.Reference))
+        using (var stream = new TeldaZo.SyroLix.IUnmanagedDataStream(data, false))
+            Console.WriteLine("bytes read through an LQData: " + string.Join(",", new BinaryReader(stream).ReadBytes(3)));
+
         using (var mpeg = new MPEGExportParameters())
         {
             mpeg.FrameWidth = 720;

@@ -577,29 +577,54 @@ internal unsafe partial class Module
 
     public static ulong DotNetByteArrayDataBuffer_get_size(dralaro.NET.System.DotNetByteArrayDataBuffer* self)
     {
-        return (ulong)*(int*)((byte*)self + 12);
+        return (ulong)self->m_Size;
     }
 
     /// <summary>
-    /// The field at offset 8 holds a GCHandle to the array, and the field at offset 12 holds its
-    /// size in bytes.
+    /// m_Array holds a GCHandle to the array, and m_Size holds its size in bytes.
     /// </summary>
     public static uint DotNetByteArrayDataBuffer_lock(dralaro.NET.System.DotNetByteArrayDataBuffer* self, ulong des_off, ulong des_len, uint max_num_seg, dralaro.I_DataBuffer.locked_data_t* lock_seg)
     {
-        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)self + 8)));
-        return lock_array_segments((Array)handle.Target, (ulong)*(int*)((byte*)self + 12), des_off, des_len, max_num_seg, lock_seg);
+        GCHandle handle = GCHandle.FromIntPtr(self->m_Array);
+        return lock_array_segments((Array)handle.Target, (ulong)self->m_Size, des_off, des_len, max_num_seg, lock_seg);
     }
 
     public static ulong DotNetByteArrayDataBuffer_read(dralaro.NET.System.DotNetByteArrayDataBuffer* self, ulong src_off, byte* dst_buff, ulong des_len)
     {
-        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)self + 8)));
-        return read_array_data((Array)handle.Target, (ulong)*(int*)((byte*)self + 12), src_off, dst_buff, des_len);
+        GCHandle handle = GCHandle.FromIntPtr(self->m_Array);
+        return read_array_data((Array)handle.Target, (ulong)self->m_Size, src_off, dst_buff, des_len);
     }
 
     public static ulong DotNetByteArrayDataBuffer_write(dralaro.NET.System.DotNetByteArrayDataBuffer* self, ulong dst_off, byte* src_buff, ulong des_len)
     {
-        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)self + 8)));
-        return write_array_data((Array)handle.Target, (ulong)*(int*)((byte*)self + 12), dst_off, src_buff, des_len);
+        GCHandle handle = GCHandle.FromIntPtr(self->m_Array);
+        return write_array_data((Array)handle.Target, (ulong)self->m_Size, dst_off, src_buff, des_len);
+    }
+
+    /// <summary>
+    /// Copies up to des_len of the array's size bytes from src_off to dst_buff; returns the count
+    /// copied, 0 past the end.
+    /// </summary>
+    public static ulong read_array_data(Array array, ulong size, ulong src_off, byte* dst_buff, ulong des_len)
+    {
+        ulong count = src_off < size ? Math.Min(des_len, size - src_off) : 0;
+        GCHandle pin = GCHandle.Alloc(array, GCHandleType.Pinned);
+        Buffer.MemoryCopy((byte*)pin.AddrOfPinnedObject() + src_off, dst_buff, count, count);
+        pin.Free();
+        return count;
+    }
+
+    /// <summary>
+    /// Copies up to des_len bytes from src_buff into the array at dst_off, within its size bytes;
+    /// returns the count copied.
+    /// </summary>
+    public static ulong write_array_data(Array array, ulong size, ulong dst_off, byte* src_buff, ulong des_len)
+    {
+        ulong count = dst_off < size ? Math.Min(des_len, size - dst_off) : 0;
+        GCHandle pin = GCHandle.Alloc(array, GCHandleType.Pinned);
+        Buffer.MemoryCopy(src_buff, (byte*)pin.AddrOfPinnedObject() + dst_off, count, count);
+        pin.Free();
+        return count;
     }
 
     public static void I_DataBuffer_dtor(dralaro.I_DataBuffer* self)

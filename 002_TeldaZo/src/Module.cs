@@ -356,8 +356,4 @@ internal unsafe partial class Module
     public static extern void FileSystemObject_set_modification_time(solnero.DiskFormatting.FileSystemObject* self, boost.posix_time.ptime time);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern uint lock_array_segments(System.Array array, ulong size, ulong des_off, ulong des_len, uint max_num_seg, dralaro.I_DataBuffer.locked_data_t* lock_seg);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern ulong read_array_data(System.Array array, ulong size, ulong src_off, byte* dst_buff, ulong des_len);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern ulong write_array_data(System.Array array, ulong size, ulong dst_off, byte* src_buff, ulong des_len);
 }

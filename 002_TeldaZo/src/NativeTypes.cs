@@ -38,7 +38,10 @@ namespace dralaro
     {
         namespace System
         {
-            public struct DotNetByteArrayDataBuffer { }
+            public struct DotNetByteArrayDataBuffer
+            {
+                public dralaro.I_DataBuffer m_Base; public global::System.IntPtr m_Array; public int m_Size;
+            }
             namespace Drawing
             {
                 public struct BitmapLocker { }

@@ -49,18 +49,64 @@ internal unsafe partial class Module
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void cleanup(LQCursorRefImp* self);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void I_DataBuffer_add_ref(dralaro.I_DataBuffer* self);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void I_DataBuffer_release(dralaro.I_DataBuffer* self);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern uint I_DataBuffer_get_access(dralaro.I_DataBuffer* self);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern ulong I_DataBuffer_get_size(dralaro.I_DataBuffer* self);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern ulong I_DataBuffer_set_size(dralaro.I_DataBuffer* self, ulong size);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern ulong I_DataBuffer_read(dralaro.I_DataBuffer* self, ulong src_off, byte* dst_buff, ulong des_len);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern ulong I_DataBuffer_write(dralaro.I_DataBuffer* self, ulong dst_off, byte* src_buff, ulong des_len);
+    /// <summary>
+    /// A byte-array buffer over the given array, holding it through a GCHandle; no reference is
+    /// held on the buffer yet.
+    /// </summary>
+    public static dralaro.I_DataBuffer* NewDotNetByteArrayDataBuffer(byte[] array)
+    {
+        var buffer = (dralaro.NET.System.DotNetByteArrayDataBuffer*)@new((uint)sizeof(dralaro.NET.System.DotNetByteArrayDataBuffer));
+        buffer->m_Base.m_Class = (System.IntPtr)dralaro.I_DataBuffer.DotNetByteArrayClass;
+        buffer->m_Base.m_RefCount = 0;
+        buffer->m_Array = GCHandle.ToIntPtr(GCHandle.Alloc(array));
+        buffer->m_Size = array.Length;
+        return (dralaro.I_DataBuffer*)buffer;
+    }
+
+    public static void I_DataBuffer_add_ref(dralaro.I_DataBuffer* self)
+    {
+        ref_count_add_ref((dralaro.synchronized_ref_count*)&self->m_RefCount, 0);
+    }
+
+    /// <summary>
+    /// The last release frees the buffer, and for a byte-array buffer its GCHandle.
+    /// </summary>
+    public static void I_DataBuffer_release(dralaro.I_DataBuffer* self)
+    {
+        if (ref_count_release((dralaro.synchronized_ref_count*)&self->m_RefCount) != 0)
+            return;
+        if ((int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass)
+            GCHandle.FromIntPtr(((dralaro.NET.System.DotNetByteArrayDataBuffer*)self)->m_Array).Free();
+        delete(self);
+    }
+
+    // A byte array is read and written in place; its size is fixed.
+    public static uint I_DataBuffer_get_access(dralaro.I_DataBuffer* self)
+    {
+        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? dralaro.I_DataBuffer.can_read | dralaro.I_DataBuffer.can_write : 0u;
+    }
+
+    public static ulong I_DataBuffer_get_size(dralaro.I_DataBuffer* self)
+    {
+        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? DotNetByteArrayDataBuffer_get_size((dralaro.NET.System.DotNetByteArrayDataBuffer*)self) : 0ul;
+    }
+
+    /// <summary>
+    /// Returns the size the buffer has afterwards, which stays as it was where the buffer can't be
+    /// resized.
+    /// </summary>
+    public static ulong I_DataBuffer_set_size(dralaro.I_DataBuffer* self, ulong size)
+    {
+        return I_DataBuffer_get_size(self);
+    }
+
+    public static ulong I_DataBuffer_read(dralaro.I_DataBuffer* self, ulong src_off, byte* dst_buff, ulong des_len)
+    {
+        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? DotNetByteArrayDataBuffer_read((dralaro.NET.System.DotNetByteArrayDataBuffer*)self, src_off, dst_buff, des_len) : 0ul;
+    }
+
+    public static ulong I_DataBuffer_write(dralaro.I_DataBuffer* self, ulong dst_off, byte* src_buff, ulong des_len)
+    {
+        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? DotNetByteArrayDataBuffer_write((dralaro.NET.System.DotNetByteArrayDataBuffer*)self, dst_off, src_buff, des_len) : 0ul;
+    }
 }

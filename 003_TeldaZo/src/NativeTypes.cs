@@ -6,10 +6,20 @@ namespace dralaro
     {
         public int m_TypeId;
     }
+    /// <summary>
+    /// Base of the native data buffers, reference counted. m_Class stands where the C++ object's
+    /// vtable pointer stood: it names the buffer's class, which picks the bodies that a call
+    /// through I_DataBuffer* reaches.
+    /// </summary>
     public struct I_DataBuffer
     {
         // Access bits of a buffer.
         public const uint can_read = 1, can_write = 2, can_resize = 4;
+        // Buffer classes.
+        public const int DotNetByteArrayClass = 1;
+
+        public System.IntPtr m_Class;
+        public int m_RefCount;
 
         public struct locked_data_t { }
     }

@@ -34,10 +34,12 @@ public class ByteStoreTests
     [Fact]
     public void BytesWrittenThroughTheStreamReadBack()
     {
-        var stream = new IUnmanagedDataStream(new MemoryData(), false);
+        var bytes = new byte[6];
+        var stream = new IUnmanagedDataStream(new LQData(bytes, LQData.OwnerStyle.Reference), true);
         stream.Write(new byte[] { 9, 1, 2, 3, 4 }, 1, 4);
         Assert.Equal(4, stream.Position);
-        Assert.Equal(1, stream.Seek(-3, SeekOrigin.End));
+        Assert.Equal(new byte[] { 1, 2, 3, 4, 0, 0 }, bytes);
+        Assert.Equal(1, stream.Seek(-5, SeekOrigin.End));
         var back = new byte[3];
         Assert.Equal(3, stream.Read(back, 0, 3));
         Assert.Equal(new byte[] { 2, 3, 4 }, back);
@@ -46,23 +48,58 @@ public class ByteStoreTests
     [Fact]
     public void ReadingPastTheEndReturnsWhatIsThere()
     {
-        var data = new MemoryData { Bytes = new byte[] { 1, 2, 3, 4, 5 } };
-        var stream = new IUnmanagedDataStream(data, false);
+        var stream = new IUnmanagedDataStream(new LQData(new byte[] { 1, 2, 3, 4, 5 }, LQData.OwnerStyle.Copy), true);
         stream.Position = 3;
         var back = new byte[10];
         Assert.Equal(2, stream.Read(back, 0, 10));
         Assert.Equal(0, stream.Read(back, 0, 10));
+        stream.Position = 4;
+        stream.Write(new byte[] { 7, 7 }, 0, 2);
+        Assert.Equal(5, stream.Position);
     }
 
     [Fact]
-    public void ClosedStreamThrowsAndNullDataIsRefused()
+    public unsafe void ClosedStreamThrowsAndNullDataIsRefused()
     {
-        var stream = new IUnmanagedDataStream(new MemoryData(), true);
+        var data = new LQData(new byte[1], LQData.OwnerStyle.Copy);
+        var stream = new IUnmanagedDataStream(data, true);
         stream.Close();
+        Assert.True(data.GetRawDataBufferPtr() == null);
         Assert.Throws<ObjectDisposedException>(() => stream.Read(new byte[1], 0, 1));
         Assert.Throws<ObjectDisposedException>(() => stream.Write(new byte[1], 0, 1));
         Assert.Throws<ObjectDisposedException>(() => stream.Seek(0, SeekOrigin.Begin));
         Assert.Throws<ArgumentNullException>(() => new IUnmanagedDataStream(null, false));
+    }
+
+    [Fact]
+    public unsafe void LQDataReadsAndWritesItsArrayAndSharesItWithClones()
+    {
+        var bytes = new byte[] { 1, 2, 3, 4 };
+        var data = new LQData(bytes, LQData.OwnerStyle.Reference);
+        Assert.True(data.CanGetData);
+        Assert.True(data.CanSetData);
+        Assert.False(data.CanResizeData);
+        Assert.Equal(4, data.SetLength(10));
+        Assert.Equal(4, data.Length);
+
+        var clone = (LQData)data.Clone();
+        Assert.True(clone.GetRawDataBufferPtr() == data.GetRawDataBufferPtr());
+        Assert.Equal(2, data.GetRawDataBufferPtr()->m_RefCount);
+        byte nine = 9;
+        Assert.Equal(1, clone.SetData(3, &nine, 1));
+        Assert.Equal(9, bytes[3]);
+        Assert.Equal(new byte[] { 1, 2, 3, 9 }, data.GetDataAsArray());
+
+        data.Dispose();
+        Assert.Equal(1, clone.GetRawDataBufferPtr()->m_RefCount);
+        Assert.Equal(new byte[] { 1, 2, 3, 9 }, clone.GetDataAsArray());
+        clone.Dispose();
+        clone.Dispose();
+
+        var copy = new LQData(bytes, LQData.OwnerStyle.Copy);
+        copy.SetData(0, &nine, 1);
+        Assert.Equal(1, bytes[0]);
+        copy.Dispose();
     }
 
     [Fact]

@@ -43,6 +43,20 @@ namespace TeldaZo.SyroLix
 		}
 		
 		/// <summary>
+		/// An LQData over a managed byte array: Reference reads and writes the caller's array,
+		/// Copy a copy of it.
+		/// </summary>
+		public
+		unsafe
+		LQData (
+				System.Byte[] data,
+				OwnerStyle owner_style
+				)
+			: this (Module.NewDotNetByteArrayDataBuffer (owner_style == OwnerStyle.Copy ? (System.Byte[])data.Clone () : data))
+		{
+		}
+		
+		/// <summary>
 		/// Releases this holder's reference once; the last release frees the buffer.
 		/// </summary>
 		protected
