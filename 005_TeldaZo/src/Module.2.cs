@@ -1109,4 +1109,17 @@ internal unsafe partial class Module
   }
   #endregion
   #endregion
+
+  /// <summary>
+  /// Releases one count on a shared native object of the QuickTime wrappers; the last release
+  /// destroys and frees it.
+  /// </summary>
+  public static void ReleaseSharedObject(void* imp)
+  {
+    if (imp != null && ref_count_release((synchronized_ref_count_t*)imp) == 0)
+    {
+      I_Object_dtor((I_Object*)imp);
+      delete(imp);
+    }
+  }
 }

@@ -27,11 +27,7 @@ namespace TeldaZo.Multimedia.QuickTime
         {
             I_Handle* p_imp = m_Imp;
             m_Imp = null;
-            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
-            {
-                Module.I_Object_dtor((I_Object*)p_imp);
-                Module.delete(p_imp);
-            }
+            Module.ReleaseSharedObject(p_imp);
         }
 
         public virtual void Dispose()
@@ -83,11 +79,7 @@ namespace TeldaZo.Multimedia.QuickTime
         {
             I_Movie* p_imp = m_Imp;
             m_Imp = null;
-            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
-            {
-                Module.I_Object_dtor((I_Object*)p_imp);
-                Module.delete(p_imp);
-            }
+            Module.ReleaseSharedObject(p_imp);
         }
 
         public virtual void Dispose()
@@ -145,11 +137,7 @@ namespace TeldaZo.Multimedia.QuickTime
         {
             I_DataReference* p_imp = m_Imp;
             m_Imp = null;
-            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
-            {
-                Module.I_Object_dtor((I_Object*)p_imp);
-                Module.delete(p_imp);
-            }
+            Module.ReleaseSharedObject(p_imp);
         }
 
         public virtual void Dispose()
@@ -212,11 +200,7 @@ namespace TeldaZo.Multimedia.QuickTime
         {
             I_ComponentInstance* p_imp = m_Imp;
             m_Imp = null;
-            if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
-            {
-                Module.I_Object_dtor((I_Object*)p_imp);
-                Module.delete(p_imp);
-            }
+            Module.ReleaseSharedObject(p_imp);
         }
 
         public virtual void Dispose()
