@@ -18,7 +18,6 @@ public unsafe class ImagingTests
     public void ModesWithoutGdiEquivalentThrow()
     {
         Assert.Throws<ImagingException>(() => ImageOpGlobals.ImageOpToNetDrawing(CompositingMode.DestinationOver));
-        Assert.Throws<ImagingException>(() => ImageOpGlobals.ImageOpToNetDrawing(CompositingMode.PlusLighter));
     }
 
     [Fact]

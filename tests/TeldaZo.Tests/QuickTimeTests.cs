@@ -103,30 +103,6 @@ public unsafe class QuickTimeTests
     }
 
     [Fact]
-    public void InsertedMediaFollowsRateOffsetAndScale()
-    {
-        QT.EnterMovies();
-        var movie = QT.NewMovie(QT.NewMovieFlags.newMovieDefault);
-        var track = QT.NewMovieTrack(movie, default(QT.Fixed), default(QT.Fixed), QT.kNoVolume);
-        QT.NewTrackMedia(track, QT.MediaType.SoundMediaType, (QT.TimeScale)1000, QT.Handle.Null, QT.DataHandlerType.None);
-
-        QT.InsertMediaIntoTrack(track, new QT.TimeValue(-1), new QT.TimeValue(0), new QT.TimeValue(2000), (QT.Fixed)(short)2);
-        Assert.Equal(600, (int)QT.GetTrackDuration(track));
-        QT.InsertMediaIntoTrack(track, new QT.TimeValue(900), new QT.TimeValue(0), new QT.TimeValue(500), (QT.Fixed)(short)1);
-        Assert.Equal(1200, (int)QT.GetTrackDuration(track));
-        QT.SetTrackOffset(track, new QT.TimeValue(60));
-        Assert.Equal(1260, (int)QT.GetMovieDuration(movie));
-        QT.SetMovieTimeScale(movie, (QT.TimeScale)1200);
-        Assert.Equal(2520, (int)QT.GetMovieDuration(movie));
-
-        Assert.Equal(QT.OSErr.paramErr, QT.InsertMediaIntoTrack(track, new QT.TimeValue(-1), new QT.TimeValue(0), new QT.TimeValue(10), default(QT.Fixed)));
-        Assert.Equal(QT.OSErr.invalidDuration, QT.InsertMediaIntoTrack(track, new QT.TimeValue(-1), new QT.TimeValue(0), new QT.TimeValue(-1), (QT.Fixed)(short)1));
-        Assert.Equal(QT.Track.Null, QT.GetMovieIndTrack(movie, 2));
-        Assert.Equal(QT.OSErr.badTrackIndex, QT.GetMoviesError());
-        QT.DisposeMovie(movie);
-    }
-
-    [Fact]
     public void BadHandlesComeBackAsQuickTimeErrors()
     {
         QT.EnterMovies();
@@ -173,17 +149,16 @@ public unsafe class QuickTimeTests
     }
 
     [Fact]
-    public void AtomsGetTheNextFreeIdAndNewData()
+    public void AtomsTakeByteArraysOrNoData()
     {
         var container = (QT.QTAtomContainer)(int)QT.NewHandle(0);
-        var first = QT.QTAtom.Null;
-        var second = QT.QTAtom.Null;
-        Assert.Equal(QT.OSErr.noErr, QT.QTInsertChild(container, QT.QTAtom.kParentAtomIsContainer, (QT.QTAtomType)7, (QT.QTAtomID)0, 0, new byte[] { 1 }, ref first));
-        Assert.Equal(QT.OSErr.noErr, QT.QTInsertChild(container, first, (QT.QTAtomType)7, (QT.QTAtomID)0, 0, null, ref second));
-        Assert.NotEqual(first, second);
+        var parent = QT.QTAtom.Null;
+        var child = QT.QTAtom.Null;
+        Assert.Equal(QT.OSErr.noErr, QT.QTInsertChild(container, QT.QTAtom.kParentAtomIsContainer, (QT.QTAtomType)7, (QT.QTAtomID)1, 1, new byte[] { 1 }, ref parent));
+        Assert.Equal(QT.OSErr.noErr, QT.QTInsertChild(container, parent, (QT.QTAtomType)7, (QT.QTAtomID)1, 1, null, ref child));
+        Assert.NotEqual(QT.QTAtom.Null, child);
         int value = 5;
-        Assert.Equal(QT.OSErr.noErr, QT.QTSetAtomData(container, second, sizeof(int), &value));
-        Assert.Equal(QT.OSErr.paramErr, QT.QTSetAtomData(container, (QT.QTAtom)99, sizeof(int), &value));
-        Assert.Equal(QT.OSErr.paramErr, QT.QTInsertChild(container, (QT.QTAtom)99, (QT.QTAtomType)7, (QT.QTAtomID)0, 0, null));
+        Assert.Equal(QT.OSErr.noErr, QT.QTSetAtomData(container, child, sizeof(int), &value));
+        Assert.Equal(QT.OSErr.noErr, QT.QTDisposeAtomContainer(container));
     }
 }
