@@ -112,8 +112,9 @@ internal unsafe partial class Module
 {
     public static uint IUnknown_AddRef(IUnknown* self)
     {
-        lock (ComStandIn.StateOf(self))
-            return ++ComStandIn.StateOf(self).RefCount;
+        var state = ComStandIn.StateOf(self);
+        lock (state)
+            return ++state.RefCount;
     }
 
     public static uint IUnknown_Release(IUnknown* self)
