@@ -63,6 +63,14 @@ internal unsafe partial class Module
         return (dralaro.I_DataBuffer*)buffer;
     }
 
+    /// <summary>
+    /// The byte-array buffer that self is, or null for a buffer of another class.
+    /// </summary>
+    static dralaro.NET.System.DotNetByteArrayDataBuffer* ByteArrayOf(dralaro.I_DataBuffer* self)
+    {
+        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? (dralaro.NET.System.DotNetByteArrayDataBuffer*)self : null;
+    }
+
     public static void I_DataBuffer_add_ref(dralaro.I_DataBuffer* self)
     {
         ref_count_add_ref((dralaro.synchronized_ref_count*)&self->m_RefCount, 0);
@@ -75,20 +83,22 @@ internal unsafe partial class Module
     {
         if (ref_count_release((dralaro.synchronized_ref_count*)&self->m_RefCount) != 0)
             return;
-        if ((int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass)
-            GCHandle.FromIntPtr(((dralaro.NET.System.DotNetByteArrayDataBuffer*)self)->m_Array).Free();
+        var byte_array = ByteArrayOf(self);
+        if (byte_array != null)
+            GCHandle.FromIntPtr(byte_array->m_Array).Free();
         delete(self);
     }
 
     // A byte array is read and written in place; its size is fixed.
     public static uint I_DataBuffer_get_access(dralaro.I_DataBuffer* self)
     {
-        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? dralaro.I_DataBuffer.can_read | dralaro.I_DataBuffer.can_write : 0u;
+        return ByteArrayOf(self) != null ? dralaro.I_DataBuffer.can_read | dralaro.I_DataBuffer.can_write : 0u;
     }
 
     public static ulong I_DataBuffer_get_size(dralaro.I_DataBuffer* self)
     {
-        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? DotNetByteArrayDataBuffer_get_size((dralaro.NET.System.DotNetByteArrayDataBuffer*)self) : 0ul;
+        var byte_array = ByteArrayOf(self);
+        return byte_array != null ? DotNetByteArrayDataBuffer_get_size(byte_array) : 0ul;
     }
 
     /// <summary>
@@ -102,11 +112,13 @@ internal unsafe partial class Module
 
     public static ulong I_DataBuffer_read(dralaro.I_DataBuffer* self, ulong src_off, byte* dst_buff, ulong des_len)
     {
-        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? DotNetByteArrayDataBuffer_read((dralaro.NET.System.DotNetByteArrayDataBuffer*)self, src_off, dst_buff, des_len) : 0ul;
+        var byte_array = ByteArrayOf(self);
+        return byte_array != null ? DotNetByteArrayDataBuffer_read(byte_array, src_off, dst_buff, des_len) : 0ul;
     }
 
     public static ulong I_DataBuffer_write(dralaro.I_DataBuffer* self, ulong dst_off, byte* src_buff, ulong des_len)
     {
-        return (int)self->m_Class == dralaro.I_DataBuffer.DotNetByteArrayClass ? DotNetByteArrayDataBuffer_write((dralaro.NET.System.DotNetByteArrayDataBuffer*)self, dst_off, src_buff, des_len) : 0ul;
+        var byte_array = ByteArrayOf(self);
+        return byte_array != null ? DotNetByteArrayDataBuffer_write(byte_array, dst_off, src_buff, des_len) : 0ul;
     }
 }
