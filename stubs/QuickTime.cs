@@ -372,6 +372,17 @@ internal unsafe partial class Module
         return NewHandle(p0);
     }
 
+    // A new handle holding a copy of p2 bytes at p0.
+    public static short PtrToHand(void* p0, sbyte*** p1, int p2)
+    {
+        var bytes = new byte[p2];
+        if (p2 > 0)
+            Marshal.Copy((System.IntPtr)p0, bytes, 0, p2);
+        lock (s_QTLock)
+            *p1 = (sbyte**)QTAdd(new QTHandleRec { Bytes = bytes });
+        return noErr;
+    }
+
     public static void DisposeHandle(int p0)
     {
         lock (s_QTLock)

@@ -76,8 +76,13 @@ internal unsafe partial class Module
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void I_Object_dtor(dralaro.I_Object* self);
+    /// <summary>
+    /// The base destructor of the product's objects. The base holds nothing of its own: each class's
+    /// destructor frees what it holds, then calls this one.
+    /// </summary>
+    public static void I_Object_dtor(dralaro.I_Object* self)
+    {
+    }
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void streambuf_char_lock(std.streambuf_char* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]

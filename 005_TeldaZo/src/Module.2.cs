@@ -55,6 +55,7 @@ using DotNetByteArrayDataBuffer = dralaro.NET.System.DotNetByteArrayDataBuffer;
 using I_DataBuffer = dralaro.I_DataBuffer;
 using locked_data_t = dralaro.I_DataBuffer.locked_data_t;
 using I_Object = dralaro.I_Object;
+using I_DataReference = dralaro.QuickTime.I_DataReference;
 using DotNetStream = dralaro.NET.System.IO.DotNetStream;
 using I_Stream = dralaro.IO.I_Stream;
 using DotNetUnmanagedDataDataBuffer = dralaro.NET.TeldaZo.SyroLix.DotNetUnmanagedDataDataBuffer;
@@ -1121,5 +1122,50 @@ internal unsafe partial class Module
       I_Object_dtor((I_Object*)imp);
       delete(imp);
     }
+  }
+
+  /// <summary>
+  /// The last release disposes the data reference's handles, then frees the block.
+  /// </summary>
+  public static void ReleaseSharedObject(I_DataReference* imp)
+  {
+    if (imp != null && ref_count_release((synchronized_ref_count_t*)imp) == 0)
+    {
+      DisposeHandle(imp->m_Data);
+      DisposeHandle(imp->m_DataRef);
+      I_Object_dtor((I_Object*)imp);
+      delete(imp);
+    }
+  }
+
+  /// <summary>
+  /// A handle data reference over a copy of the buffer's bytes, laid out as QuickTime reads one:
+  /// the data handle, then, where file_name is given, the name as a Pascal string. No count is held
+  /// on the block yet.
+  /// </summary>
+  public static I_DataReference* NewHandleDataReference(I_DataBuffer* data, string file_name)
+  {
+    byte[] bytes = new byte[I_DataBuffer_get_size(data)];
+    byte[] name = file_name == null ? new byte[0] : System.Text.Encoding.Default.GetBytes(file_name);
+    byte[] data_ref = new byte[file_name == null ? 4 : 5 + Math.Min(name.Length, 255)];
+    sbyte** handle;
+    var imp = (I_DataReference*)@new((uint)sizeof(I_DataReference));
+    imp->m_RefCount = 0;
+    fixed (byte* p = bytes)
+    {
+      I_DataBuffer_read(data, 0, p, (ulong)bytes.Length);
+      PtrToHand(p, &handle, bytes.Length);
+    }
+    imp->m_Data = (int)handle;
+    BitConverter.GetBytes(imp->m_Data).CopyTo(data_ref, 0);
+    if (file_name != null)
+    {
+      data_ref[4] = (byte)(data_ref.Length - 5);
+      Array.Copy(name, 0, data_ref, 5, data_ref.Length - 5);
+    }
+    fixed (byte* p = data_ref)
+      PtrToHand(p, &handle, data_ref.Length);
+    imp->m_DataRef = (int)handle;
+    return imp;
   }
 }

@@ -820,7 +820,4 @@ internal partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe bool SequenceGrabberStopCapture(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.LQData audio_data);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe dralaro.QuickTime.I_DataReference* NewHandleDataReference(dralaro.I_DataBuffer* data, string file_name);
 }

@@ -34,7 +34,14 @@ namespace dralaro
     namespace QuickTime
     {
         public struct I_ComponentInstance { }
-        public struct I_DataReference { }
+        /// <summary>
+        /// A handle data reference: its count, the QuickTime handle that is the reference and the
+        /// handle of the data it names.
+        /// </summary>
+        public struct I_DataReference
+        {
+            public int m_RefCount, m_DataRef, m_Data;
+        }
         public struct I_Handle { }
         public struct I_Movie
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using TeldaZo.SyroLix;
 using Xunit;
@@ -114,5 +115,10 @@ public class ByteStoreTests
         var shorter = new MemoryData { Bytes = new byte[] { 5, 6 } };
         Assert.Equal(2, IUnmanagedDataStatics.SetDataFromData(dst, shorter));
         Assert.Equal(new byte[] { 5, 6 }, dst.GetDataAsArray());
+
+        var fixedBytes = new byte[5];
+        var full = new LQData(fixedBytes, LQData.OwnerStyle.Reference);
+        Assert.Equal(5, IUnmanagedDataStatics.GetDataToData(new LQData(src.Bytes, LQData.OwnerStyle.Copy), full));
+        Assert.Equal(src.Bytes.Take(5), fixedBytes);
     }
 }

@@ -130,7 +130,8 @@ public unsafe class QuickTimeTests
         var ci = QT.OpenDefaultComponent(QT.StandardCompressionType, QT.StandardCompressionSubType);
         Assert.NotEqual(QT.ComponentInstance.Null, ci);
         Assert.Equal((QT.ComponentResult)(-128), QT.SCRequestSequenceSettings(ci));
-        Assert.Equal((QT.ComponentResult)(-128), QT.SCRequestImageSettings(ci));
+        // The image dialog passes QuickTime's own cancel result (scUserCancelled) through.
+        Assert.Equal((QT.ComponentResult)1, QT.SCRequestImageSettings(ci));
 
         var container = (QT.QTAtomContainer)(int)QT.NewHandle(0);
         var spatial = new QT.SCSpatialSettings { codecType = QT.CodecType.kJPEGCodecType, depth = 24, spatialQuality = (uint)QT.CodecQ.codecHighQuality };
@@ -160,5 +161,30 @@ public unsafe class QuickTimeTests
         int value = 5;
         Assert.Equal(QT.OSErr.noErr, QT.QTSetAtomData(container, child, sizeof(int), &value));
         Assert.Equal(QT.OSErr.noErr, QT.QTDisposeAtomContainer(container));
+    }
+
+    [Fact]
+    public void DataReferenceHoldsACopyOfTheDataUntilTheLastHolderIsDisposed()
+    {
+        var data = new TeldaZo.SyroLix.LQData(new byte[] { 1, 2, 3 }, TeldaZo.SyroLix.LQData.OwnerStyle.Reference);
+        var named = QTDataReference.FromHandle(data, "clip.wav");
+        var imp = *named.get_Imp();
+        Assert.Equal(3u, QT.GetHandleSize((QT.Handle)imp.m_Data));
+        Assert.Equal(4u + 1 + 8, QT.GetHandleSize((QT.Handle)imp.m_DataRef));
+        named.Dispose();
+        Assert.Equal(0u, QT.GetHandleSize((QT.Handle)imp.m_Data));
+
+        var plain = QTDataReference.FromHandle(data);
+        var clone = (QTDataReference)plain.Clone();
+        Assert.True(clone == plain);
+        imp = *plain.get_Imp();
+        Assert.Equal(4u, QT.GetHandleSize((QT.Handle)imp.m_DataRef));
+        plain.Dispose();
+        Assert.Equal(3u, QT.GetHandleSize((QT.Handle)imp.m_Data));
+        clone.Dispose();
+        clone.Dispose();
+        Assert.Equal(0u, QT.GetHandleSize((QT.Handle)imp.m_Data));
+        Assert.Equal(0u, QT.GetHandleSize((QT.Handle)imp.m_DataRef));
+        data.Dispose();
     }
 }

@@ -60,7 +60,8 @@ namespace TeldaZo.SyroLix
 
 		/// <summary>
 		/// Copies length bytes from src_data at src_off to dst_data at dst_off, a block at a time,
-		/// and returns the count copied; it stops early where the source holds no more.
+		/// and returns the count copied; it stops early where the source holds no more or the
+		/// destination takes no more.
 		/// </summary>
 		public static unsafe System.Int64 GetDataToData (
 								IUnmanagedData src_data,
@@ -78,7 +79,10 @@ namespace TeldaZo.SyroLix
 					Int64 bytes_read = src_data.GetData (src_off + copied, buff, Math.Min (length - copied, block.Length));
 					if ( bytes_read <= 0 )
 						break;
-					copied += dst_data.SetData (dst_off + copied, buff, bytes_read);
+					Int64 bytes_written = dst_data.SetData (dst_off + copied, buff, bytes_read);
+					copied += bytes_written;
+					if ( bytes_written < bytes_read )
+						break;
 				}
 			}
 			return copied;

@@ -25,7 +25,7 @@ namespace TeldaZo.Imaging.ImageOp
     /// <summary>
     /// Allocates a native size of num_dim dimensions: the count, then one int length a dimension.
     /// </summary>
-    public unsafe OrthoDataSize(uint num_dim)
+    private unsafe OrthoDataSize(uint num_dim)
     {
       m_Imp = (ortho_data_size_n_t*)Module.@new(4u + num_dim * 4u);
       *((int*)m_Imp) = (int)num_dim;

@@ -1946,14 +1946,7 @@ canMovieImportHandles =	(uint) (1 << 0),                                  /*When
 		/// *  \param ci ComponentInstance
 		/// </summary>
 		unsafe public static ComponentResult SCRequestImageSettings(ComponentInstance ci) {
-			int result = Module.SCRequestImageSettings((int)ci);
-
-			// a result of 1 means the user cancelled, as for the sequence settings
-			if (result == 1) {
-				result = -128;
-			}
-
-			return (ComponentResult)result;
+			return (ComponentResult) Module.SCRequestImageSettings((int)ci);
 		}
 
 		unsafe public static ComponentResult SCGetInfo_Unsafe(ComponentInstance ci, SCInfoType infoType, IntPtr void_ptr) {
