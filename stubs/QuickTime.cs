@@ -1,8 +1,10 @@
 // Stand-in for QuickTime for Windows (QTML), which can't be had here. The native records are
 // declared for the pointers that the code passes; the calls that the jobs reach keep the movies,
 // tracks, media, handles, atom containers, components and time bases they create in a table and
-// answer from it, with QuickTime's error codes for a bad handle or argument. Nothing is decoded,
-// encoded or played, and no dialog is shown.
+// answer from it, with QuickTime's error codes for a bad handle or argument: a movie's rate and time
+// base, creation and modification dates, inserted segments and references between tracks. Nothing
+// is decoded, encoded or played, so a movie's time moves only when its time base is set, media hold
+// no samples, and no dialog is shown.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
@@ -37,15 +39,24 @@ internal unsafe partial class Module
     // QuickTime's error codes that the stand-in answers with.
     const short noErr = 0, paramErr = -50, invalidDuration = -2014, invalidMovie = -2010, invalidTrack = -2009,
         invalidMedia = -2008, badTrackIndex = -2028, trackIDNotFound = -2029, movieToolboxUninitialized = -2020,
-        scTypeNotFoundErr = -8971;
+        invalidTime = -2015, invalidSampleDescIndex = -2039, scTypeNotFoundErr = -8971;
     const int badComponentInstance = -2147450879, badComponentSelector = -2147450878, scUserCancelled = 1;
     // Component types: standard compression ('scdi'), movie import ('eat ') and movie export ('spit').
     const uint StandardCompressionType = 0x73636469, MovieImportType = 0x65617420, MovieExportType = 0x73706974;
+    // GetMovieIndTrackType's flags, and the media types that have the visual ('eyes') or audible
+    // ('ears') characteristic.
+    const int movieTrackMediaType = 1, movieTrackCharacteristic = 2;
+    const uint VisualMediaCharacteristic = 0x65796573, AudioMediaCharacteristic = 0x65617273;
+    static readonly uint[] s_VisualMediaTypes = { 0x76696465, 0x4D504547, 0x74657874, 0x73707274, 0x666C7368, 0x71643364, 0x736B696E };
+    static readonly uint[] s_AudibleMediaTypes = { 0x736F756E, 0x6D757369, 0x4D504547 };
 
     class QTObject { public int Handle; }
-    class QTMovieRec : QTObject { public int TimeScale = 600; public int NextTrackID = 1; public System.Collections.Generic.List<QTTrackRec> Tracks = new System.Collections.Generic.List<QTTrackRec>(); }
-    class QTTrackRec : QTObject { public QTMovieRec Movie; public int ID, Width, Height, Offset, Duration; public short Volume; public QTMediaRec Media; }
-    class QTMediaRec : QTObject { public QTTrackRec Track; public uint Type; public int TimeScale; }
+    // A movie, track or media: its creation and modification dates, in seconds since 1904.
+    class QTDatedObject : QTObject { public uint Created = QTNow(), Modified = QTNow(); }
+    class QTMovieRec : QTDatedObject { public int TimeScale = 600; public int NextTrackID = 1; public int Rate; public QTTimeBaseRec TimeBase; public System.Collections.Generic.List<QTTrackRec> Tracks = new System.Collections.Generic.List<QTTrackRec>(); }
+    // References holds, for each reference type in the order first set, the referenced tracks (null: an empty reference).
+    class QTTrackRec : QTDatedObject { public QTMovieRec Movie; public int ID, Width, Height, Offset, Duration; public short Volume; public QTMediaRec Media; public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, System.Collections.Generic.List<QTTrackRec>>> References = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, System.Collections.Generic.List<QTTrackRec>>>(); }
+    class QTMediaRec : QTDatedObject { public QTTrackRec Track; public uint Type; public int TimeScale; }
     class QTAtomRec { public int Parent, ID; public uint Type; public byte[] Data; }
     // A handle's bytes; used as an atom container, it holds its atoms (atom n is Atoms[n - 1]).
     class QTHandleRec : QTObject { public byte[] Bytes; public System.Collections.Generic.List<QTAtomRec> Atoms = new System.Collections.Generic.List<QTAtomRec>(); }
@@ -82,12 +93,47 @@ internal unsafe partial class Module
         return found;
     }
 
+    static uint QTNow()
+    {
+        return (uint)(System.DateTime.UtcNow - new System.DateTime(1904, 1, 1)).TotalSeconds;
+    }
+
+    // References to a removed track become empty.
     static void QTRemoveTrack(QTTrackRec track)
     {
         if (track.Media != null)
             s_QTObjects.Remove(track.Media.Handle);
         s_QTObjects.Remove(track.Handle);
         track.Movie.Tracks.Remove(track);
+        foreach (var other in track.Movie.Tracks)
+            foreach (var references in other.References)
+                for (int i = 0; i < references.Value.Count; i++)
+                    if (references.Value[i] == track)
+                        references.Value[i] = null;
+    }
+
+    static QTTrackRec QTNewTrack(QTMovieRec movie, int width, int height, short volume)
+    {
+        var track = new QTTrackRec { Movie = movie, ID = movie.NextTrackID++, Width = width, Height = height, Volume = volume };
+        movie.Tracks.Add(track);
+        QTAdd(track);
+        return track;
+    }
+
+    // Lengthens the track by duration (movie time) inserted at start (-1: the end of the track).
+    static void QTInsertTime(QTTrackRec track, int start, long duration)
+    {
+        track.Duration = System.Math.Max(track.Duration, start == -1 ? track.Duration : start) + (int)duration;
+        track.Modified = track.Movie.Modified = QTNow();
+    }
+
+    // In the movie's time scale: the end of the track that ends last.
+    static int QTMovieDuration(QTMovieRec movie)
+    {
+        int duration = 0;
+        foreach (var track in movie.Tracks)
+            duration = System.Math.Max(duration, track.Offset + track.Duration);
+        return duration;
     }
 
     public static int FixRatio(short p0, short p1)
@@ -125,21 +171,18 @@ internal unsafe partial class Module
                 return;
             while (movie.Tracks.Count > 0)
                 QTRemoveTrack(movie.Tracks[0]);
+            if (movie.TimeBase != null)
+                s_QTObjects.Remove(movie.TimeBase.Handle);
             s_QTObjects.Remove(p0);
         }
     }
 
-    // In the movie's time scale: the end of the track that ends last.
     public static int GetMovieDuration(int p0)
     {
         lock (s_QTLock)
         {
             var movie = QTFind<QTMovieRec>(p0, invalidMovie);
-            int duration = 0;
-            if (movie != null)
-                foreach (var track in movie.Tracks)
-                    duration = System.Math.Max(duration, track.Offset + track.Duration);
-            return duration;
+            return movie == null ? 0 : QTMovieDuration(movie);
         }
     }
 
@@ -214,9 +257,7 @@ internal unsafe partial class Module
             var movie = QTFind<QTMovieRec>(p0, invalidMovie);
             if (movie == null)
                 return null;
-            var track = new QTTrackRec { Movie = movie, ID = movie.NextTrackID++, Width = p1, Height = p2, Volume = p3 };
-            movie.Tracks.Add(track);
-            return (TrackType**)QTAdd(track);
+            return (TrackType**)QTNewTrack(movie, p1, p2, p3).Handle;
         }
     }
 
@@ -354,9 +395,7 @@ internal unsafe partial class Module
                 return QTSetError(invalidDuration);
             if (p4 <= 0)
                 return QTSetError(paramErr);
-            long inserted = (long)p3 * track.Movie.TimeScale * 65536 / ((long)track.Media.TimeScale * p4);
-            int start = p1 == -1 ? track.Duration : p1;
-            track.Duration = System.Math.Max(track.Duration, start) + (int)inserted;
+            QTInsertTime(track, p1, (long)p3 * track.Movie.TimeScale * 65536 / ((long)track.Media.TimeScale * p4));
             return noErr;
         }
     }
@@ -563,6 +602,347 @@ internal unsafe partial class Module
                 if (atom.Parent == 0)
                     compressor.Settings[atom.Type] = (byte[])atom.Data.Clone();
             return noErr;
+        }
+    }
+
+    // Playback and timing. StartMovie plays at the preferred rate, 1.0; a movie's time is its time
+    // base's, which moves only when it is set.
+    public static void StartMovie(int p0) { SetMovieRate(p0, 0x10000); }
+    public static void StopMovie(int p0) { SetMovieRate(p0, 0); }
+
+    public static int GetMovieRate(int p0)
+    {
+        lock (s_QTLock)
+        {
+            var movie = QTFind<QTMovieRec>(p0, invalidMovie);
+            return movie == null ? 0 : movie.Rate;
+        }
+    }
+
+    public static void SetMovieRate(int p0, int p1)
+    {
+        lock (s_QTLock)
+        {
+            var movie = QTFind<QTMovieRec>(p0, invalidMovie);
+            if (movie != null)
+                movie.Rate = p1;
+        }
+    }
+
+    // Made on first use, in the movie's time scale, at time 0.
+    public static TimeBaseRecord* GetMovieTimeBase(int p0)
+    {
+        lock (s_QTLock)
+        {
+            var movie = QTFind<QTMovieRec>(p0, invalidMovie);
+            if (movie == null)
+                return null;
+            if (movie.TimeBase == null)
+                QTAdd(movie.TimeBase = new QTTimeBaseRec { Scale = movie.TimeScale });
+            return (TimeBaseRecord*)movie.TimeBase.Handle;
+        }
+    }
+
+    // Played forwards, a movie is done at its end; played backwards, at its start.
+    public static byte IsMovieDone(int p0)
+    {
+        lock (s_QTLock)
+        {
+            var movie = QTFind<QTMovieRec>(p0, invalidMovie);
+            if (movie == null)
+                return 1;
+            var timeBase = movie.TimeBase;
+            long time = timeBase == null ? 0 : timeBase.Scale <= 0 ? timeBase.Value : (long)timeBase.Value * movie.TimeScale / timeBase.Scale;
+            return (byte)((movie.Rate < 0 ? time <= 0 : time >= QTMovieDuration(movie)) ? 1 : 0);
+        }
+    }
+
+    // There are no frames to draw; a movie of 0 stands for all movies.
+    public static void MoviesTask(int p0, int p1)
+    {
+        lock (s_QTLock)
+            if (p0 == 0)
+                QTSetError(noErr);
+            else
+                QTFind<QTMovieRec>(p0, invalidMovie);
+    }
+
+    public static void SetTrackVolume(int p0, short p1)
+    {
+        lock (s_QTLock)
+        {
+            var track = QTFind<QTTrackRec>(p0, invalidTrack);
+            if (track != null)
+                track.Volume = p1;
+        }
+    }
+
+    // Nothing is loaded ahead here, so only the track is checked.
+    public static void SetTrackLoadSettings(int p0, int p1, int p2, int p3, int p4)
+    {
+        lock (s_QTLock)
+            QTFind<QTTrackRec>(p0, invalidTrack);
+    }
+
+    // Dates.
+    static uint QTDate<T>(int handle, short err, bool modified) where T : QTDatedObject
+    {
+        lock (s_QTLock)
+        {
+            var obj = QTFind<T>(handle, err);
+            return obj == null ? 0 : modified ? obj.Modified : obj.Created;
+        }
+    }
+
+    public static uint GetMovieCreationTime(int p0) { return QTDate<QTMovieRec>(p0, invalidMovie, false); }
+    public static uint GetMovieModificationTime(int p0) { return QTDate<QTMovieRec>(p0, invalidMovie, true); }
+    public static uint GetTrackCreationTime(int p0) { return QTDate<QTTrackRec>(p0, invalidTrack, false); }
+    public static uint GetTrackModificationTime(int p0) { return QTDate<QTTrackRec>(p0, invalidTrack, true); }
+    public static uint GetMediaCreationTime(int p0) { return QTDate<QTMediaRec>(p0, invalidMedia, false); }
+    public static uint GetMediaModificationTime(int p0) { return QTDate<QTMediaRec>(p0, invalidMedia, true); }
+
+    // Editing.
+    public static short BeginMediaEdits(int p0)
+    {
+        lock (s_QTLock)
+            return QTFind<QTMediaRec>(p0, invalidMedia) == null ? s_MoviesError : noErr;
+    }
+
+    public static short EndMediaEdits(int p0)
+    {
+        lock (s_QTLock)
+        {
+            var media = QTFind<QTMediaRec>(p0, invalidMedia);
+            if (media == null)
+                return s_MoviesError;
+            media.Modified = QTNow();
+            return noErr;
+        }
+    }
+
+    public static short SetMediaInputMap(int p0, int p1)
+    {
+        lock (s_QTLock)
+        {
+            var media = QTFind<QTMediaRec>(p0, invalidMedia);
+            if (media == null)
+                return s_MoviesError;
+            if (QTHandleOf(p1) == null)
+                return QTSetError(paramErr);
+            media.Modified = QTNow();
+            return noErr;
+        }
+    }
+
+    // A segment of duration units from srcIn must lie within the source, which ends at srcEnd.
+    static short QTCheckSegment(int srcIn, int duration, int srcEnd)
+    {
+        if (duration < 0)
+            return QTSetError(invalidDuration);
+        return QTSetError(srcIn < 0 || (long)srcIn + duration > srcEnd ? invalidTime : noErr);
+    }
+
+    // Inserts duration units of src's movie time into dst at dstIn, in dst's movie time; a
+    // destination without media gets one like the source's.
+    static void QTInsertSegment(QTTrackRec src, QTTrackRec dst, int duration, int dstIn)
+    {
+        if (dst.Media == null && src.Media != null)
+            QTAdd(dst.Media = new QTMediaRec { Track = dst, Type = src.Media.Type, TimeScale = src.Media.TimeScale });
+        QTInsertTime(dst, dstIn, (long)duration * dst.Movie.TimeScale / src.Movie.TimeScale);
+    }
+
+    public static short InsertTrackSegment(int p0, int p1, int p2, int p3, int p4)
+    {
+        lock (s_QTLock)
+        {
+            var src = QTFind<QTTrackRec>(p0, invalidTrack);
+            var dst = src == null ? null : QTFind<QTTrackRec>(p1, invalidTrack);
+            if (dst == null || QTCheckSegment(p2, p3, src.Offset + src.Duration) != noErr)
+                return s_MoviesError;
+            QTInsertSegment(src, dst, p3, p4);
+            return noErr;
+        }
+    }
+
+    // Each source track goes into a destination track of the same media type, or a new one.
+    public static short InsertMovieSegment(int p0, int p1, int p2, int p3, int p4)
+    {
+        lock (s_QTLock)
+        {
+            var src = QTFind<QTMovieRec>(p0, invalidMovie);
+            var dst = src == null ? null : QTFind<QTMovieRec>(p1, invalidMovie);
+            if (dst == null || QTCheckSegment(p2, p3, QTMovieDuration(src)) != noErr)
+                return s_MoviesError;
+            var used = new System.Collections.Generic.List<QTTrackRec>();
+            foreach (var srcTrack in src.Tracks.ToArray())
+            {
+                var dstTrack = dst.Tracks.Find(t => !used.Contains(t) && t.Media != null && srcTrack.Media != null && t.Media.Type == srcTrack.Media.Type)
+                    ?? QTNewTrack(dst, srcTrack.Width, srcTrack.Height, srcTrack.Volume);
+                used.Add(dstTrack);
+                QTInsertSegment(srcTrack, dstTrack, p3, p4);
+            }
+            return noErr;
+        }
+    }
+
+    public static short CopyTrackSettings(int p0, int p1)
+    {
+        lock (s_QTLock)
+        {
+            var src = QTFind<QTTrackRec>(p0, invalidTrack);
+            var dst = src == null ? null : QTFind<QTTrackRec>(p1, invalidTrack);
+            if (dst == null)
+                return s_MoviesError;
+            dst.Volume = src.Volume;
+            dst.Modified = QTNow();
+            return noErr;
+        }
+    }
+
+    public static short CopyMovieSettings(int p0, int p1)
+    {
+        lock (s_QTLock)
+        {
+            var src = QTFind<QTMovieRec>(p0, invalidMovie);
+            var dst = src == null ? null : QTFind<QTMovieRec>(p1, invalidMovie);
+            if (dst == null)
+                return s_MoviesError;
+            dst.Modified = QTNow();
+            return noErr;
+        }
+    }
+
+    // Samples: nothing here adds a sample to a media, so each has none and no sample description.
+    static int QTSampleCount(int media)
+    {
+        lock (s_QTLock)
+            QTFind<QTMediaRec>(media, invalidMedia);
+        return 0;
+    }
+
+    public static int GetMediaSampleDescriptionCount(int p0) { return QTSampleCount(p0); }
+    public static int GetMediaSampleCount(int p0) { return QTSampleCount(p0); }
+    public static int GetMediaSyncSampleCount(int p0) { return QTSampleCount(p0); }
+
+    public static void GetMediaSampleDescription(int p0, int p1, int p2)
+    {
+        lock (s_QTLock)
+            if (QTFind<QTMediaRec>(p0, invalidMedia) != null)
+                QTSetError(invalidSampleDescIndex);
+    }
+
+    // Track references, between tracks of one movie; index counts from 1.
+    static System.Collections.Generic.List<QTTrackRec> QTReferences(QTTrackRec track, uint type)
+    {
+        return track.References.Find(r => r.Key == type).Value;
+    }
+
+    // Sets the reference at index, or adds one just past the last; refTrack 0 empties it.
+    public static short SetTrackReference(int p0, int p1, uint p2, int p3)
+    {
+        lock (s_QTLock)
+        {
+            var track = QTFind<QTTrackRec>(p0, invalidTrack);
+            var target = track == null || p1 == 0 ? null : QTFind<QTTrackRec>(p1, invalidTrack);
+            if (track == null || (p1 != 0 && target == null))
+                return s_MoviesError;
+            if (target != null && target.Movie != track.Movie)
+                return QTSetError(paramErr);
+            var references = QTReferences(track, p2);
+            if (p3 < 1 || p3 > (references == null ? 0 : references.Count) + 1)
+                return QTSetError(badTrackIndex);
+            if (references == null)
+                track.References.Add(new System.Collections.Generic.KeyValuePair<uint, System.Collections.Generic.List<QTTrackRec>>(p2, references = new System.Collections.Generic.List<QTTrackRec>()));
+            if (p3 > references.Count)
+                references.Add(target);
+            else
+                references[p3 - 1] = target;
+            track.Modified = QTNow();
+            return noErr;
+        }
+    }
+
+    // The referenced track, or null for an empty reference or a bad index.
+    public static TrackType** GetTrackReference(int p0, uint p1, int p2)
+    {
+        lock (s_QTLock)
+        {
+            var track = QTFind<QTTrackRec>(p0, invalidTrack);
+            var references = track == null ? null : QTReferences(track, p1);
+            if (track == null)
+                return null;
+            if (references == null || p2 < 1 || p2 > references.Count)
+            {
+                QTSetError(badTrackIndex);
+                return null;
+            }
+            return references[p2 - 1] == null ? null : (TrackType**)references[p2 - 1].Handle;
+        }
+    }
+
+    // The references after index move down one.
+    public static short DeleteTrackReference(int p0, uint p1, int p2)
+    {
+        lock (s_QTLock)
+        {
+            var track = QTFind<QTTrackRec>(p0, invalidTrack);
+            var references = track == null ? null : QTReferences(track, p1);
+            if (track == null)
+                return s_MoviesError;
+            if (references == null || p2 < 1 || p2 > references.Count)
+                return QTSetError(badTrackIndex);
+            references.RemoveAt(p2 - 1);
+            if (references.Count == 0)
+                track.References.RemoveAll(r => r.Key == p1);
+            track.Modified = QTNow();
+            return noErr;
+        }
+    }
+
+    // The type after p1 in the order the types were first set (0: the first); 0 after the last.
+    public static uint GetNextTrackReferenceType(int p0, uint p1)
+    {
+        lock (s_QTLock)
+        {
+            var track = QTFind<QTTrackRec>(p0, invalidTrack);
+            if (track == null)
+                return 0;
+            int index = p1 == 0 ? -1 : track.References.FindIndex(r => r.Key == p1);
+            if (p1 != 0 && index < 0)
+                return 0;
+            return index + 1 < track.References.Count ? track.References[index + 1].Key : 0;
+        }
+    }
+
+    public static int GetTrackReferenceCount(int p0, uint p1)
+    {
+        lock (s_QTLock)
+        {
+            var track = QTFind<QTTrackRec>(p0, invalidTrack);
+            var references = track == null ? null : QTReferences(track, p1);
+            return references == null ? 0 : references.Count;
+        }
+    }
+
+    // The index-th track (from 1) whose media is of the type, or has the characteristic, asked for.
+    public static TrackType** GetMovieIndTrackType(int p0, int p1, uint p2, int p3)
+    {
+        lock (s_QTLock)
+        {
+            var movie = QTFind<QTMovieRec>(p0, invalidMovie);
+            if (movie == null)
+                return null;
+            int found = 0;
+            foreach (var track in movie.Tracks)
+            {
+                uint type = track.Media == null ? 0 : track.Media.Type;
+                bool matches = (p3 & movieTrackMediaType) != 0 ? track.Media != null && type == p2
+                    : (p3 & movieTrackCharacteristic) != 0 && System.Array.IndexOf(p2 == VisualMediaCharacteristic ? s_VisualMediaTypes : p2 == AudioMediaCharacteristic ? s_AudibleMediaTypes : new uint[0], type) >= 0;
+                if (matches && ++found == p1)
+                    return (TrackType**)track.Handle;
+            }
+            QTSetError(badTrackIndex);
+            return null;
         }
     }
 }

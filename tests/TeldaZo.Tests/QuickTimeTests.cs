@@ -187,4 +187,150 @@ public unsafe class QuickTimeTests
         Assert.Equal(0u, QT.GetHandleSize((QT.Handle)imp.m_DataRef));
         data.Dispose();
     }
+
+    // A movie with one track per media type, each 90 units of its 30-a-second media: 1800 units at 600.
+    static QT.Movie MovieWith(params QT.MediaType[] types)
+    {
+        Assert.Equal(QT.OSErr.noErr, QT.EnterMovies());
+        var movie = QT.NewMovie(QT.NewMovieFlags.newMovieActive);
+        foreach (var type in types)
+        {
+            var track = QT.NewMovieTrack(movie, (QT.Fixed)(short)320, (QT.Fixed)(short)240, QT.kFullVolume);
+            QT.NewTrackMedia(track, type, (QT.TimeScale)30, QT.Handle.Null, QT.DataHandlerType.None);
+            Assert.Equal(QT.OSErr.noErr, QT.InsertMediaIntoTrack(track, new QT.TimeValue(-1), new QT.TimeValue(0), new QT.TimeValue(90), (QT.Fixed)(short)1));
+        }
+        return movie;
+    }
+
+    [Fact]
+    public void PlaybackFollowsTheRateAndTheTimeBase()
+    {
+        var movie = MovieWith(QT.MediaType.VideoMediaType);
+        var track = QT.GetMovieIndTrack(movie, 1);
+        QT.StartMovie(movie);
+        Assert.Equal(1.0, (double)QT.GetMovieRate(movie));
+        QT.MoviesTask(movie, 10);
+        var timeBase = QT.GetMovieTimeBase(movie);
+        Assert.Equal(timeBase, QT.GetMovieTimeBase(movie));
+        Assert.False(QT.IsMovieDone(movie));
+        QT.SetTimeBaseValue(timeBase, new QT.TimeValue(3), (QT.TimeScale)1);
+        Assert.True(QT.IsMovieDone(movie));
+        QT.SetMovieRate(movie, -(QT.Fixed)(short)1);
+        Assert.False(QT.IsMovieDone(movie));
+        QT.StopMovie(movie);
+        Assert.Equal(0.0, (double)QT.GetMovieRate(movie));
+        QT.SetTrackVolume(track, QT.kNoVolume);
+        QT.SetTrackLoadSettings(track, new QT.TimeValue(0), new QT.TimeValue(-1), QT.PreloadFlagsEnum.preloadAlways, 0);
+        Assert.Equal(QT.OSErr.noErr, QT.GetMoviesError());
+
+        QT.DisposeMovie(movie);
+        Assert.Equal(QT.TimeBase.Null, QT.GetMovieTimeBase(movie));
+        QT.SetTrackVolume(track, QT.kFullVolume);
+        Assert.Equal(QT.OSErr.invalidTrack, QT.GetMoviesError());
+    }
+
+    [Fact]
+    public void MoviesTracksAndMediaAreDatedWhenMade()
+    {
+        var movie = MovieWith(QT.MediaType.SoundMediaType);
+        var track = QT.GetMovieIndTrack(movie, 1);
+        var media = QT.GetTrackMedia(track);
+        uint now = (uint)(DateTime.UtcNow - new DateTime(1904, 1, 1)).TotalSeconds;
+        Assert.InRange(QT.GetMovieCreationTime(movie), now - 5, now);
+        Assert.InRange(QT.GetTrackCreationTime(track), QT.GetMovieCreationTime(movie), now);
+        Assert.InRange(QT.GetMediaCreationTime(media), QT.GetTrackCreationTime(track), now);
+        Assert.InRange(QT.GetMovieModificationTime(movie), QT.GetMovieCreationTime(movie), now);
+
+        Assert.Equal(0u, QT.GetMediaModificationTime((QT.Media)(int)track));
+        Assert.Equal(QT.OSErr.invalidMedia, QT.GetMoviesError());
+        QT.DisposeMovie(movie);
+    }
+
+    [Fact]
+    public void EditsLengthenTheDestinationAndDateIt()
+    {
+        var src = MovieWith(QT.MediaType.VideoMediaType, QT.MediaType.SoundMediaType);
+        var dst = MovieWith(QT.MediaType.SoundMediaType);
+        var srcVideo = QT.GetMovieIndTrack(src, 1);
+        var dstSound = QT.GetMovieIndTrack(dst, 1);
+        var media = QT.GetTrackMedia(dstSound);
+        System.Threading.Thread.Sleep(1100);
+
+        Assert.Equal(QT.OSErr.noErr, QT.BeginMediaEdits(media));
+        Assert.Equal(QT.OSErr.noErr, QT.EndMediaEdits(media));
+        Assert.True(QT.GetMediaModificationTime(media) > QT.GetMediaCreationTime(media));
+        var inputMap = (QT.QTAtomContainer)(int)QT.NewHandle(0);
+        Assert.Equal(QT.OSErr.noErr, QT.SetMediaInputMap(media, inputMap));
+        QT.QTDisposeAtomContainer(inputMap);
+
+        Assert.Equal(QT.OSErr.noErr, QT.InsertTrackSegment(srcVideo, dstSound, new QT.TimeValue(600), new QT.TimeValue(600), new QT.TimeValue(0)));
+        Assert.Equal(2400, (int)QT.GetTrackDuration(dstSound));
+        Assert.True(QT.GetTrackModificationTime(dstSound) > QT.GetTrackCreationTime(dstSound));
+        Assert.True(QT.GetMovieModificationTime(dst) > QT.GetMovieCreationTime(dst));
+
+        // The sound goes into the sound track; the video gets a new track with a video media.
+        Assert.Equal(QT.OSErr.noErr, QT.InsertMovieSegment(src, dst, new QT.TimeValue(0), new QT.TimeValue(1200), new QT.TimeValue(-1)));
+        Assert.Equal(2, QT.GetMovieTrackCount(dst));
+        Assert.Equal(3600, (int)QT.GetMovieDuration(dst));
+        Assert.Equal(1200, (int)QT.GetTrackDuration(QT.GetMovieIndTrack(dst, 2)));
+        Assert.NotEqual(QT.Media.Null, QT.GetTrackMedia(QT.GetMovieIndTrack(dst, 2)));
+
+        Assert.Equal(QT.OSErr.noErr, QT.CopyTrackSettings(srcVideo, dstSound));
+        Assert.Equal(QT.OSErr.noErr, QT.CopyMovieSettings(src, dst));
+        Assert.Equal(QT.OSErr.invalidTime, QT.InsertTrackSegment(srcVideo, dstSound, new QT.TimeValue(1200), new QT.TimeValue(601), new QT.TimeValue(0)));
+        Assert.Equal(QT.OSErr.invalidDuration, QT.InsertMovieSegment(src, dst, new QT.TimeValue(0), new QT.TimeValue(-1), new QT.TimeValue(0)));
+        QT.DisposeMovie(src);
+        Assert.Equal(QT.OSErr.invalidTrack, QT.CopyTrackSettings(srcVideo, dstSound));
+        QT.DisposeMovie(dst);
+    }
+
+    [Fact]
+    public void MediaWithoutAddedSamplesHaveNone()
+    {
+        var movie = MovieWith(QT.MediaType.VideoMediaType);
+        var media = QT.GetTrackMedia(QT.GetMovieIndTrack(movie, 1));
+        Assert.Equal(0, QT.GetMediaSampleCount(media));
+        Assert.Equal(0, QT.GetMediaSyncSampleCount(media));
+        Assert.Equal(0, QT.GetMediaSampleDescriptionCount(media));
+        Assert.Equal(QT.OSErr.noErr, QT.GetMoviesError());
+        var description = (QT.SampleDescriptionHandle)(int)QT.NewHandle(0);
+        QT.GetMediaSampleDescription(media, 1, description);
+        Assert.Equal(QT.OSErr.invalidSampleDescIndex, QT.GetMoviesError());
+        QT.DisposeMovie(movie);
+        QT.GetMediaSampleCount(media);
+        Assert.Equal(QT.OSErr.invalidMedia, QT.GetMoviesError());
+    }
+
+    [Fact]
+    public void TracksReferenceTracksOfTheirMovieByType()
+    {
+        var movie = MovieWith(QT.MediaType.VideoMediaType, QT.MediaType.SoundMediaType, QT.MediaType.TextMediaType);
+        var video = QT.GetMovieIndTrack(movie, 1);
+        var sound = QT.GetMovieIndTrack(movie, 2);
+        var text = QT.GetMovieIndTrack(movie, 3);
+        QT.OSType chapters = (QT.OSType)0x63686170, sync = (QT.OSType)0x73796E63;
+        Assert.Equal(QT.OSErr.noErr, QT.SetTrackReference(video, text, chapters, 1));
+        Assert.Equal(QT.OSErr.noErr, QT.SetTrackReference(video, sound, sync, 1));
+        Assert.Equal(QT.OSErr.noErr, QT.SetTrackReference(video, sound, chapters, 2));
+        Assert.Equal(QT.OSErr.badTrackIndex, QT.SetTrackReference(video, sound, chapters, 4));
+        Assert.Equal(2, QT.GetTrackReferenceCount(video, chapters));
+        Assert.Equal(sound, QT.GetTrackReference(video, chapters, 2));
+        Assert.Equal(chapters, QT.GetNextTrackReferenceType(video, 0));
+        Assert.Equal(sync, QT.GetNextTrackReferenceType(video, chapters));
+        Assert.Equal((QT.OSType)0, QT.GetNextTrackReferenceType(video, sync));
+
+        Assert.Equal(QT.OSErr.noErr, QT.DeleteTrackReference(video, chapters, 1));
+        Assert.Equal(sound, QT.GetTrackReference(video, chapters, 1));
+        Assert.Equal(QT.Track.Null, QT.GetTrackReference(video, chapters, 2));
+        Assert.Equal(QT.OSErr.badTrackIndex, QT.GetMoviesError());
+        QT.DisposeMovieTrack(sound);
+        Assert.Equal(QT.Track.Null, QT.GetTrackReference(video, sync, 1));
+        Assert.Equal(1, QT.GetTrackReferenceCount(video, sync));
+
+        Assert.Equal(text, QT.GetMovieIndTrackType(movie, 1, (QT.MediaCharacteristic)QT.MediaType.TextMediaType, QT.MediaHandlerFlagsEnum.movieTrackMediaType));
+        Assert.Equal(text, QT.GetMovieIndTrackType(movie, 2, QT.MediaCharacteristic.VisualMediaCharacteristic, QT.MediaHandlerFlagsEnum.movieTrackCharacteristic));
+        Assert.Equal(QT.Track.Null, QT.GetMovieIndTrackType(movie, 1, QT.MediaCharacteristic.AudioMediaCharacteristic, QT.MediaHandlerFlagsEnum.movieTrackCharacteristic));
+        Assert.Equal(QT.OSErr.badTrackIndex, QT.GetMoviesError());
+        QT.DisposeMovie(movie);
+    }
 }
