@@ -2,9 +2,10 @@
 // declared for the pointers that the code passes; the calls that the jobs reach keep the movies,
 // tracks, media, handles, atom containers, components and time bases they create in a table and
 // answer from it, with QuickTime's error codes for a bad handle or argument: a movie's rate and time
-// base, creation and modification dates, inserted segments and references between tracks. Nothing
-// is decoded, encoded or played, so a movie's time moves only when its time base is set, media hold
-// no samples, and no dialog is shown.
+// base, creation and modification dates, inserted segments, references between tracks, a movie's
+// user data and an exporter's settings. Nothing is decoded, encoded, played or stored in a file, so
+// a movie's time moves only when its time base is set, media hold no samples, no data handler or
+// graphics importer can be opened, and no dialog is shown.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
@@ -39,10 +40,13 @@ internal unsafe partial class Module
     // QuickTime's error codes that the stand-in answers with.
     const short noErr = 0, paramErr = -50, invalidDuration = -2014, invalidMovie = -2010, invalidTrack = -2009,
         invalidMedia = -2008, badTrackIndex = -2028, trackIDNotFound = -2029, movieToolboxUninitialized = -2020,
-        invalidTime = -2015, invalidSampleDescIndex = -2039, scTypeNotFoundErr = -8971;
+        invalidTime = -2015, invalidSampleDescIndex = -2039, trackNotInMovie = -2030, userDataItemNotFound = -2026,
+        invalidHandler = -2013, fnfErr = -43, scTypeNotFoundErr = -8971;
     const int badComponentInstance = -2147450879, badComponentSelector = -2147450878, scUserCancelled = 1;
     // Component types: standard compression ('scdi'), movie import ('eat ') and movie export ('spit').
     const uint StandardCompressionType = 0x73636469, MovieImportType = 0x65617420, MovieExportType = 0x73706974;
+    // Data handlers ('dhlr') and graphics importers ('grip'), of which the stand-in has none.
+    const uint DataHandlerType = 0x64686C72, GraphicsImporterType = 0x67726970;
     // GetMovieIndTrackType's flags, and the media types that have the visual ('eyes') or audible
     // ('ears') characteristic.
     const int movieTrackMediaType = 1, movieTrackCharacteristic = 2;
@@ -53,14 +57,17 @@ internal unsafe partial class Module
     class QTObject { public int Handle; }
     // A movie, track or media: its creation and modification dates, in seconds since 1904.
     class QTDatedObject : QTObject { public uint Created = QTNow(), Modified = QTNow(); }
-    class QTMovieRec : QTDatedObject { public int TimeScale = 600; public int NextTrackID = 1; public int Rate; public QTTimeBaseRec TimeBase; public System.Collections.Generic.List<QTTrackRec> Tracks = new System.Collections.Generic.List<QTTrackRec>(); }
+    class QTMovieRec : QTDatedObject { public int TimeScale = 600; public int NextTrackID = 1; public int Rate; public QTTimeBaseRec TimeBase; public QTUserDataRec UserData; public System.Collections.Generic.List<QTTrackRec> Tracks = new System.Collections.Generic.List<QTTrackRec>(); }
     // References holds, for each reference type in the order first set, the referenced tracks (null: an empty reference).
     class QTTrackRec : QTDatedObject { public QTMovieRec Movie; public int ID, Width, Height, Offset, Duration; public short Volume; public QTMediaRec Media; public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, System.Collections.Generic.List<QTTrackRec>>> References = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, System.Collections.Generic.List<QTTrackRec>>>(); }
     class QTMediaRec : QTDatedObject { public QTTrackRec Track; public uint Type; public int TimeScale; }
     class QTAtomRec { public int Parent, ID; public uint Type; public byte[] Data; }
     // A handle's bytes; used as an atom container, it holds its atoms (atom n is Atoms[n - 1]).
     class QTHandleRec : QTObject { public byte[] Bytes; public System.Collections.Generic.List<QTAtomRec> Atoms = new System.Collections.Generic.List<QTAtomRec>(); }
-    class QTComponentRec : QTObject { public uint Type, SubType; public System.Collections.Generic.Dictionary<uint, byte[]> Settings = new System.Collections.Generic.Dictionary<uint, byte[]>(); }
+    // Settings by atom type; an exporter also keeps a sample description by media type.
+    class QTComponentRec : QTObject { public uint Type, SubType; public System.Collections.Generic.Dictionary<uint, byte[]> Settings = new System.Collections.Generic.Dictionary<uint, byte[]>(), SampleDescriptions = new System.Collections.Generic.Dictionary<uint, byte[]>(); }
+    // Typed items in the order added; an item's index counts from 1 among those of its type.
+    class QTUserDataRec : QTObject { public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, byte[]>> Items = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, byte[]>>(); }
     class QTTimeBaseRec : QTObject { public int Value, Scale; }
 
     static readonly object s_QTLock = new object();
@@ -173,6 +180,8 @@ internal unsafe partial class Module
                 QTRemoveTrack(movie.Tracks[0]);
             if (movie.TimeBase != null)
                 s_QTObjects.Remove(movie.TimeBase.Handle);
+            if (movie.UserData != null)
+                s_QTObjects.Remove(movie.UserData.Handle);
             s_QTObjects.Remove(p0);
         }
     }
@@ -541,14 +550,14 @@ internal unsafe partial class Module
         }
     }
 
-    // The standard compression component behind an instance, or the error that a call on it gives.
-    static int QTFindCompressor(int instance, out QTComponentRec compressor)
+    // The component of the type behind an instance, or the error that a call on it gives.
+    static int QTFindComponent(int instance, uint type, out QTComponentRec component)
     {
         QTObject obj;
-        compressor = s_QTObjects.TryGetValue(instance, out obj) ? obj as QTComponentRec : null;
-        if (compressor == null)
+        component = s_QTObjects.TryGetValue(instance, out obj) ? obj as QTComponentRec : null;
+        if (component == null)
             return badComponentInstance;
-        return compressor.Type == StandardCompressionType ? noErr : badComponentSelector;
+        return component.Type == type ? noErr : badComponentSelector;
     }
 
     // There is no user here to answer a settings dialog, so each one ends as cancelled.
@@ -557,7 +566,7 @@ internal unsafe partial class Module
         QTComponentRec compressor;
         lock (s_QTLock)
         {
-            int err = QTFindCompressor(p0, out compressor);
+            int err = QTFindComponent(p0, StandardCompressionType, out compressor);
             return err != noErr ? err : scUserCancelled;
         }
     }
@@ -573,7 +582,7 @@ internal unsafe partial class Module
         QTComponentRec compressor;
         lock (s_QTLock)
         {
-            int err = QTFindCompressor(p0, out compressor);
+            int err = QTFindComponent(p0, StandardCompressionType, out compressor);
             byte[] setting;
             if (err != noErr)
                 return err;
@@ -587,23 +596,25 @@ internal unsafe partial class Module
     }
 
     // Each atom at the top of the container sets the setting of its type to its data.
-    public static int SCSetSettingsFromAtomContainer(int p0, int p1)
+    static int QTSetSettings(int instance, uint type, int settings)
     {
-        QTComponentRec compressor;
+        QTComponentRec component;
         lock (s_QTLock)
         {
-            int err = QTFindCompressor(p0, out compressor);
-            var container = QTHandleOf(p1);
+            int err = QTFindComponent(instance, type, out component);
+            var container = QTHandleOf(settings);
             if (err != noErr)
                 return err;
             if (container == null)
                 return paramErr;
             foreach (var atom in container.Atoms)
                 if (atom.Parent == 0)
-                    compressor.Settings[atom.Type] = (byte[])atom.Data.Clone();
+                    component.Settings[atom.Type] = (byte[])atom.Data.Clone();
             return noErr;
         }
     }
+
+    public static int SCSetSettingsFromAtomContainer(int p0, int p1) { return QTSetSettings(p0, StandardCompressionType, p1); }
 
     // Playback and timing. StartMovie plays at the preferred rate, 1.0; a movie's time is its time
     // base's, which moves only when it is set.
@@ -807,6 +818,7 @@ internal unsafe partial class Module
             var dst = src == null ? null : QTFind<QTMovieRec>(p1, invalidMovie);
             if (dst == null)
                 return s_MoviesError;
+            QTMovieUserData(dst).Items = QTMovieUserData(src).Items.ConvertAll(i => new System.Collections.Generic.KeyValuePair<uint, byte[]>(i.Key, (byte[])i.Value.Clone()));
             dst.Modified = QTNow();
             return noErr;
         }
@@ -899,7 +911,16 @@ internal unsafe partial class Module
         }
     }
 
-    // The type after p1 in the order the types were first set (0: the first); 0 after the last.
+    // The type after type in the list (0: the first); 0 after the last or for a type not there.
+    static uint QTNextType(System.Collections.Generic.List<uint> types, uint type)
+    {
+        int index = type == 0 ? -1 : types.IndexOf(type);
+        if (type != 0 && index < 0)
+            return 0;
+        return index + 1 < types.Count ? types[index + 1] : 0;
+    }
+
+    // In the order the types were first set.
     public static uint GetNextTrackReferenceType(int p0, uint p1)
     {
         lock (s_QTLock)
@@ -907,10 +928,7 @@ internal unsafe partial class Module
             var track = QTFind<QTTrackRec>(p0, invalidTrack);
             if (track == null)
                 return 0;
-            int index = p1 == 0 ? -1 : track.References.FindIndex(r => r.Key == p1);
-            if (p1 != 0 && index < 0)
-                return 0;
-            return index + 1 < track.References.Count ? track.References[index + 1].Key : 0;
+            return QTNextType(track.References.ConvertAll(r => r.Key), p1);
         }
     }
 
@@ -944,5 +962,202 @@ internal unsafe partial class Module
             QTSetError(badTrackIndex);
             return null;
         }
+    }
+
+    // User data. A movie's is made on first use, and again after it is disposed.
+    static QTUserDataRec QTMovieUserData(QTMovieRec movie)
+    {
+        if (movie.UserData == null || !s_QTObjects.ContainsKey(movie.UserData.Handle))
+            QTAdd(movie.UserData = new QTUserDataRec());
+        return movie.UserData;
+    }
+
+    public static UserDataRecord** GetMovieUserData(int p0)
+    {
+        lock (s_QTLock)
+        {
+            var movie = QTFind<QTMovieRec>(p0, invalidMovie);
+            return movie == null ? null : (UserDataRecord**)QTMovieUserData(movie).Handle;
+        }
+    }
+
+    public static short DisposeUserData(int p0)
+    {
+        lock (s_QTLock)
+        {
+            if (QTFind<QTUserDataRec>(p0, paramErr) == null)
+                return paramErr;
+            s_QTObjects.Remove(p0);
+            return noErr;
+        }
+    }
+
+    // The position in Items of the index-th item of the type, or -1.
+    static int QTUserDataItem(QTUserDataRec userData, uint type, int index)
+    {
+        for (int i = 0; i < userData.Items.Count; i++)
+            if (userData.Items[i].Key == type && --index == 0)
+                return i;
+        return -1;
+    }
+
+    // Copies the item's bytes into the caller's handle.
+    public static short GetUserData(int p0, int p1, uint p2, int p3)
+    {
+        lock (s_QTLock)
+        {
+            var userData = QTFind<QTUserDataRec>(p0, paramErr);
+            var data = QTHandleOf(p1);
+            if (userData == null || data == null)
+                return QTSetError(paramErr);
+            int item = QTUserDataItem(userData, p2, p3);
+            if (item < 0)
+                return QTSetError(userDataItemNotFound);
+            data.Bytes = (byte[])userData.Items[item].Value.Clone();
+            return noErr;
+        }
+    }
+
+    // A text item's bytes are its text; there is one text an item, whatever the region.
+    public static short GetUserDataText(int p0, int p1, uint p2, int p3, short p4) { return GetUserData(p0, p1, p2, p3); }
+
+    public static short AddUserData(int p0, int p1, uint p2)
+    {
+        lock (s_QTLock)
+        {
+            var userData = QTFind<QTUserDataRec>(p0, paramErr);
+            var data = QTHandleOf(p1);
+            if (userData == null || data == null)
+                return QTSetError(paramErr);
+            userData.Items.Add(new System.Collections.Generic.KeyValuePair<uint, byte[]>(p2, (byte[])data.Bytes.Clone()));
+            return noErr;
+        }
+    }
+
+    public static short RemoveUserData(int p0, uint p1, int p2)
+    {
+        lock (s_QTLock)
+        {
+            var userData = QTFind<QTUserDataRec>(p0, paramErr);
+            if (userData == null)
+                return paramErr;
+            int item = QTUserDataItem(userData, p1, p2);
+            if (item < 0)
+                return QTSetError(userDataItemNotFound);
+            userData.Items.RemoveAt(item);
+            return noErr;
+        }
+    }
+
+    public static short CountUserDataType(int p0, uint p1)
+    {
+        lock (s_QTLock)
+        {
+            var userData = QTFind<QTUserDataRec>(p0, paramErr);
+            return (short)(userData == null ? 0 : userData.Items.FindAll(i => i.Key == p1).Count);
+        }
+    }
+
+    // In the order the types were first added.
+    public static int GetNextUserDataType(int p0, uint p1)
+    {
+        lock (s_QTLock)
+        {
+            var userData = QTFind<QTUserDataRec>(p0, paramErr);
+            return userData == null ? 0 : (int)QTNextType(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(userData.Items.ConvertAll(i => i.Key))), p1);
+        }
+    }
+
+    // No graphics importer can be opened here, so the instance is never one.
+    public static int GraphicsImportGetMetaData(int p0, int p1)
+    {
+        QTComponentRec importer;
+        lock (s_QTLock)
+            return QTFindComponent(p0, GraphicsImporterType, out importer);
+    }
+
+    // Storage. No data handler can be opened here and no file is kept, so a data handler is never
+    // valid and no storage is found.
+    public static short UpdateMovieInStorage(int p0, int p1)
+    {
+        QTComponentRec handler;
+        lock (s_QTLock)
+        {
+            if (QTFind<QTMovieRec>(p0, invalidMovie) == null)
+                return s_MoviesError;
+            return QTSetError(QTFindComponent(p1, DataHandlerType, out handler) == noErr ? noErr : invalidHandler);
+        }
+    }
+
+    public static short CloseMovieStorage(int p0)
+    {
+        QTComponentRec handler;
+        lock (s_QTLock)
+            return QTSetError(QTFindComponent(p0, DataHandlerType, out handler) == noErr ? noErr : invalidHandler);
+    }
+
+    public static short DeleteMovieStorage(int p0, uint p1)
+    {
+        lock (s_QTLock)
+            return QTSetError(QTHandleOf(p0) == null ? paramErr : fnfErr);
+    }
+
+    // Opens another instance of the component that an open instance is of; else a null instance.
+    public static ComponentInstanceRecord* OpenComponent(int p0)
+    {
+        lock (s_QTLock)
+        {
+            QTObject obj;
+            var component = s_QTObjects.TryGetValue(p0, out obj) ? obj as QTComponentRec : null;
+            return component == null ? null : (ComponentInstanceRecord*)QTAdd(new QTComponentRec { Type = component.Type, SubType = component.SubType });
+        }
+    }
+
+    // Movie export: the exporter checks what it is given and keeps its settings and sample
+    // descriptions; it encodes nothing, so the handle is left as it was.
+    public static int MovieExportToHandle(int p0, int p1, int p2, int p3, int p4, int p5)
+    {
+        QTComponentRec exporter;
+        lock (s_QTLock)
+        {
+            int err = QTFindComponent(p0, MovieExportType, out exporter);
+            if (err != noErr)
+                return err;
+            if (QTHandleOf(p1) == null)
+                return paramErr;
+            var movie = QTFind<QTMovieRec>(p2, invalidMovie);
+            var track = movie == null || p3 == 0 ? null : QTFind<QTTrackRec>(p3, invalidTrack);
+            if (movie == null || (p3 != 0 && track == null))
+                return s_MoviesError;
+            if (track != null && track.Movie != movie)
+                return trackNotInMovie;
+            return QTCheckSegment(p4, p5, QTMovieDuration(movie));
+        }
+    }
+
+    public static int MovieExportSetSampleDescription(int p0, int p1, uint p2)
+    {
+        QTComponentRec exporter;
+        lock (s_QTLock)
+        {
+            int err = QTFindComponent(p0, MovieExportType, out exporter);
+            var description = QTHandleOf(p1);
+            if (err != noErr)
+                return err;
+            if (description == null)
+                return paramErr;
+            exporter.SampleDescriptions[p2] = (byte[])description.Bytes.Clone();
+            return noErr;
+        }
+    }
+
+    public static int MovieExportSetSettingsFromAtomContainer(int p0, int p1) { return QTSetSettings(p0, MovieExportType, p1); }
+
+    // The procs are the caller's; nothing was made for them here, so there is nothing to free.
+    public static int MovieExportDisposeGetDataAndPropertiesProcs(int ci, void* getPropertyProc, void* getDataProc, int refCon)
+    {
+        QTComponentRec exporter;
+        lock (s_QTLock)
+            return QTFindComponent(ci, MovieExportType, out exporter);
     }
 }

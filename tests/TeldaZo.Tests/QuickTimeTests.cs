@@ -333,4 +333,101 @@ public unsafe class QuickTimeTests
         Assert.Equal(QT.OSErr.badTrackIndex, QT.GetMoviesError());
         QT.DisposeMovie(movie);
     }
+
+    [Fact]
+    public void UserDataItemsAreAddedFoundByTypeReadBackAndRemoved()
+    {
+        var movie = MovieWith();
+        var userData = QT.GetMovieUserData(movie);
+        Assert.Equal(userData, QT.GetMovieUserData(movie));
+        QT.UserDataType name = (QT.UserDataType)0xA96E616D, info = (QT.UserDataType)0xA9696E66;
+        Assert.Equal(QT.OSErr.noErr, QT.AddUserData(userData, QT.NewHandle(4), name));
+        Assert.Equal(QT.OSErr.noErr, QT.AddUserData(userData, QT.NewHandle(7), info));
+        Assert.Equal(QT.OSErr.noErr, QT.AddUserData(userData, QT.NewHandle(9), name));
+        Assert.Equal(2, QT.CountUserDataType(userData, name));
+        Assert.Equal(name, QT.GetNextUserDataType(userData, 0));
+        Assert.Equal(info, QT.GetNextUserDataType(userData, name));
+        Assert.Equal((QT.UserDataType)0, QT.GetNextUserDataType(userData, info));
+
+        var back = QT.NewHandle(0);
+        Assert.Equal(QT.OSErr.noErr, QT.GetUserData(userData, back, name, 2));
+        Assert.Equal(9u, QT.GetHandleSize(back));
+        Assert.Equal(QT.OSErr.noErr, QT.GetUserDataText(userData, back, info, 1, 0));
+        Assert.Equal(7u, QT.GetHandleSize(back));
+        Assert.Equal(QT.OSErr.noErr, QT.RemoveUserData(userData, name, 1));
+        Assert.Equal(QT.OSErr.userDataItemNotFound, QT.GetUserData(userData, back, name, 2));
+
+        var copy = MovieWith();
+        Assert.Equal(QT.OSErr.noErr, QT.CopyMovieSettings(movie, copy));
+        Assert.Equal(1, QT.CountUserDataType(QT.GetMovieUserData(copy), name));
+        Assert.Equal(QT.OSErr.noErr, QT.DisposeUserData(userData));
+        Assert.Equal(QT.OSErr.paramErr, QT.DisposeUserData(userData));
+        Assert.Equal(0, QT.CountUserDataType(QT.GetMovieUserData(movie), name));
+
+        var exporter = QT.OpenDefaultComponent(QT.MovieExportType, (QT.OSType)0);
+        Assert.Equal(QT.ComponentResult.badComponentSelector, QT.GraphicsImportGetMetaData(exporter, QT.GetMovieUserData(movie)));
+        QT.CloseComponent(exporter);
+        QT.DisposeMovie(movie);
+        QT.DisposeMovie(copy);
+    }
+
+    [Fact]
+    public void StorageNeedsADataHandlerAndFindsNoFile()
+    {
+        var movie = MovieWith();
+        var exporter = QT.OpenDefaultComponent(QT.MovieExportType, (QT.OSType)0);
+        Assert.Equal(QT.OSErr.invalidHandler, QT.UpdateMovieInStorage(movie, (QT.DataHandler)(int)exporter));
+        Assert.Equal(QT.OSErr.invalidHandler, QT.CloseMovieStorage((QT.DataHandler)(int)exporter));
+        var dataRef = QT.NewHandle(4);
+        Assert.Equal(QT.OSErr.fnfErr, QT.DeleteMovieStorage(dataRef, (QT.OSType)0x616C6973));
+        QT.DisposeHandle(dataRef);
+        Assert.Equal(QT.OSErr.paramErr, QT.DeleteMovieStorage(dataRef, (QT.OSType)0x616C6973));
+        QT.DisposeMovie(movie);
+        Assert.Equal(QT.OSErr.invalidMovie, QT.UpdateMovieInStorage(movie, (QT.DataHandler)(int)exporter));
+        QT.CloseComponent(exporter);
+    }
+
+    [Fact]
+    public void OpenComponentOpensAnotherInstanceOfAnOpenOnesComponent()
+    {
+        var ci = QT.OpenDefaultComponent(QT.StandardCompressionType, QT.StandardCompressionSubType);
+        var other = QT.OpenComponent((QT.Component)(int)ci);
+        Assert.NotEqual(QT.ComponentInstance.Null, other);
+        Assert.NotEqual(ci, other);
+        Assert.Equal(QT.OSErr.noErr, QT.CloseComponent(ci));
+        Assert.Equal((QT.ComponentResult)(-128), QT.SCRequestSequenceSettings(other));
+        Assert.Equal(QT.ComponentInstance.Null, QT.OpenComponent((QT.Component)(int)ci));
+        QT.CloseComponent(other);
+    }
+
+    [Fact]
+    public void ExportChecksItsComponentMovieAndRange()
+    {
+        var movie = MovieWith(QT.MediaType.VideoMediaType);
+        var other = MovieWith(QT.MediaType.VideoMediaType);
+        var track = QT.GetMovieIndTrack(movie, 1);
+        var exporter = (QT.MovieExportComponent)(int)QT.OpenDefaultComponent(QT.MovieExportType, (QT.OSType)0);
+        var data = QT.NewHandle(0);
+        Assert.Equal(QT.ComponentResult.noErr, QT.MovieExportToHandle(exporter, data, movie, track, new QT.TimeValue(0), new QT.TimeValue(1800)));
+        Assert.Equal((QT.ComponentResult)(int)QT.OSErr.invalidTime, QT.MovieExportToHandle(exporter, data, movie, QT.Track.Null, new QT.TimeValue(600), new QT.TimeValue(1201)));
+        Assert.Equal((QT.ComponentResult)(int)QT.OSErr.trackNotInMovie, QT.MovieExportToHandle(exporter, data, other, track, new QT.TimeValue(0), new QT.TimeValue(1)));
+
+        var settings = (QT.QTAtomContainer)(int)QT.NewHandle(0);
+        Assert.Equal(QT.OSErr.noErr, QT.QTInsertChild(settings, QT.QTAtom.kParentAtomIsContainer, (QT.QTAtomType)0x76696465, (QT.QTAtomID)1, 1, new byte[] { 1 }));
+        Assert.Equal(QT.ComponentResult.noErr, QT.MovieExportSetSettingsFromAtomContainer(exporter, settings));
+        Assert.Equal(QT.ComponentResult.noErr, QT.MovieExportSetSampleDescription(exporter, (QT.SampleDescriptionHandle)(int)QT.NewHandle(86), QT.MediaType.VideoMediaType));
+        Assert.Equal((QT.ComponentResult)(int)QT.OSErr.paramErr, QT.MovieExportSetSampleDescription(exporter, (QT.SampleDescriptionHandle)12345, QT.MediaType.VideoMediaType));
+        var procs = new QT.MovieDataAndPropertiesProc();
+        procs.getDataProc = (void*)1;
+        Assert.Equal(QT.ComponentResult.noErr, QT.MovieExportDisposeGetDataAndPropertiesProcs(exporter, procs));
+
+        var compressor = (QT.MovieExportComponent)(int)QT.OpenDefaultComponent(QT.StandardCompressionType, QT.StandardCompressionSubType);
+        Assert.Equal(QT.ComponentResult.badComponentSelector, QT.MovieExportSetSettingsFromAtomContainer(compressor, settings));
+        QT.DisposeMovie(movie);
+        Assert.Equal((QT.ComponentResult)(int)QT.OSErr.invalidMovie, QT.MovieExportToHandle(exporter, data, movie, QT.Track.Null, new QT.TimeValue(0), new QT.TimeValue(0)));
+        QT.CloseComponent((QT.ComponentInstance)(int)exporter);
+        Assert.Equal(QT.ComponentResult.badComponentInstance, QT.MovieExportDisposeGetDataAndPropertiesProcs(exporter, procs));
+        QT.CloseComponent((QT.ComponentInstance)(int)compressor);
+        QT.DisposeMovie(other);
+    }
 }
