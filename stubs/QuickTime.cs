@@ -1,9 +1,9 @@
 // Stand-in for QuickTime for Windows (QTML), which can't be had here. The native records are
 // declared for the pointers that the code passes; the calls that the jobs reach keep the movies,
-// tracks, media, handles, atom containers, components and time bases they create in a table and
-// answer from it, with QuickTime's error codes for a bad handle or argument: a movie's rate and time
-// base, creation and modification dates, inserted segments, references between tracks, a movie's
-// user data and an exporter's settings. Nothing is decoded, encoded, played or stored in a file, so
+// tracks, media, handles, atom containers, components and time bases they create in a table, with
+// a movie's rate, time base and user data, creation and modification dates, inserted segments,
+// references between tracks and an exporter's settings, and answer from it, with QuickTime's error
+// codes for a bad handle or argument. Nothing is decoded, encoded, played or stored in a file, so
 // a movie's time moves only when its time base is set, media hold no samples, no data handler or
 // graphics importer can be opened, and no dialog is shown.
 using System.Runtime.CompilerServices;
@@ -56,7 +56,7 @@ internal unsafe partial class Module
 
     class QTObject { public int Handle; }
     // A movie, track or media: its creation and modification dates, in seconds since 1904.
-    class QTDatedObject : QTObject { public uint Created = QTNow(), Modified = QTNow(); }
+    class QTDatedObject : QTObject { public uint Created, Modified; public QTDatedObject() { Created = Modified = QTNow(); } }
     class QTMovieRec : QTDatedObject { public int TimeScale = 600; public int NextTrackID = 1; public int Rate; public QTTimeBaseRec TimeBase; public QTUserDataRec UserData; public System.Collections.Generic.List<QTTrackRec> Tracks = new System.Collections.Generic.List<QTTrackRec>(); }
     // References holds, for each reference type in the order first set, the referenced tracks (null: an empty reference).
     class QTTrackRec : QTDatedObject { public QTMovieRec Movie; public int ID, Width, Height, Offset, Duration; public short Volume; public QTMediaRec Media; public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, System.Collections.Generic.List<QTTrackRec>>> References = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<uint, System.Collections.Generic.List<QTTrackRec>>>(); }
