@@ -18,13 +18,6 @@ internal partial class Module{
 		// the reference count.
 		_bstr_t.Data_t* data;
 		_bstr_t.Data_t* result;
-		// The old data is released and the slot zeroed before allocating. If allocation or
-		// SysAllocString then raises, the _bstr_t is left empty instead of pointing at freed data.
-		uint oldData = (uint)(*(int*)a);
-		if (oldData != 0u) {
-			BstrDataRelease((_bstr_t.Data_t*)oldData);
-			*(int*)a = 0;
-		}
 		data = (_bstr_t.Data_t*)@new(12u);
 		bool constructed = false;
 		try {
@@ -50,6 +43,12 @@ internal partial class Module{
 			if (!constructed) {
 				delete((void*)data);
 			}
+		}
+		// The old data is released only after s is copied, since s may be the very BSTR it holds.
+		// If allocation or SysAllocString raises, the _bstr_t keeps its old string.
+		uint oldData = (uint)(*(int*)a);
+		if (oldData != 0u) {
+			BstrDataRelease((_bstr_t.Data_t*)oldData);
 		}
 		*(int*)a = (int)result;
 		// The null result is stored before raising, so the _bstr_t is empty when the error
