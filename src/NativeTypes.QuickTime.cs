@@ -1,4 +1,4 @@
-// Native types of the product's QuickTime glue (005) and the short names it gives helper types.
+// Native types of the product's QuickTime glue and the short names it gives helper types.
 // Only pointers to them are passed; fields are declared where the code reads them by name.
 using System.Runtime.InteropServices;
 

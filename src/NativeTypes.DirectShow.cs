@@ -1,4 +1,4 @@
-// Native types of the product's DirectShow glue (001) and the short names it gives helper types.
+// Native types of the product's DirectShow glue and the short names it gives helper types.
 // Only pointers to them are passed; fields are declared where the code reads them by name.
 using System.Runtime.InteropServices;
 
@@ -106,7 +106,7 @@ namespace TeldaZo
     }
 }
 
-// Namespaces that 001's files import; the parts of the product that filled them are not in this code base.
+// Namespaces that the DirectShow files import; the parts of the product that filled them are not in this code base.
 namespace TeldaZo.Multimedia.Exceptions { }
 namespace TeldaZo.Multimedia.Util { }
 namespace TeldaZo.Multimedia.DirectShow.Util { }

@@ -1,4 +1,4 @@
-// Native types of the product's rich-text and text-services code (006), and the short names the
+// Native types of the product's rich-text and text-services code, and the short names the
 // native code gives its helper types. Only pointers to them are passed.
 using System.Runtime.InteropServices;
 

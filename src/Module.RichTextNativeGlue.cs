@@ -4,7 +4,7 @@ using System.Security;
 using TeldaZo.TextServices;
 
 /// <summary>
-/// The product's native text-services functions that 006 calls and that no part defines.
+/// The product's native text-services functions that the rich-text code calls and that no part defines.
 /// </summary>
 internal unsafe partial class Module
 {

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 
 /// <summary>
-/// The product's native DirectShow glue that 001 calls and that no part defines.
+/// The product's native DirectShow glue that the DirectShow wrappers call and that no part defines.
 /// </summary>
 internal unsafe partial class Module
 {

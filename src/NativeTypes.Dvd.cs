@@ -1,4 +1,4 @@
-// Native types of the product's DVD, disc formatting and shared code (002). Only pointers to most of
+// Native types of the product's DVD, disc formatting and shared code. Only pointers to most of
 // them are passed; those that travel by value have their size.
 using System.Runtime.InteropServices;
 
