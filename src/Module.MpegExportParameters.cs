@@ -5,7 +5,7 @@ internal unsafe partial class Module
     /// <summary>
     /// Constructs the export-parameter block in place: every field starts at zero.
     /// </summary>
-    public static VideoExportParameters* wh(VideoExportParameters* self)
+    public static VideoExportParameters* ConstructVideoExportParameters(VideoExportParameters* self)
     {
         *self = default(VideoExportParameters);
         return self;

@@ -27,15 +27,15 @@ namespace TeldaZo.DVD.SolneRo
       // Take and clear the pointer under the lock so only one caller releases it; later Dispose
       // calls see null and do nothing.
       Monitor.Enter(this);
-      LQCDBurnerImp* tempMImp = m_Imp;
+      LQCDBurnerImp* imp = m_Imp;
       m_Imp = null;
       Monitor.Exit(this);
 
       // Destroy and free only when the last reference is released.
-      if (tempMImp != null && Module.ref_count_release((dralaro.synchronized_ref_count*)tempMImp) == 0)
+      if (imp != null && Module.ref_count_release((dralaro.synchronized_ref_count*)imp) == 0)
       {
-        Module.DestroyLQCDBurnerImp(tempMImp);
-        Module.delete((void*)tempMImp);
+        Module.DestroyLQCDBurnerImp(imp);
+        Module.delete((void*)imp);
       }
     }
 
@@ -45,7 +45,7 @@ namespace TeldaZo.DVD.SolneRo
     public unsafe LQCDBurner()
     {
       m_Imp = null;
-      LQCDBurnerImp* allocated = (LQCDBurnerImp*)Module.@new(44u);
+      LQCDBurnerImp* allocated = (LQCDBurnerImp*)Module.@new((uint)sizeof(LQCDBurnerImp));
       bool constructed = false;
       LQCDBurnerImp* imp;
       try
@@ -63,18 +63,17 @@ namespace TeldaZo.DVD.SolneRo
       }
       finally
       {
-        // If the native constructor throws, the raw 44-byte block is freed here.
+        // If the native constructor throws, the raw block is freed here.
         if (!constructed)
         {
           Module.delete((void*)allocated);
         }
       }
       m_Imp = imp;
-      LQCDBurnerImp* impRef = m_Imp;
-      if (impRef != null)
+      if (imp != null)
       {
         // This is the reference that Dispose releases.
-        Module.ref_count_add_ref((dralaro.synchronized_ref_count*)impRef, 0);
+        Module.ref_count_add_ref((dralaro.synchronized_ref_count*)imp, 0);
       }
     }
   }

@@ -34,25 +34,25 @@ namespace TeldaZo.Multimedia.MPEG {
             // repeated Dispose gets null.
             Monitor.Enter(this);
 
-            VideoExportParameters* _this = m_Imp;
+            VideoExportParameters* imp = m_Imp;
             m_Imp = null;
 
             Monitor.Exit(this);
 
-            Module.delete((void*)_this);
+            Module.delete((void*)imp);
         }
 
         public unsafe MPEGExportParameters() {
             m_Imp = null;
 
-            VideoExportParameters* pVideoParameters = (VideoExportParameters*)Module.@new(272u);
-            // Stays false only if wh throws, so the finally block frees the raw allocation just in
-            // that case.
+            VideoExportParameters* pVideoParameters = (VideoExportParameters*)Module.@new((uint)sizeof(VideoExportParameters));
+            // Stays false only if ConstructVideoExportParameters throws, so the finally block frees
+            // the raw allocation just in that case.
             bool constructed = false;
 
             try {
                 if (pVideoParameters != null) {
-                    m_Imp = Module.wh(pVideoParameters);
+                    m_Imp = Module.ConstructVideoExportParameters(pVideoParameters);
                     constructed = true;
 
                     return;
