@@ -641,7 +641,7 @@ internal partial class Module{
 		// A null source gives a null copy without error. Only a non-null source whose copy failed
 		// raises.
 		if (*(int*)src != 0 && copy == 0) {
-			bzh(-2147024882);
+			AtlThrow(-2147024882);
 		}
 		return a;
 	}
@@ -866,7 +866,7 @@ internal partial class Module{
 	///media_type_guid: System.Guid
 	public static unsafe cy* FindPin(cy* a, bk* filter, TeldaZo.Multimedia.DirectShow.PinDirection pinDir, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool is_connected, System.Guid media_type_guid) {
 		// The pin must match all three of connection state, direction and media type.
-		cbe(a, filter, TeldaZo.Multimedia.DirectShow.PinMatchFlags.Connection | TeldaZo.Multimedia.DirectShow.PinMatchFlags.Direction | TeldaZo.Multimedia.DirectShow.PinMatchFlags.MediaType, pinDir, is_connected, media_type_guid);
+		FindPinMatching(a, filter, TeldaZo.Multimedia.DirectShow.PinMatchFlags.Connection | TeldaZo.Multimedia.DirectShow.PinMatchFlags.Direction | TeldaZo.Multimedia.DirectShow.PinMatchFlags.MediaType, pinDir, is_connected, media_type_guid);
 		return a;
 	}
 

@@ -702,7 +702,7 @@ internal unsafe partial class Module
 		{
 			if (ref_count_release((dralaro.synchronized_ref_count*)pointer) == 0)
 			{
-				cbr((TeldaZo.Multimedia.DirectShow.BaseComPtrImp*)pointer);
+				DestroyBaseComPtrImp((TeldaZo.Multimedia.DirectShow.BaseComPtrImp*)pointer);
 				@delete((void*)pointer);
 			}
 		}

@@ -10,7 +10,7 @@ internal unsafe partial class Module
     /// <summary>
     /// Destroys a BaseComPtrImp: gives back its reference on the COM pointer it holds.
     /// </summary>
-    public static void cbr(TeldaZo.Multimedia.DirectShow.BaseComPtrImp* self)
+    public static void DestroyBaseComPtrImp(TeldaZo.Multimedia.DirectShow.BaseComPtrImp* self)
     {
         if (self->m_ComPtr != null)
         {
@@ -24,53 +24,53 @@ internal unsafe partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void cwn(std.dw.const_iterator* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern dralaro.geometry.fq* ctn(dralaro.geometry.fq* self, dralaro.operation.identity op);
+    public static extern dralaro.geometry.fq* ColorTransformAssign(dralaro.geometry.fq* self, dralaro.operation.identity op);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void cts(std.cv* self);
+    public static extern void DataRangeVectorLengthError(std.cv* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern std.go._Node* cui(std.dw* self, _GUID* keyval);
+    public static extern std.go._Node* TreeFindNode(std.dw* self, _GUID* keyval);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void cva(std.fa* self);
+    public static extern void CharVectorLengthError(std.fa* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void cni(std.fa* self, uint newsize, char value);
+    public static extern void CharVectorResize(std.fa* self, uint newsize, char value);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void dbz(std.go._Node* node);
+    public static extern void DestroyNode(std.go._Node* node);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int djz(du* com_ptr, IUnknown* p);
+    public static extern int ComPtrCompare(du* com_ptr, IUnknown* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern char* diz(char* first, char* last, char* dest, std.w* allocator, std._Scalar_ptr_iterator_tag tag);
+    public static extern char* UninitializedMoveChars(char* first, char* last, char* dest, std.w* allocator, std._Scalar_ptr_iterator_tag tag);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern dralaro.Imaging.ortho_data_section_n_t.dim_info_t* ddj(dralaro.Imaging.ortho_data_section_n_t.dim_info_t* first, dralaro.Imaging.ortho_data_section_n_t.dim_info_t* last, dralaro.Imaging.ortho_data_section_n_t.dim_info_t* dest, std._Nonscalar_ptr_iterator_tag tag);
+    public static extern dralaro.Imaging.ortho_data_section_n_t.dim_info_t* UninitializedMoveDimInfos(dralaro.Imaging.ortho_data_section_n_t.dim_info_t* first, dralaro.Imaging.ortho_data_section_n_t.dim_info_t* last, dralaro.Imaging.ortho_data_section_n_t.dim_info_t* dest, std._Nonscalar_ptr_iterator_tag tag);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void bzh(int hr);
+    public static extern void AtlThrow(int hr);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void cbe(cy* result, bk* filter, TeldaZo.Multimedia.DirectShow.PinMatchFlags flags, TeldaZo.Multimedia.DirectShow.PinDirection direction, [MarshalAs(UnmanagedType.U1)] bool is_connected, System.Guid media_type_guid);
+    public static extern void FindPinMatching(cy* result, bk* filter, TeldaZo.Multimedia.DirectShow.PinMatchFlags flags, TeldaZo.Multimedia.DirectShow.PinDirection direction, [MarshalAs(UnmanagedType.U1)] bool is_connected, System.Guid media_type_guid);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ddt(eb* com_ptr, IGraphBuilder* p);
+    public static extern int QueryInterfaceGraphBuilder(eb* com_ptr, IGraphBuilder* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ddu(ec* com_ptr, IGraphBuilder* p);
+    public static extern int QueryInterfaceMediaControl(ec* com_ptr, IGraphBuilder* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ddv(ed* com_ptr, IGraphBuilder* p);
+    public static extern int QueryInterfaceMediaEvent(ed* com_ptr, IGraphBuilder* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ddw(ee* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfaceBaseFilter(ee* com_ptr, IBaseFilter* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ddx(ef* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfacePin(ef* com_ptr, IBaseFilter* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int dee(em* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfaceMediaObject(em* com_ptr, IBaseFilter* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int deg(eo* com_ptr, IWMStreamConfig* p);
+    public static extern int QueryInterfaceStreamConfig(eo* com_ptr, IWMStreamConfig* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int dei(er* com_ptr, IWMStreamConfig* p);
+    public static extern int QueryInterfaceStreamConfig2(er* com_ptr, IWMStreamConfig* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int dej(es* com_ptr, IWMStreamConfig* p);
+    public static extern int QueryInterfaceAudioMediaProps(es* com_ptr, IWMStreamConfig* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int dek(ew* com_ptr, IWMCodecInfo* p);
+    public static extern int QueryInterfaceCodecInfo(ew* com_ptr, IWMCodecInfo* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int del(ex* com_ptr, IWMCodecInfo* p);
+    public static extern int QueryInterfaceCodecInfo3(ex* com_ptr, IWMCodecInfo* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int dem(fb* com_ptr, IWMProfileManager* p);
+    public static extern int QueryInterfaceProfileManager(fb* com_ptr, IWMProfileManager* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int den(ev* com_ptr, IWMProfileManager* p);
+    public static extern int QueryInterfaceProfileManager2(ev* com_ptr, IWMProfileManager* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int deo(fc* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfaceWriter(fc* com_ptr, IBaseFilter* p);
 }

@@ -183,7 +183,7 @@ internal unsafe partial class Module
 				// The next node is read before the current one is freed, because its memory cannot
 				// be touched afterwards.
 				node = *(std.go._Node**)node;
-				dbz(_Rootnode);
+				DestroyNode(_Rootnode);
 				delete(_Rootnode);
 				_Rootnode = node;
 			}
@@ -211,7 +211,7 @@ internal unsafe partial class Module
 
 	public static void DeallocateTreeNode(std.gu* allocator, std.go._Node* _Ptr)
 	{
-		dbz(_Ptr);
+		DestroyNode(_Ptr);
 	}
 
 	public static void ConstructNodePtr(std.gv* allocator, std.go._Node** _Ptr, std.go._Node** _Val)
@@ -261,7 +261,7 @@ internal unsafe partial class Module
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag2;
 		nonscalar_ptr_iterator_tag2 = nonscalar_ptr_iterator_tag;
-		return ddj(_First, _Last, _Dest, nonscalar_ptr_iterator_tag2);
+		return UninitializedMoveDimInfos(_First, _Last, _Dest, nonscalar_ptr_iterator_tag2);
 	}
 
 	public static void AddRefModuleInstance(dj* ptr)
@@ -297,7 +297,7 @@ internal unsafe partial class Module
 		// count reaches zero.
 		if (ptr != null && ref_count_release((synchronized_ref_count*)ptr) == 0)
 		{
-			cbr((TeldaZo.Multimedia.DirectShow.BaseComPtrImp*)ptr);
+			DestroyBaseComPtrImp((TeldaZo.Multimedia.DirectShow.BaseComPtrImp*)ptr);
 			delete(ptr);
 		}
 	}
@@ -306,12 +306,12 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool InterfaceEqualsComPtr(IUnknown* i, du* p)
 	{
-		// Identical pointers count as equal without calling djz; otherwise djz returning zero
+		// Identical pointers count as equal without calling ComPtrCompare; otherwise ComPtrCompare returning zero
 		// means equal. The double negation on return yields isEqual unchanged.
 		bool isEqual;
 		if ((nint)(nuint)(*(int*)p) != (nint)i)
 		{
-			isEqual = (djz(p, i) == 0);
+			isEqual = (ComPtrCompare(p, i) == 0);
 		}
 		else
 		{
@@ -324,7 +324,7 @@ internal unsafe partial class Module
 	public static eb* QueryGraphBuilder(eb* __ret, IGraphBuilder* p)
 	{
 		*(int*)__ret = 0;
-		int hr = ddt(__ret, p);
+		int hr = QueryInterfaceGraphBuilder(__ret, p);
 		// 0x80004002 (E_NOINTERFACE) is not raised, so an object lacking the interface leaves the
 		// wrapper holding null; every other failing HRESULT goes to _com_issue_error, which
 		// throws.
@@ -339,7 +339,7 @@ internal unsafe partial class Module
 	public static ec* QueryMediaControl(ec* __ret, IGraphBuilder* p)
 	{
 		*(int*)__ret = 0;
-		int hr = ddu(__ret, p);
+		int hr = QueryInterfaceMediaControl(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -351,7 +351,7 @@ internal unsafe partial class Module
 	public static ed* QueryMediaEvent(ed* __ret, IGraphBuilder* p)
 	{
 		*(int*)__ret = 0;
-		int hr = ddv(__ret, p);
+		int hr = QueryInterfaceMediaEvent(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -363,7 +363,7 @@ internal unsafe partial class Module
 	public static ee* QueryBaseFilter(ee* __ret, IBaseFilter* p)
 	{
 		*(int*)__ret = 0;
-		int hr = ddw(__ret, p);
+		int hr = QueryInterfaceBaseFilter(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -375,7 +375,7 @@ internal unsafe partial class Module
 	public static ef* QueryPin(ef* __ret, IBaseFilter* p)
 	{
 		*(int*)__ret = 0;
-		int hr = ddx(__ret, p);
+		int hr = QueryInterfacePin(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -387,7 +387,7 @@ internal unsafe partial class Module
 	public static em* QueryMediaObject(em* __ret, IBaseFilter* p)
 	{
 		*(int*)__ret = 0;
-		int hr = dee(__ret, p);
+		int hr = QueryInterfaceMediaObject(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -399,7 +399,7 @@ internal unsafe partial class Module
 	public static eo* QueryStreamConfig(eo* __ret, IWMStreamConfig* p)
 	{
 		*(int*)__ret = 0;
-		int hr = deg(__ret, p);
+		int hr = QueryInterfaceStreamConfig(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -426,7 +426,7 @@ internal unsafe partial class Module
 	public static er* QueryStreamConfig2(er* __ret, IWMStreamConfig* p)
 	{
 		*(int*)__ret = 0;
-		int hr = dei(__ret, p);
+		int hr = QueryInterfaceStreamConfig2(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -438,7 +438,7 @@ internal unsafe partial class Module
 	public static es* QueryAudioMediaProps(es* __ret, IWMStreamConfig* p)
 	{
 		*(int*)__ret = 0;
-		int hr = dej(__ret, p);
+		int hr = QueryInterfaceAudioMediaProps(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -450,7 +450,7 @@ internal unsafe partial class Module
 	public static ew* QueryCodecInfo(ew* __ret, IWMCodecInfo* p)
 	{
 		*(int*)__ret = 0;
-		int hr = dek(__ret, p);
+		int hr = QueryInterfaceCodecInfo(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -462,7 +462,7 @@ internal unsafe partial class Module
 	public static ex* QueryCodecInfo3(ex* __ret, IWMCodecInfo* p)
 	{
 		*(int*)__ret = 0;
-		int hr = del(__ret, p);
+		int hr = QueryInterfaceCodecInfo3(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -474,7 +474,7 @@ internal unsafe partial class Module
 	public static fb* QueryProfileManager(fb* __ret, IWMProfileManager* p)
 	{
 		*(int*)__ret = 0;
-		int hr = dem(__ret, p);
+		int hr = QueryInterfaceProfileManager(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -486,7 +486,7 @@ internal unsafe partial class Module
 	public static ev* QueryProfileManager2(ev* __ret, IWMProfileManager* p)
 	{
 		*(int*)__ret = 0;
-		int hr = den(__ret, p);
+		int hr = QueryInterfaceProfileManager2(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -498,7 +498,7 @@ internal unsafe partial class Module
 	public static fc* QueryWriter(fc* __ret, IBaseFilter* p)
 	{
 		*(int*)__ret = 0;
-		int hr = deo(__ret, p);
+		int hr = QueryInterfaceWriter(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -925,7 +925,7 @@ internal unsafe partial class Module
 		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
 		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
 		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		return diz(_First, _Last, _Ptr, (std.w*)vector, scalar_ptr_iterator_tag2);
+		return UninitializedMoveChars(_First, _Last, _Ptr, (std.w*)vector, scalar_ptr_iterator_tag2);
 	}
 
 	public static void FillChars(char* _First, char* _Last, char* _Val)
@@ -997,7 +997,7 @@ internal unsafe partial class Module
 
 	public static void FreeNode(std.go._Node* _Ptr)
 	{
-		dbz(_Ptr);
+		DestroyNode(_Ptr);
 	}
 
 	public static void ConstructNodePtrAt(std.go._Node** _Ptr, std.go._Node** _Val)
@@ -1022,7 +1022,7 @@ internal unsafe partial class Module
 
 	public static void* DeleteComPtr(TeldaZo.Multimedia.DirectShow.BaseComPtrImp* instance, uint flags)
 	{
-		cbr(instance);
+		DestroyBaseComPtrImp(instance);
 		if ((flags & 1) != 0)
 		{
 			delete(instance);
@@ -1042,7 +1042,7 @@ internal unsafe partial class Module
 
 	public static void* DeleteNode(std.go._Node* instance, uint flags)
 	{
-		dbz(instance);
+		DestroyNode(instance);
 		if ((flags & 1) != 0)
 		{
 			delete(instance);
@@ -1235,7 +1235,7 @@ internal unsafe partial class Module
 		// same answer.
 		if ((nint)(nuint)(*(int*)comPtr) != (nint)p)
 		{
-			isEqual = (djz(comPtr, p) == 0);
+			isEqual = (ComPtrCompare(comPtr, p) == 0);
 		}
 		else
 		{
@@ -1319,7 +1319,7 @@ internal unsafe partial class Module
 		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
 		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
 		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		return diz(_First, _Last, _Dest, _Al, scalar_ptr_iterator_tag2);
+		return UninitializedMoveChars(_First, _Last, _Dest, _Al, scalar_ptr_iterator_tag2);
 	}
 
 	public static char* MoveCharsBackwardTagged(char* _First, char* _Last, char* _Dest, std._Scalar_ptr_iterator_tag __unnamed003)

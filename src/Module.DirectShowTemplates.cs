@@ -4,16 +4,16 @@ internal partial class Module
     /// Returns true exactly when an interface pointer is held.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool cmt(ew* self)
+    public static unsafe bool WMCodecInfo2PtrToBool(ew* self)
     {
         return *(int*)self != 0;
     }
 
     /// <summary>
-    /// Unlike cmt, this raises a COM error through _com_issue_error rather than handing out a null
+    /// Unlike WMCodecInfo2PtrToBool, this raises a COM error through _com_issue_error rather than handing out a null
     /// IWMCodecInfo3 pointer.
     /// </summary>
-    public static unsafe IWMCodecInfo3* cmv(ex* self)
+    public static unsafe IWMCodecInfo3* WMCodecInfo3PtrDeref(ex* self)
     {
         if (*(int*)self == 0)
             _com_issue_error(-2147467261);
@@ -21,40 +21,40 @@ internal partial class Module
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool cmw(ex* self)
+    public static unsafe bool WMCodecInfo3PtrToBool(ex* self)
     {
         return *(int*)self != 0;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe ey* cmx(ey* self)
+    public static unsafe ey* WMProfileManagerPtrConstruct(ey* self)
     {
         *(int*)self = 0;
         return self;
     }
 
     /// <summary>
-    /// There is no null check: the pointer stays zero after cmx until an interface is stored.
+    /// There is no null check: the pointer stays zero after WMProfileManagerPtrConstruct until an interface is stored.
     /// </summary>
-    public static unsafe IWMProfileManager* cmz(ey* self)
+    public static unsafe IWMProfileManager* WMProfileManagerPtrGet(ey* self)
     {
         return (IWMProfileManager*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe ez* cnb(ez* self)
+    public static unsafe ez* WMProfilePtrConstruct(ez* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IWMProfile* cnd(ez* self)
+    public static unsafe IWMProfile* WMProfilePtrGet(ez* self)
     {
         return (IWMProfile*)*(int*)self;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool cnf(ez* self)
+    public static unsafe bool WMProfilePtrToBool(ez* self)
     {
         return *(int*)self != 0;
     }
@@ -64,7 +64,7 @@ internal partial class Module
     /// untouched.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.fa* cng(std.fa* self)
+    public static unsafe std.fa* CharVectorConstruct(std.fa* self)
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -76,7 +76,7 @@ internal partial class Module
     /// Deletes only a non-zero block and then clears first, last and end. A repeated call finds
     /// zero and deletes nothing.
     /// </summary>
-    public static unsafe void cnh(std.fa* self)
+    public static unsafe void CharVectorDestroy(std.fa* self)
     {
         uint buffer = (uint)*(int*)((nint)self + 4);
         if (buffer != 0)
@@ -86,15 +86,15 @@ internal partial class Module
         *(int*)((nint)self + 12) = 0;
     }
 
-    public static unsafe void cni(std.fa* self, uint _Newsize)
+    public static unsafe void CharVectorResize(std.fa* self, uint _Newsize)
     {
-        cni(self, _Newsize, '\0');
+        CharVectorResize(self, _Newsize, '\0');
     }
 
     /// <summary>
     /// Raises a COM error on an empty slot rather than returning a null pointer.
     /// </summary>
-    public static unsafe IWMProfileManager2* cnl(fb* self)
+    public static unsafe IWMProfileManager2* WMProfileManager2PtrDeref(fb* self)
     {
         if (*(int*)self == 0)
             _com_issue_error(-2147467261);
@@ -102,7 +102,7 @@ internal partial class Module
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool cnm(fb* self)
+    public static unsafe bool WMProfileManager2PtrToBool(fb* self)
     {
         return *(int*)self != 0;
     }
@@ -110,7 +110,7 @@ internal partial class Module
     /// <summary>
     /// Raises a COM error on an empty slot rather than returning a null pointer.
     /// </summary>
-    public static unsafe IConfigAsfWriter* cno(fc* self)
+    public static unsafe IConfigAsfWriter* ConfigAsfWriterPtrDeref(fc* self)
     {
         if (*(int*)self == 0)
             _com_issue_error(-2147467261);
@@ -118,13 +118,13 @@ internal partial class Module
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool cnp(fc* self)
+    public static unsafe bool ConfigAsfWriterPtrToBool(fc* self)
     {
         return *(int*)self != 0;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fd* cnq(fd* self)
+    public static unsafe fd* TimelinePtrConstruct(fd* self)
     {
         *(int*)self = 0;
         return self;
@@ -133,43 +133,43 @@ internal partial class Module
     /// <summary>
     /// There is no null check, so an empty slot comes back as a null IAMTimeline pointer.
     /// </summary>
-    public static unsafe IAMTimeline* cns(fd* self)
+    public static unsafe IAMTimeline* TimelinePtrGet(fd* self)
     {
         return (IAMTimeline*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fe* cnu(fe* self)
+    public static unsafe fe* TimelineObjPtrConstruct(fe* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IAMTimelineObj* cnw(fe* self)
+    public static unsafe IAMTimelineObj* TimelineObjPtrGet(fe* self)
     {
         return (IAMTimelineObj*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe ff* cny(ff* self)
+    public static unsafe ff* MediaDetPtrConstruct(ff* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IMediaDet* coa(ff* self)
+    public static unsafe IMediaDet* MediaDetPtrGet(ff* self)
     {
         return (IMediaDet*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fg* coc(fg* self)
+    public static unsafe fg* RenderEnginePtrConstruct(fg* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IRenderEngine* coe(fg* self)
+    public static unsafe IRenderEngine* RenderEnginePtrGet(fg* self)
     {
         return (IRenderEngine*)*(int*)self;
     }
@@ -177,10 +177,10 @@ internal partial class Module
     /// <summary>
     /// Allocates a normal GCHandle for t and stores it in the first 4-byte slot. The handle keeps
     /// the array reachable but does not pin it, so its address can move. Each Alloc must be matched
-    /// by exactly one coh.
+    /// by exactly one ByteArrayRootDestroy.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gh* cog(gh* self, System.Byte[] t)
+    public static unsafe gh* ByteArrayRootConstruct(gh* self, System.Byte[] t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -189,10 +189,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Frees the handle and zeroes the slot. Until cog stores a new handle, the other accessors
+    /// Frees the handle and zeroes the slot. Until ByteArrayRootConstruct stores a new handle, the other accessors
     /// must not be used, because they rebuild a GCHandle from the slot without checking it.
     /// </summary>
-    public static unsafe void coh(gh* self)
+    public static unsafe void ByteArrayRootDestroy(gh* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -204,10 +204,10 @@ internal partial class Module
 
     /// <summary>
     /// Retargets the existing handle to t without allocating, so the slot must already hold a live
-    /// handle from cog.
+    /// handle from ByteArrayRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gh* coi(gh* self, System.Byte[] t)
+    public static unsafe gh* ByteArrayRootAssign(gh* self, System.Byte[] t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -217,10 +217,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// coj and cok return the same current target. The result is null if the target was set to
+    /// ByteArrayRootGet and ByteArrayRootDeref return the same current target. The result is null if the target was set to
     /// null.
     /// </summary>
-    public static unsafe System.Byte[] coj(gh* self)
+    public static unsafe System.Byte[] ByteArrayRootGet(gh* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -228,7 +228,7 @@ internal partial class Module
         return (System.Byte[])handle.Target;
     }
 
-    public static unsafe System.Byte[] cok(gh* self)
+    public static unsafe System.Byte[] ByteArrayRootDeref(gh* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -237,11 +237,11 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same handle pattern as cog, for a Bitmap. The Bitmap is kept reachable but not
-    /// pinned, and coq frees the handle once.
+    /// Follows the same handle pattern as ByteArrayRootConstruct, for a Bitmap. The Bitmap is kept reachable but not
+    /// pinned, and BitmapRootDestroy frees the handle once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gi* cop(gi* self, System.Drawing.Bitmap t)
+    public static unsafe gi* BitmapRootConstruct(gi* self, System.Drawing.Bitmap t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -249,7 +249,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void coq(gi* self)
+    public static unsafe void BitmapRootDestroy(gi* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -260,10 +260,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// The slot must already hold a live handle from cop.
+    /// The slot must already hold a live handle from BitmapRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gi* cor(gi* self, System.Drawing.Bitmap t)
+    public static unsafe gi* BitmapRootAssign(gi* self, System.Drawing.Bitmap t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -272,7 +272,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe System.Drawing.Bitmap cos(gi* self)
+    public static unsafe System.Drawing.Bitmap BitmapRootGet(gi* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -280,7 +280,7 @@ internal partial class Module
         return (System.Drawing.Bitmap)handle.Target;
     }
 
-    public static unsafe System.Drawing.Bitmap cot(gi* self)
+    public static unsafe System.Drawing.Bitmap BitmapRootDeref(gi* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -289,10 +289,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same handle pattern, for BitmapData, and cov frees the handle once.
+    /// Follows the same handle pattern, for BitmapData, and BitmapDataRootDestroy frees the handle once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gj* cou(gj* self, System.Drawing.Imaging.BitmapData t)
+    public static unsafe gj* BitmapDataRootConstruct(gj* self, System.Drawing.Imaging.BitmapData t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -300,7 +300,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void cov(gj* self)
+    public static unsafe void BitmapDataRootDestroy(gj* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -311,10 +311,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// The slot must already hold a live handle from cou.
+    /// The slot must already hold a live handle from BitmapDataRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gj* cow(gj* self, System.Drawing.Imaging.BitmapData t)
+    public static unsafe gj* BitmapDataRootAssign(gj* self, System.Drawing.Imaging.BitmapData t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -323,7 +323,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe System.Drawing.Imaging.BitmapData cox(gj* self)
+    public static unsafe System.Drawing.Imaging.BitmapData BitmapDataRootGet(gj* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -331,7 +331,7 @@ internal partial class Module
         return (System.Drawing.Imaging.BitmapData)handle.Target;
     }
 
-    public static unsafe System.Drawing.Imaging.BitmapData coy(gj* self)
+    public static unsafe System.Drawing.Imaging.BitmapData BitmapDataRootDeref(gj* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -344,7 +344,7 @@ internal partial class Module
     /// zero.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.Imaging.fm* coz(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.fm* Section2Construct(dralaro.Imaging.fm* self)
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -356,31 +356,31 @@ internal partial class Module
     /// Passes 2 as the dimension count to byt, together with the data, type and layout.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.Imaging.fm* coz(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
+    public static unsafe dralaro.Imaging.fm* Section2Construct(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
     {
         ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
         return self;
     }
 
-    public static unsafe void cpa(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect)
+    public static unsafe void Section2Extract(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect)
     {
         ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)self, max_dim, data_sect);
     }
 
     /// <summary>
-    /// Uses the dimension count stored at offset 0 as max_dim, the same value that cpb returns.
+    /// Uses the dimension count stored at offset 0 as max_dim, the same value that Section2NumDim returns.
     /// </summary>
-    public static unsafe void cpa(dralaro.Imaging.fm* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
+    public static unsafe void Section2Extract(dralaro.Imaging.fm* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
     {
         ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)self, (uint)*(int*)self, data_sect);
     }
 
-    public static unsafe uint cpb(dralaro.Imaging.fm* self)
+    public static unsafe uint Section2NumDim(dralaro.Imaging.fm* self)
     {
         return (uint)*(int*)self;
     }
 
-    public static unsafe byte* cpc(dralaro.Imaging.fm* self)
+    public static unsafe byte* Section2DataPtr(dralaro.Imaging.fm* self)
     {
         return (byte*)*(int*)((nint)self + 4);
     }
@@ -389,32 +389,32 @@ internal partial class Module
     /// Replaces only the data pointer at offset 4. The type descriptor at offset 8 is left as it
     /// was.
     /// </summary>
-    public static unsafe dralaro.Imaging.fm* cpd(dralaro.Imaging.fm* self, byte* data_ptr)
+    public static unsafe dralaro.Imaging.fm* Section2SetDataPtr(dralaro.Imaging.fm* self, byte* data_ptr)
     {
         *(int*)((nint)self + 4) = (int)data_ptr;
         return self;
     }
 
-    public static unsafe dralaro.numeric_data_descriptor* cpe(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.numeric_data_descriptor* Section2Descriptor(dralaro.Imaging.fm* self)
     {
         return (dralaro.numeric_data_descriptor*)*(int*)((nint)self + 8);
     }
 
-    public static unsafe uint cpf(dralaro.Imaging.fm* self)
+    public static unsafe uint Section2GetSize(dralaro.Imaging.fm* self)
     {
         return ortho_data_section_get_size((dralaro.Imaging.ortho_data_section_n_t*)self);
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_size_n_t* cpg(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size)
+    public static unsafe dralaro.Imaging.ortho_data_size_n_t* Section2MaxSizes(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size)
     {
         return compute_max_sizes(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)self, size);
     }
 
     /// <summary>
-    /// fm begins with the section fields, so the same address can serve as a section pointer. ctj
-    /// and eav make the same cast.
+    /// fm begins with the section fields, so the same address can serve as a section pointer. Section2ToBase
+    /// and Section2ToBaseConst make the same cast.
     /// </summary>
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* cph(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2AsSection(dralaro.Imaging.fm* self)
     {
         return (dralaro.Imaging.ortho_data_section_n_t*)self;
     }
@@ -425,7 +425,7 @@ internal partial class Module
     /// negative values can be stored.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.Imaging.fl* cpi(dralaro.Imaging.fl* self, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
+    public static unsafe dralaro.Imaging.fl* Layout2Construct(dralaro.Imaging.fl* self, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
     {
         *(int*)self = 2;
         *(int*)((nint)self + 4) = offset;
@@ -437,7 +437,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* cpj(dralaro.Imaging.fl* self)
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* Layout2AsLayout(dralaro.Imaging.fl* self)
     {
         return (dralaro.Imaging.ortho_data_layout_n_t*)self;
     }
@@ -446,7 +446,7 @@ internal partial class Module
     /// Copies 25 doubles, 200 bytes, from [t2, t2 + 200) into this object.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.geometry.fq* cpn(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
+    public static unsafe dralaro.geometry.fq* ColorTransformCopyConstruct(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
     {
         std._Scalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Scalar_ptr_iterator_tag);
@@ -455,13 +455,13 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.geometry.fq* cpo(dralaro.geometry.fq* self, dralaro.operation.identity op)
+    public static unsafe dralaro.geometry.fq* ColorTransformConstruct(dralaro.geometry.fq* self, dralaro.operation.identity op)
     {
-        ctn(self, op);
+        ColorTransformAssign(self, op);
         return self;
     }
 
-    public static unsafe int cpp(dralaro.fr* self)
+    public static unsafe int IntHolderValue(dralaro.fr* self)
     {
         return *(int*)self;
     }
@@ -470,26 +470,26 @@ internal partial class Module
     /// The point count is the byte distance from first to last divided by 8, the size of a
     /// tagPOINT, so 24 bytes apart gives 3.
     /// </summary>
-    public static unsafe uint cpq(dralaro.fs* self)
+    public static unsafe uint PointListSize(dralaro.fs* self)
     {
         return (uint)(*(int*)((nint)self + 4) - *(int*)self >> 3);
     }
 
     /// <summary>
-    /// There is no bounds check: idx must be below the count from cpq, or the pointer lands past
+    /// There is no bounds check: idx must be below the count from PointListSize, or the pointer lands past
     /// the stored points.
     /// </summary>
-    public static unsafe tagPOINT* cpr(dralaro.fs* self, uint idx)
+    public static unsafe tagPOINT* PointListAt(dralaro.fs* self, uint idx)
     {
         return (tagPOINT*)((int)(idx * (uint)8) + *(int*)self);
     }
 
     /// <summary>
-    /// Follows the same handle pattern, for a Stream. Freeing the handle in cpt does not close or
+    /// Follows the same handle pattern, for a Stream. Freeing the handle in StreamRootDestroy does not close or
     /// dispose the stream.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gk* cps(gk* self, System.IO.Stream t)
+    public static unsafe gk* StreamRootConstruct(gk* self, System.IO.Stream t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -497,7 +497,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void cpt(gk* self)
+    public static unsafe void StreamRootDestroy(gk* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -507,7 +507,7 @@ internal partial class Module
         *(int*)self = 0;
     }
 
-    public static unsafe System.IO.Stream cpu(gk* self)
+    public static unsafe System.IO.Stream StreamRootGet(gk* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -515,7 +515,7 @@ internal partial class Module
         return (System.IO.Stream)handle.Target;
     }
 
-    public static unsafe System.IO.Stream cpv(gk* self)
+    public static unsafe System.IO.Stream StreamRootDeref(gk* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -524,10 +524,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same handle pattern, for IUnmanagedData, and cpy frees the handle once.
+    /// Follows the same handle pattern, for IUnmanagedData, and UnmanagedDataRootDestroy frees the handle once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gl* cpx(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
+    public static unsafe gl* UnmanagedDataRootConstruct(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -535,7 +535,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void cpy(gl* self)
+    public static unsafe void UnmanagedDataRootDestroy(gl* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -546,10 +546,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// The slot must already hold a live handle from cpx.
+    /// The slot must already hold a live handle from UnmanagedDataRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gl* cpz(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
+    public static unsafe gl* UnmanagedDataRootAssign(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -558,7 +558,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe TeldaZo.SyroLix.IUnmanagedData cqa(gl* self)
+    public static unsafe TeldaZo.SyroLix.IUnmanagedData UnmanagedDataRootGet(gl* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -566,7 +566,7 @@ internal partial class Module
         return (TeldaZo.SyroLix.IUnmanagedData)handle.Target;
     }
 
-    public static unsafe TeldaZo.SyroLix.IUnmanagedData cqb(gl* self)
+    public static unsafe TeldaZo.SyroLix.IUnmanagedData UnmanagedDataRootDeref(gl* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -577,7 +577,7 @@ internal partial class Module
     /// <summary>
     /// count is ignored, and the whole block is deleted as one allocation.
     /// </summary>
-    public static unsafe void cqe(std.w* self, char* _Ptr, uint count)
+    public static unsafe void CharAllocatorDeallocate(std.w* self, char* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -585,7 +585,7 @@ internal partial class Module
     /// <summary>
     /// Allocates 2 bytes per char, so 100 chars take 200 bytes.
     /// </summary>
-    public static unsafe char* cqf(std.w* self, uint _Count)
+    public static unsafe char* CharAllocatorAllocate(std.w* self, uint _Count)
     {
         return (char*)@new((uint)(_Count << 1));
     }
@@ -593,7 +593,7 @@ internal partial class Module
     /// <summary>
     /// x is stored at offset 0 and y at offset 8.
     /// </summary>
-    public static unsafe dralaro.fz* cqg(dralaro.fz* self, double x_, double y_)
+    public static unsafe dralaro.fz* VectorConstruct(dralaro.fz* self, double x_, double y_)
     {
         *(double*)self = x_;
         *(double*)((nint)self + 8) = y_;
@@ -604,7 +604,7 @@ internal partial class Module
     /// Stores six doubles at 8-byte steps in the order m00, m01, t0, m10, m11, t1: two rows of a
     /// 2-by-3 matrix, each ending with its translation.
     /// </summary>
-    public static unsafe dralaro.geometry.cd* cqh(dralaro.geometry.cd* self, double m00, double m01, double t0, double m10, double m11, double t1)
+    public static unsafe dralaro.geometry.cd* AffineTransformConstruct(dralaro.geometry.cd* self, double m00, double m01, double t0, double m10, double m11, double t1)
     {
         *(double*)self = m00;
         *(double*)((nint)self + 8) = m01;
@@ -619,7 +619,7 @@ internal partial class Module
     /// Exchanges the held I_DataBuffer pointers. Neither side is released or added to, so ownership
     /// travels with the pointer.
     /// </summary>
-    public static unsafe void cqi(boost.ce* self, boost.ce* rhs)
+    public static unsafe void DataBufferPtrSwap(boost.ce* self, boost.ce* rhs)
     {
         dralaro.I_DataBuffer* previous = (dralaro.I_DataBuffer*)*(int*)self;
         *(int*)self = *(int*)rhs;
@@ -632,7 +632,7 @@ internal partial class Module
     /// so a zero capacity returns false with no block and nothing to free.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool cql(std.cv* self, uint _Capacity)
+    public static unsafe bool DataRangeVectorBuy(std.cv* self, uint _Capacity)
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -643,9 +643,9 @@ internal partial class Module
         {
             // 357913941 is the largest count of 12-byte elements whose byte size fits in 32 bits:
             // 357913941 * 12 = 4294967292, and one more would wrap the multiplication below.
-            // Larger requests go to cts before anything is allocated.
+            // Larger requests go to DataRangeVectorLengthError before anything is allocated.
             if (_Capacity > 357913941)
-                cts(self);
+                DataRangeVectorLengthError(self);
             int buffer = (int)@new(_Capacity * (uint)12);
             *(int*)((nint)self + 4) = buffer;
             *(int*)((nint)self + 8) = buffer;
@@ -657,14 +657,14 @@ internal partial class Module
     /// <summary>
     /// The pointers are zeroed afterwards, so a second call finds first at zero and does nothing.
     /// </summary>
-    public static unsafe void cqm(std.cv* self)
+    public static unsafe void DataRangeVectorTidy(std.cv* self)
     {
         uint first = (uint)*(int*)((nint)self + 4);
         if (first != 0)
         {
             std._Nonscalar_ptr_iterator_tag iteratorTag;
             iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-            // The elements in [first, last) are released through dbe before the block is deleted,
+            // The elements in [first, last) are released through DestroyRanges before the block is deleted,
             // because they live inside it.
             DestroyRanges((dralaro.managed_data_range*)first, (dralaro.managed_data_range*)*(int*)((nint)self + 8), (std.ge*)self, iteratorTag);
             delete((void*)*(int*)((nint)self + 4));
@@ -675,13 +675,13 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.gm* cqn(std.gm* self, std.ge* _Al)
+    public static unsafe std.gm* DataRangeVectorValConstruct(std.gm* self, std.ge* _Al)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.cv.const_iterator* cqo(std.cv.const_iterator* self, dralaro.managed_data_range* _Ptr)
+    public static unsafe std.cv.const_iterator* DataRangeIteratorConstruct(std.cv.const_iterator* self, dralaro.managed_data_range* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
@@ -692,7 +692,7 @@ internal partial class Module
     /// word at offset 12 is cleared.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.db* cqx(dralaro.db* self, char* beg, char* cap)
+    public static unsafe dralaro.db* CharBufferConstruct(dralaro.db* self, char* beg, char* cap)
     {
         *(int*)self = (int)beg;
         *(int*)((nint)self + 4) = (int)beg;
@@ -701,15 +701,15 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe char* cqy(dralaro.db* self)
+    public static unsafe char* CharBufferBegin(dralaro.db* self)
     {
         return (char*)*(int*)self;
     }
 
     /// <summary>
-    /// Returns the current position. cqy returns the start.
+    /// Returns the current position. CharBufferBegin returns the start.
     /// </summary>
-    public static unsafe char* cqz(dralaro.db* self)
+    public static unsafe char* CharBufferPosition(dralaro.db* self)
     {
         return (char*)*(int*)((nint)self + 4);
     }
@@ -717,7 +717,7 @@ internal partial class Module
     /// <summary>
     /// Returns the i-th 2-byte char counted from self. There is no bounds check.
     /// </summary>
-    public static unsafe char* cra(boost.gn* self, uint i)
+    public static unsafe char* CharArrayAt(boost.gn* self, uint i)
     {
         return (char*)((nint)self + (int)(i * (uint)2));
     }
@@ -730,34 +730,34 @@ internal partial class Module
     /// Node layout is three link pointers at offsets 0, 4 and 8, then the stored value at 12, whose
     /// first member is the GUID key.
     /// </summary>
-    public static unsafe _GUID* crh(std.go._Node* _Pnode)
+    public static unsafe _GUID* NodeKey(std.go._Node* _Pnode)
     {
         return (_GUID*)((nint)_Pnode + 12);
     }
 
     /// <summary>
-    /// Stores into result the node that cui finds for _Keyval.
+    /// Stores into result the node that TreeFindNode finds for _Keyval.
     /// </summary>
-    public static unsafe std.dw.iterator* crk(std.dw* self, std.dw.iterator* result, _GUID* _Keyval)
+    public static unsafe std.dw.iterator* TreeFind(std.dw* self, std.dw.iterator* result, _GUID* _Keyval)
     {
-        *(int*)result = (int)cui(self, _Keyval);
+        *(int*)result = (int)TreeFindNode(self, _Keyval);
         return result;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.gf* crm(std.gf* self)
+    public static unsafe std.gf* NodeAllocatorConstruct(std.gf* self)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.dw.iterator* crn(std.dw.iterator* self, std.go._Node* _Pnode)
+    public static unsafe std.dw.iterator* TreeIteratorConstruct(std.dw.iterator* self, std.go._Node* _Pnode)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
 
-    public static unsafe std.gg* cro(std.dw.iterator* self)
+    public static unsafe std.gg* TreeIteratorDeref(std.dw.iterator* self)
     {
         return (std.gg*)(*(int*)self + 12);
     }
@@ -767,12 +767,12 @@ internal partial class Module
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool crp(std.dw.const_iterator* self, std.dw.const_iterator* _Right)
+    public static unsafe bool TreeIteratorsEqual(std.dw.const_iterator* self, std.dw.const_iterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    public static unsafe std.go._Node* crq(std.dw.const_iterator* self)
+    public static unsafe std.go._Node* TreeIteratorNode(std.dw.const_iterator* self)
     {
         return (std.go._Node*)*(int*)self;
     }
@@ -783,7 +783,7 @@ internal partial class Module
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool cru(dz* self, int @null)
+    public static unsafe bool PersistStreamPtrEqualsNull(dz* self, int @null)
     {
         if (@null != 0)
             _com_issue_error(-2147467261);
@@ -791,11 +791,11 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same rule as cru.
+    /// Follows the same rule as PersistStreamPtrEqualsNull.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool csf(ei* self, int @null)
+    public static unsafe bool VfwCompressDialogsPtrEqualsNull(ei* self, int @null)
     {
         if (@null != 0)
             _com_issue_error(-2147467261);
@@ -803,18 +803,18 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same rule as cru.
+    /// Follows the same rule as PersistStreamPtrEqualsNull.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool csh(ej* self, int @null)
+    public static unsafe bool VideoCompressionPtrEqualsNull(ej* self, int @null)
     {
         if (@null != 0)
             _com_issue_error(-2147467261);
         return *(int*)self == 0;
     }
 
-    public static unsafe dralaro.geometry.eq* csm(dralaro.geometry.eq* self, int* x1_, int* y1_, int* x2_, int* y2_)
+    public static unsafe dralaro.geometry.eq* RectAssign(dralaro.geometry.eq* self, int* x1_, int* y1_, int* x2_, int* y2_)
     {
         int y1Value;
         int x2Value;
@@ -833,12 +833,12 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.gq* csn(dralaro.gq* self)
+    public static unsafe dralaro.gq* RectConstruct(dralaro.gq* self)
     {
         return self;
     }
 
-    public static unsafe std.fa.iterator* csw(std.fa* self, std.fa.iterator* result)
+    public static unsafe std.fa.iterator* CharVectorBegin(std.fa* self, std.fa.iterator* result)
     {
         *(int*)result = *(int*)((nint)self + 4);
         return result;
@@ -849,7 +849,7 @@ internal partial class Module
     /// zero capacity leaves all three pointers zero and returns false without allocating.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool csx(std.fa* self, uint _Capacity)
+    public static unsafe bool CharVectorBuy(std.fa* self, uint _Capacity)
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -859,9 +859,9 @@ internal partial class Module
         else
         {
             // 2147483647 is the largest count of 2-byte chars whose byte size fits in 32 bits:
-            // 2147483647 * 2 = 4294967294. Larger requests go to cva before allocating.
+            // 2147483647 * 2 = 4294967294. Larger requests go to CharVectorLengthError before allocating.
             if (_Capacity > 2147483647)
-                cva(self);
+                CharVectorLengthError(self);
             int buffer = (int)@new(_Capacity * (uint)2);
             *(int*)((nint)self + 4) = buffer;
             *(int*)((nint)self + 8) = buffer;
@@ -871,10 +871,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// This does the same as cnh: it deletes only a non-zero block and leaves all three pointers
+    /// This does the same as CharVectorDestroy: it deletes only a non-zero block and leaves all three pointers
     /// zero.
     /// </summary>
-    public static unsafe void csy(std.fa* self)
+    public static unsafe void CharVectorTidy(std.fa* self)
     {
         uint buffer = (uint)*(int*)((nint)self + 4);
         if (buffer != 0)
@@ -885,22 +885,22 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.gr* csz(std.gr* self, std.w* _Al)
+    public static unsafe std.gr* CharVectorValConstruct(std.gr* self, std.w* _Al)
     {
         return self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* ctj(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2ToBase(dralaro.Imaging.fm* self)
     {
         return (dralaro.Imaging.ortho_data_section_n_t*)self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* eav(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2ToBaseConst(dralaro.Imaging.fm* self)
     {
         return (dralaro.Imaging.ortho_data_section_n_t*)self;
     }
 
-    public static unsafe dralaro.Imaging.fm* ctk(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.fm* Section2Init(dralaro.Imaging.fm* self)
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -908,17 +908,17 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe dralaro.Imaging.fm* ctk(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
+    public static unsafe dralaro.Imaging.fm* Section2Init(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
     {
         ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
         return self;
     }
 
     /// <summary>
-    /// Writes the same 28 bytes as cpi but takes the dimension count from the caller. Only two
+    /// Writes the same 28 bytes as Layout2Construct but takes the dimension count from the caller. Only two
     /// length and stride pairs are written, whatever num_dim is.
     /// </summary>
-    public static unsafe dralaro.Imaging.fl* ctl(dralaro.Imaging.fl* self, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
+    public static unsafe dralaro.Imaging.fl* Layout2Init(dralaro.Imaging.fl* self, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
     {
         *(int*)self = (int)num_dim;
         *(int*)((nint)self + 4) = offset;
@@ -930,15 +930,15 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* ctm(dralaro.Imaging.fl* self)
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* Layout2ToBase(dralaro.Imaging.fl* self)
     {
         return (dralaro.Imaging.ortho_data_layout_n_t*)self;
     }
 
     /// <summary>
-    /// Makes the same 200-byte copy as cpn.
+    /// Makes the same 200-byte copy as ColorTransformCopyConstruct.
     /// </summary>
-    public static unsafe dralaro.geometry.fq* ctn(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
+    public static unsafe dralaro.geometry.fq* ColorTransformAssign(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
     {
         std._Scalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Scalar_ptr_iterator_tag);
@@ -946,29 +946,29 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe char* cto(std.fa.iterator* self)
+    public static unsafe char* UnwrapIterator(std.fa.iterator* self)
     {
         return (char*)*(int*)self;
     }
 
-    public static unsafe double* eat(dralaro.fz* self)
+    public static unsafe double* VectorXRef(dralaro.fz* self)
     {
         return (double*)self;
     }
 
-    public static unsafe double* eau(dralaro.fz* self)
+    public static unsafe double* VectorYRef(dralaro.fz* self)
     {
         return (double*)((nint)self + 8);
     }
 
-    public static unsafe uint ctq(std.cv* self)
+    public static unsafe uint DataRangeVectorMaxSize(std.cv* self)
     {
-        // This is the same element limit that cql checks before allocating, so the two values must
+        // This is the same element limit that DataRangeVectorBuy checks before allocating, so the two values must
         // stay equal.
         return 357913941;
     }
 
-    public static unsafe void ctr(std.cv* self, dralaro.managed_data_range* _First, dralaro.managed_data_range* _Last)
+    public static unsafe void DataRangeVectorDestroy(std.cv* self, dralaro.managed_data_range* _First, dralaro.managed_data_range* _Last)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
@@ -976,7 +976,7 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.ge* ctt(std.ge* self, std.ge* other)
+    public static unsafe std.ge* DataRangeAllocatorConstruct(std.ge* self, std.ge* other)
     {
         return self;
     }
@@ -984,7 +984,7 @@ internal partial class Module
     /// <summary>
     /// count is ignored, and the block is deleted as one allocation.
     /// </summary>
-    public static unsafe void ctu(std.ge* self, dralaro.managed_data_range* _Ptr, uint count)
+    public static unsafe void DataRangeAllocatorDeallocate(std.ge* self, dralaro.managed_data_range* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -992,32 +992,32 @@ internal partial class Module
     /// <summary>
     /// Allocates 12 bytes per managed_data_range, so 4 ranges take 48 bytes.
     /// </summary>
-    public static unsafe dralaro.managed_data_range* ctv(std.ge* self, uint _Count)
+    public static unsafe dralaro.managed_data_range* DataRangeAllocatorAllocate(std.ge* self, uint _Count)
     {
         return (dralaro.managed_data_range*)@new(_Count * (uint)12);
     }
 
-    public static unsafe sbyte* cty(std.go._Node* _Pnode)
+    public static unsafe sbyte* NodeIsNil(std.go._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 33);
     }
 
-    public static unsafe std.go._Node** ctz(std.go._Node* _Pnode)
+    public static unsafe std.go._Node** NodeLeftRef(std.go._Node* _Pnode)
     {
         return (std.go._Node**)_Pnode;
     }
 
-    public static unsafe std.go._Node** cua(std.go._Node* _Pnode)
+    public static unsafe std.go._Node** NodeParentRef(std.go._Node* _Pnode)
     {
         return (std.go._Node**)((nint)_Pnode + 4);
     }
 
-    public static unsafe std.go._Node** cub(std.go._Node* _Pnode)
+    public static unsafe std.go._Node** NodeRightRef(std.go._Node* _Pnode)
     {
         return (std.go._Node**)((nint)_Pnode + 8);
     }
 
-    public static unsafe std.gg* cuc(std.go._Node* _Pnode)
+    public static unsafe std.gg* NodeValue(std.go._Node* _Pnode)
     {
         return (std.gg*)((nint)_Pnode + 12);
     }
@@ -1025,7 +1025,7 @@ internal partial class Module
     /// <summary>
     /// The element count is kept at offset 8.
     /// </summary>
-    public static unsafe uint cue(std.dw* self)
+    public static unsafe uint TreeSize(std.dw* self)
     {
         return (uint)*(int*)((nint)self + 8);
     }
@@ -1034,39 +1034,39 @@ internal partial class Module
     /// Reads the head node pointer at offset 4 and returns the address of that node's third link,
     /// at its offset 8.
     /// </summary>
-    public static unsafe std.go._Node** cuj(std.dw* self)
+    public static unsafe std.go._Node** TreeRightmostRef(std.dw* self)
     {
         return (std.go._Node**)(*(int*)((nint)self + 4) + 8);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.gt* cuk(std.gt* self, dralaro.COM.guid_less* _Parg, std.gf* _Al)
+    public static unsafe std.gt* TreeValConstruct(std.gt* self, dralaro.COM.guid_less* _Parg, std.gf* _Al)
     {
         return self;
     }
 
-    public static unsafe _GUID* cul(std.gg* _Val)
+    public static unsafe _GUID* ValueKey(std.gg* _Val)
     {
         return (_GUID*)_Val;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.gf* crm(std.gf* self, std.gf* other)
+    public static unsafe std.gf* NodeAllocatorConstruct(std.gf* self, std.gf* other)
     {
         return self;
     }
 
-    public static unsafe void cum(std.gu* self, std.go._Node* _Ptr, uint count)
+    public static unsafe void NodeAllocatorDeallocate(std.gu* self, std.go._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static unsafe void cun(std.gv* self, std.go._Node** _Ptr)
+    public static unsafe void NodePtrAllocatorDestroy(std.gv* self, std.go._Node** _Ptr)
     {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.dw.iterator* crn(std.dw.iterator* self)
+    public static unsafe std.dw.iterator* TreeIteratorConstruct(std.dw.iterator* self)
     {
         *(int*)self = 0;
         return self;
@@ -1091,18 +1091,18 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.dw.const_iterator* cuq(std.dw.const_iterator* self, std.go._Node* _Pnode)
+    public static unsafe std.dw.const_iterator* TreeConstIteratorConstruct(std.dw.const_iterator* self, std.go._Node* _Pnode)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
 
-    public static unsafe std.gg* cur(std.dw.const_iterator* self)
+    public static unsafe std.gg* TreeConstIteratorDeref(std.dw.const_iterator* self)
     {
         return (std.gg*)(*(int*)self + 12);
     }
 
-    public static unsafe void cut(dralaro.gq* v, int x1, int y1, int x2, int y2)
+    public static unsafe void RectSet(dralaro.gq* v, int x1, int y1, int x2, int y2)
     {
         *(int*)v = x1;
         *(int*)((nint)v + 4) = y1;
@@ -1110,7 +1110,7 @@ internal partial class Module
         *(int*)((nint)v + 12) = y2;
     }
 
-    public static unsafe std.fa.iterator* cuu(std.fa* self, std.fa.iterator* result)
+    public static unsafe std.fa.iterator* CharVectorEnd(std.fa* self, std.fa.iterator* result)
     {
         *(int*)result = *(int*)((nint)self + 8);
         return result;
@@ -1120,7 +1120,7 @@ internal partial class Module
     /// The element count is the byte distance from first to last halved, since each char is 2
     /// bytes, so 10 bytes apart gives 5. A null first means there is no block and gives 0.
     /// </summary>
-    public static unsafe uint cuv(std.fa* self)
+    public static unsafe uint CharVectorSize(std.fa* self)
     {
         uint first = (uint)*(int*)((nint)self + 4);
         int count;
@@ -1131,22 +1131,22 @@ internal partial class Module
         return (uint)count;
     }
 
-    public static unsafe uint cuw(std.fa* self)
+    public static unsafe uint CharVectorMaxSize(std.fa* self)
     {
-        // This is the same limit that csx checks, so the two values must stay equal.
+        // This is the same limit that CharVectorBuy checks, so the two values must stay equal.
         return 2147483647;
     }
 
-    public static unsafe void cuy(std.fa* self, char* _First, char* _Last)
+    public static unsafe void CharVectorDestroyRange(std.fa* self, char* _First, char* _Last)
     {
     }
 
-    public static unsafe double* cve(dralaro.geometry.fq* self)
+    public static unsafe double* ColorTransformBegin(dralaro.geometry.fq* self)
     {
         return (double*)self;
     }
 
-    public static unsafe double* eaw(dralaro.geometry.fq* self)
+    public static unsafe double* ColorTransformBeginConst(dralaro.geometry.fq* self)
     {
         return (double*)self;
     }
@@ -1154,7 +1154,7 @@ internal partial class Module
     /// <summary>
     /// Returns the position one past the last of the 25 doubles.
     /// </summary>
-    public static unsafe double* cvf(dralaro.geometry.fq* self)
+    public static unsafe double* ColorTransformEnd(dralaro.geometry.fq* self)
     {
         return (double*)((nint)self + 200);
     }
@@ -1163,7 +1163,7 @@ internal partial class Module
     /// Writes 0.0 into each of the 25 doubles between self and self + 200. end never equals self,
     /// so the loop always runs 25 times.
     /// </summary>
-    public static unsafe dralaro.geometry.fq* ctn(dralaro.geometry.fq* self, dralaro.operation.zero zero)
+    public static unsafe dralaro.geometry.fq* ColorTransformAssign(dralaro.geometry.fq* self, dralaro.operation.zero zero)
     {
         dralaro.geometry.fq* cursor = self;
         dralaro.geometry.fq* end = (dralaro.geometry.fq*)((nint)self + 200);
