@@ -130,10 +130,7 @@ internal unsafe partial class Module
 
 	public static char* FillCharsAt(std.fa* vector, char* _Ptr, uint _Count, char* _Val)
 	{
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
-		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		FillCharsNTagged(_Ptr, _Count, _Val, (std.w*)vector, scalar_ptr_iterator_tag2);
+		FillCharsNTagged(_Ptr, _Count, _Val, (std.w*)vector, default(std._Scalar_ptr_iterator_tag));
 		// The returned pointer is just past the filled run, e.g. _Count 5 gives _Ptr + 5.
 		return _Ptr + _Count;
 	}
@@ -258,10 +255,7 @@ internal unsafe partial class Module
 
 	public static ortho_data_section_n_t.dim_info_t* MoveDimInfos(ortho_data_section_n_t.dim_info_t* _First, ortho_data_section_n_t.dim_info_t* _Last, ortho_data_section_n_t.dim_info_t* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag2;
-		nonscalar_ptr_iterator_tag2 = nonscalar_ptr_iterator_tag;
-		return UninitializedMoveDimInfos(_First, _Last, _Dest, nonscalar_ptr_iterator_tag2);
+		return UninitializedMoveDimInfos(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	public static void AddRefModuleInstance(dj* ptr)
@@ -306,8 +300,8 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool InterfaceEqualsComPtr(IUnknown* i, du* p)
 	{
-		// Identical pointers count as equal without calling ComPtrCompare; otherwise ComPtrCompare returning zero
-		// means equal. The double negation on return yields isEqual unchanged.
+		// Identical pointers count as equal without calling ComPtrCompare; otherwise ComPtrCompare
+		// returning zero means equal.
 		bool isEqual;
 		if ((nint)(nuint)(*(int*)p) != (nint)i)
 		{
@@ -317,7 +311,7 @@ internal unsafe partial class Module
 		{
 			isEqual = true;
 		}
-		return (byte)((!isEqual) ? 1u : 0u) == 0;
+		return isEqual;
 	}
 
 	[SpecialName]
@@ -884,18 +878,12 @@ internal unsafe partial class Module
 
 	public static double* MoveDoubles(double* _First, double* _Last, double* _Dest)
 	{
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
-		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		return MoveDoublesTagged(_First, _Last, _Dest, scalar_ptr_iterator_tag2);
+		return MoveDoublesTagged(_First, _Last, _Dest, default(std._Scalar_ptr_iterator_tag));
 	}
 
 	public static void DestroyRanges(managed_data_range* _First, managed_data_range* _Last, std.ge* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag2;
-		nonscalar_ptr_iterator_tag2 = nonscalar_ptr_iterator_tag;
-		DestroyRanges(_First, _Last, _Al, nonscalar_ptr_iterator_tag2);
+		DestroyRanges(_First, _Last, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	public static managed_data_range* AllocateRanges(uint _Count, managed_data_range* __unnamed001)
@@ -910,10 +898,7 @@ internal unsafe partial class Module
 
 	public static char* MoveChars(char* _First, char* _Last, char* _Dest)
 	{
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
-		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		return MoveCharsTagged(_First, _Last, _Dest, scalar_ptr_iterator_tag2);
+		return MoveCharsTagged(_First, _Last, _Dest, default(std._Scalar_ptr_iterator_tag));
 	}
 
 	public static void DestroyChars(char* _First, char* _Last, std.w* _Al)
@@ -922,10 +907,7 @@ internal unsafe partial class Module
 
 	public static char* MoveCharsBackwardInVector(std.fa* vector, char* _First, char* _Last, char* _Ptr)
 	{
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
-		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		return UninitializedMoveChars(_First, _Last, _Ptr, (std.w*)vector, scalar_ptr_iterator_tag2);
+		return UninitializedMoveChars(_First, _Last, _Ptr, (std.w*)vector, default(std._Scalar_ptr_iterator_tag));
 	}
 
 	public static void FillChars(char* _First, char* _Last, char* _Val)
@@ -944,10 +926,7 @@ internal unsafe partial class Module
 
 	public static char* MoveCharsBackward(char* _First, char* _Last, char* _Dest)
 	{
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
-		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		return MoveCharsBackwardTagged(_First, _Last, _Dest, scalar_ptr_iterator_tag2);
+		return MoveCharsBackwardTagged(_First, _Last, _Dest, default(std._Scalar_ptr_iterator_tag));
 	}
 
 	public static void FillDoubles(double* _First, double* _Last, double* _Val)
@@ -978,10 +957,7 @@ internal unsafe partial class Module
 
 	public static void FillCharsN(char* _First, uint _Count, char* _Val, std.w* _Al)
 	{
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
-		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		FillCharsNTagged(_First, _Count, _Val, _Al, scalar_ptr_iterator_tag2);
+		FillCharsNTagged(_First, _Count, _Val, _Al, default(std._Scalar_ptr_iterator_tag));
 	}
 
 	[SpecialName]
@@ -1241,7 +1217,7 @@ internal unsafe partial class Module
 		{
 			isEqual = true;
 		}
-		return (byte)((!isEqual) ? 1u : 0u) == 0;
+		return isEqual;
 	}
 
 	public static int ConvertInt(int src)
@@ -1316,10 +1292,7 @@ internal unsafe partial class Module
 
 	public static char* UncheckedMoveChars(char* _First, char* _Last, char* _Dest, std.w* _Al)
 	{
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		std._Scalar_ptr_iterator_tag scalar_ptr_iterator_tag2;
-		scalar_ptr_iterator_tag2 = scalar_ptr_iterator_tag;
-		return UninitializedMoveChars(_First, _Last, _Dest, _Al, scalar_ptr_iterator_tag2);
+		return UninitializedMoveChars(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag));
 	}
 
 	public static char* MoveCharsBackwardTagged(char* _First, char* _Last, char* _Dest, std._Scalar_ptr_iterator_tag __unnamed003)

@@ -10,8 +10,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Unlike WMCodecInfo2PtrToBool, this raises a COM error through _com_issue_error rather than handing out a null
-    /// IWMCodecInfo3 pointer.
+    /// Unlike WMCodecInfo2PtrToBool, this raises a COM error through _com_issue_error rather than
+    /// handing out a null IWMCodecInfo3 pointer.
     /// </summary>
     public static unsafe IWMCodecInfo3* WMCodecInfo3PtrDeref(ex* self)
     {
@@ -34,7 +34,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// There is no null check: the pointer stays zero after WMProfileManagerPtrConstruct until an interface is stored.
+    /// There is no null check: the pointer stays zero after WMProfileManagerPtrConstruct until an
+    /// interface is stored.
     /// </summary>
     public static unsafe IWMProfileManager* WMProfileManagerPtrGet(ey* self)
     {
@@ -189,8 +190,9 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Frees the handle and zeroes the slot. Until ByteArrayRootConstruct stores a new handle, the other accessors
-    /// must not be used, because they rebuild a GCHandle from the slot without checking it.
+    /// Frees the handle and zeroes the slot. Until ByteArrayRootConstruct stores a new handle, the
+    /// other accessors must not be used, because they rebuild a GCHandle from the slot without
+    /// checking it.
     /// </summary>
     public static unsafe void ByteArrayRootDestroy(gh* self)
     {
@@ -217,8 +219,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// ByteArrayRootGet and ByteArrayRootDeref return the same current target. The result is null if the target was set to
-    /// null.
+    /// ByteArrayRootGet and ByteArrayRootDeref return the same current target. The result is null
+    /// if the target was set to null.
     /// </summary>
     public static unsafe System.Byte[] ByteArrayRootGet(gh* self)
     {
@@ -237,8 +239,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same handle pattern as ByteArrayRootConstruct, for a Bitmap. The Bitmap is kept reachable but not
-    /// pinned, and BitmapRootDestroy frees the handle once.
+    /// Follows the same handle pattern as ByteArrayRootConstruct, for a Bitmap. The Bitmap is kept
+    /// reachable but not pinned, and BitmapRootDestroy frees the handle once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe gi* BitmapRootConstruct(gi* self, System.Drawing.Bitmap t)
@@ -289,7 +291,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same handle pattern, for BitmapData, and BitmapDataRootDestroy frees the handle once.
+    /// Follows the same handle pattern, for BitmapData, and BitmapDataRootDestroy frees the handle
+    /// once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe gj* BitmapDataRootConstruct(gj* self, System.Drawing.Imaging.BitmapData t)
@@ -368,7 +371,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Uses the dimension count stored at offset 0 as max_dim, the same value that Section2NumDim returns.
+    /// Uses the dimension count stored at offset 0 as max_dim, the same value that Section2NumDim
+    /// returns.
     /// </summary>
     public static unsafe void Section2Extract(dralaro.Imaging.fm* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
     {
@@ -411,8 +415,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// fm begins with the section fields, so the same address can serve as a section pointer. Section2ToBase
-    /// and Section2ToBaseConst make the same cast.
+    /// fm begins with the section fields, so the same address can serve as a section pointer.
+    /// Section2ToBase and Section2ToBaseConst make the same cast.
     /// </summary>
     public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2AsSection(dralaro.Imaging.fm* self)
     {
@@ -448,9 +452,7 @@ internal partial class Module
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe dralaro.geometry.fq* ColorTransformCopyConstruct(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
     {
-        std._Scalar_ptr_iterator_tag iteratorTag;
-        iteratorTag = default(std._Scalar_ptr_iterator_tag);
-        copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
+        copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, default(std._Scalar_ptr_iterator_tag));
         return self;
     }
 
@@ -476,8 +478,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// There is no bounds check: idx must be below the count from PointListSize, or the pointer lands past
-    /// the stored points.
+    /// There is no bounds check: idx must be below the count from PointListSize, or the pointer
+    /// lands past the stored points.
     /// </summary>
     public static unsafe tagPOINT* PointListAt(dralaro.fs* self, uint idx)
     {
@@ -485,8 +487,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same handle pattern, for a Stream. Freeing the handle in StreamRootDestroy does not close or
-    /// dispose the stream.
+    /// Follows the same handle pattern, for a Stream. Freeing the handle in StreamRootDestroy does
+    /// not close or dispose the stream.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe gk* StreamRootConstruct(gk* self, System.IO.Stream t)
@@ -524,7 +526,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Follows the same handle pattern, for IUnmanagedData, and UnmanagedDataRootDestroy frees the handle once.
+    /// Follows the same handle pattern, for IUnmanagedData, and UnmanagedDataRootDestroy frees the
+    /// handle once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe gl* UnmanagedDataRootConstruct(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
@@ -662,11 +665,9 @@ internal partial class Module
         uint first = (uint)*(int*)((nint)self + 4);
         if (first != 0)
         {
-            std._Nonscalar_ptr_iterator_tag iteratorTag;
-            iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-            // The elements in [first, last) are released through DestroyRanges before the block is deleted,
-            // because they live inside it.
-            DestroyRanges((dralaro.managed_data_range*)first, (dralaro.managed_data_range*)*(int*)((nint)self + 8), (std.ge*)self, iteratorTag);
+            // The elements in [first, last) are released through DestroyRanges before the block is
+            // deleted, because they live inside it.
+            DestroyRanges((dralaro.managed_data_range*)first, (dralaro.managed_data_range*)*(int*)((nint)self + 8), (std.ge*)self, default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)*(int*)((nint)self + 4));
         }
         *(int*)((nint)self + 4) = 0;
@@ -859,7 +860,8 @@ internal partial class Module
         else
         {
             // 2147483647 is the largest count of 2-byte chars whose byte size fits in 32 bits:
-            // 2147483647 * 2 = 4294967294. Larger requests go to CharVectorLengthError before allocating.
+            // 2147483647 * 2 = 4294967294. Larger requests go to CharVectorLengthError before
+            // allocating.
             if (_Capacity > 2147483647)
                 CharVectorLengthError(self);
             int buffer = (int)@new(_Capacity * (uint)2);
@@ -871,8 +873,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// This does the same as CharVectorDestroy: it deletes only a non-zero block and leaves all three pointers
-    /// zero.
+    /// This does the same as CharVectorDestroy: it deletes only a non-zero block and leaves all
+    /// three pointers zero.
     /// </summary>
     public static unsafe void CharVectorTidy(std.fa* self)
     {
@@ -915,8 +917,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Writes the same 28 bytes as Layout2Construct but takes the dimension count from the caller. Only two
-    /// length and stride pairs are written, whatever num_dim is.
+    /// Writes the same 28 bytes as Layout2Construct but takes the dimension count from the caller.
+    /// Only two length and stride pairs are written, whatever num_dim is.
     /// </summary>
     public static unsafe dralaro.Imaging.fl* Layout2Init(dralaro.Imaging.fl* self, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
     {
@@ -940,9 +942,7 @@ internal partial class Module
     /// </summary>
     public static unsafe dralaro.geometry.fq* ColorTransformAssign(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
     {
-        std._Scalar_ptr_iterator_tag iteratorTag;
-        iteratorTag = default(std._Scalar_ptr_iterator_tag);
-        copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, iteratorTag);
+        copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, default(std._Scalar_ptr_iterator_tag));
         return self;
     }
 
@@ -963,16 +963,14 @@ internal partial class Module
 
     public static unsafe uint DataRangeVectorMaxSize(std.cv* self)
     {
-        // This is the same element limit that DataRangeVectorBuy checks before allocating, so the two values must
-        // stay equal.
+        // This is the same element limit that DataRangeVectorBuy checks before allocating, so the
+        // two values must stay equal.
         return 357913941;
     }
 
     public static unsafe void DataRangeVectorDestroy(std.cv* self, dralaro.managed_data_range* _First, dralaro.managed_data_range* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag iteratorTag;
-        iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        DestroyRanges(_First, _Last, (std.ge*)self, iteratorTag);
+        DestroyRanges(_First, _Last, (std.ge*)self, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     [System.Runtime.CompilerServices.SpecialName]
