@@ -261,7 +261,7 @@ internal partial class Module {
         return result;
     }
     public static unsafe dralaro.geometry.ah* Construct(dralaro.geometry.ah* result, dralaro.operation.identity op) {
-        bdt(result, op);
+        SetIdentity(result, op);
         return result;
     }
     public static unsafe dralaro.geometry.ah* Construct(dralaro.geometry.ah* result, double m00, double m01, double t0, double m10, double m11, double t1) {
@@ -525,7 +525,7 @@ internal partial class Module {
         return result;
     }
     public static unsafe dralaro.geometry.av* Construct(dralaro.geometry.av* result, dralaro.operation.identity op) {
-        bef(result, op);
+        SetIdentity(result, op);
         return result;
     }
     public static unsafe dralaro.geometry.av* Assign(dralaro.geometry.av* result, dralaro.geometry.av* t2) {
@@ -537,7 +537,7 @@ internal partial class Module {
         return result;
     }
     public static unsafe dralaro.geometry.av* Assign(dralaro.geometry.av* result, dralaro.operation.identity op) {
-        bef(result, op);
+        SetIdentity(result, op);
         return result;
     }
     public static unsafe void Transform(dralaro.geometry.av* transform, double* p_s, double* p_d) {

@@ -15,7 +15,7 @@ internal partial class Module {
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe boost.bp* CopyIntrusivePtr(boost.bp* ptr, boost.bp* rhs) {
         // The pointee address is copied before the count is touched, so the new holder already
-        // owns it when bxg is called. A null source leaves a null copy and skips the count.
+        // owns it when ref_count_add_ref is called. A null source leaves a null copy and skips the count.
         int target = *(int*)rhs;
         *(int*)ptr = target;
         if (target != 0) {
@@ -29,11 +29,11 @@ internal partial class Module {
         uint raw = (uint)(*(int*)ptr);
         if (raw != 0u) {
             target = (int)raw;
-            // Only the holder whose decrement makes bxh return zero tears the object down. It runs
-            // byj and then frees the memory, in that order, so the object's cleanup sees valid
+            // Only the holder whose decrement makes ref_count_release return zero tears the object down. It runs
+            // DestroyCountedObject and then frees the memory, in that order, so the object's cleanup sees valid
             // storage.
             if (ref_count_release((dralaro.synchronized_ref_count*)target) == 0) {
-                byj(target);
+                DestroyCountedObject(target);
                 delete((void*)target);
             }
         }
@@ -429,7 +429,7 @@ internal partial class Module {
         *(int*)((nint)vector + 12) = 0;
     }
     public static unsafe void ResizeDvVector(std.dv* vector, uint _Newsize) {
-        bcc(vector, _Newsize, (byte)0);
+        ResizeDvVector(vector, _Newsize, (byte)0);
     }
     public static unsafe void TidyDvVector(std.dv* vector) {
         uint first = (uint)(*(int*)((nint)vector + 4));
@@ -743,7 +743,7 @@ internal partial class Module {
             return false;
         }
         if (uint.MaxValue < _Capacity) {
-            bhj(vector);
+            ByteVectorLengthError(vector);
         }
         // Last starts equal to first, so the new vector is empty and has the full capacity. For
         // example, a capacity of 16 at 1000 gives first 1000, last 1000 and end 1016.
@@ -778,10 +778,10 @@ internal partial class Module {
         if (_Capacity == 0u) {
             return false;
         }
-        // Above this count, doubling into a byte count would overflow 32 bits, so bhm is called
+        // Above this count, doubling into a byte count would overflow 32 bits, so CharVectorLengthError is called
         // first.
         if (2147483647u < _Capacity) {
-            bhm(vector);
+            CharVectorLengthError(vector);
         }
         int buffer;
         // The capacity is counted in chars, so the byte size is double. For example, a capacity of
@@ -843,10 +843,10 @@ internal partial class Module {
         if (_Capacity == 0u) {
             return false;
         }
-        // Above this count, multiplying by 8 would overflow 32 bits, so bhr is called before any
+        // Above this count, multiplying by 8 would overflow 32 bits, so PathEntryVectorLengthError is called before any
         // allocation.
         if (536870911u < _Capacity) {
-            bhr(vector);
+            PathEntryVectorLengthError(vector);
         }
         int buffer;
         uint byteCount = _Capacity * 8u;
@@ -869,7 +869,7 @@ internal partial class Module {
     }
     public static unsafe TeldaZo.TextServices.RichTextGraphicsPathList.Entry* FillPathEntries(std.ce* vector, TeldaZo.TextServices.RichTextGraphicsPathList.Entry* _Ptr, uint _Count, TeldaZo.TextServices.RichTextGraphicsPathList.Entry* _Val) {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        bts(_Ptr, _Count, _Val, (std.dr*)vector, tag);
+        UninitializedFill(_Ptr, _Count, _Val, (std.dr*)vector, tag);
         // The returned pointer is one past the last filled entry. For example, 3 entries from 1000
         // end at 1024.
         return (TeldaZo.TextServices.RichTextGraphicsPathList.Entry*)((int)(_Count * 8u) + (nint)_Ptr);

@@ -50,17 +50,17 @@ internal unsafe partial class Module
 
 	public static void NegativeOverflowCtor(boost.numeric.negative_overflow* self)
 	{
-		bxe((bad_cast*)self);
+		BadCastCtor((bad_cast*)self);
 	}
 
 	public static void PositiveOverflowCtor(boost.numeric.positive_overflow* self)
 	{
-		bxe((bad_cast*)self);
+		BadCastCtor((bad_cast*)self);
 	}
 
 	public static void BadNumericCastCtor(boost.numeric.bad_numeric_cast* self)
 	{
-		bxe((bad_cast*)self);
+		BadCastCtor((bad_cast*)self);
 	}
 
 	public static void SynchronizedRefCountNoOp(dralaro.synchronized_ref_count* self)
@@ -71,12 +71,12 @@ internal unsafe partial class Module
 
 	public static sbyte* LogicErrorWhat(std.logic_error* self)
 	{
-		return bxm((std.z*)((byte*)self + 12));
+		return StringCStr((std.z*)((byte*)self + 12));
 	}
 
 	public static sbyte* RuntimeErrorWhat(std.runtime_error* self)
 	{
-		return bxm((std.z*)((byte*)self + 12));
+		return StringCStr((std.z*)((byte*)self + 12));
 	}
 
 	// Pixels and points
@@ -355,7 +355,7 @@ internal unsafe partial class Module
 		{
 			// A non-null counted block has its count raised so that both shared_count objects own
 			// it. The weak count below does the same with its own counter.
-			bxn(counted);
+			AddRefCopy(counted);
 		}
 		return self;
 	}
@@ -366,19 +366,19 @@ internal unsafe partial class Module
 		*(int*)self = counted;
 		if (counted != 0)
 		{
-			bxo(counted);
+			WeakAddRef(counted);
 		}
 		return self;
 	}
 
 	public static void BadWeakPtrCtor(boost.bad_weak_ptr* self)
 	{
-		bxk((exception*)self);
+		ExceptionCtor((exception*)self);
 	}
 
 	public static void ImagingExceptionCtor(dralaro.Imaging.ImagingException* self)
 	{
-		bxk((exception*)self);
+		ExceptionCtor((exception*)self);
 	}
 
 	// Drawing values
@@ -642,7 +642,7 @@ internal unsafe partial class Module
 		// value even when the allocation fails. A null source is not a failure.
 		if (source != null && copy == null)
 		{
-			anz(HResultOutOfMemory);
+			AtlThrow(HResultOutOfMemory);
 		}
 		return self;
 	}

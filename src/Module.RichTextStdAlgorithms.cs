@@ -16,7 +16,7 @@ internal partial class Module
 
     public static unsafe RichTextGraphicsPathList.Entry* UninitializedCopy(RichTextGraphicsPathList.Entry* first, RichTextGraphicsPathList.Entry* last, RichTextGraphicsPathList.Entry* dest, std.dr* allocator)
     {
-        return bvq(first, last, dest, allocator, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopy(first, last, dest, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ internal partial class Module
 
     public static unsafe tagPOINT* UninitializedCopy(tagPOINT* first, tagPOINT* last, tagPOINT* dest, std.ds* allocator)
     {
-        return bvr(first, last, dest, allocator, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopy(first, last, dest, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     public static unsafe void DestroyRange(byte* first, byte* last, std.du* allocator, std._Scalar_ptr_iterator_tag tag)
@@ -144,7 +144,7 @@ internal partial class Module
     // Rounds and saturates to the byte range
     public static unsafe void Convert(dralaro.ey* converter, double* src, byte* dst)
     {
-        *dst = ClampToByte(cal(*src));
+        *dst = ClampToByte(RoundToInt(*src));
     }
 
     public static unsafe void Convert(dralaro.ez* converter, float* src, double* dst)
@@ -159,7 +159,7 @@ internal partial class Module
 
     public static unsafe void Construct(std.dr* allocator, RichTextGraphicsPathList.Entry* ptr, RichTextGraphicsPathList.Entry* value)
     {
-        bwd(ptr, value);
+        Construct(ptr, value);
     }
 
     public static unsafe void Destroy(std.dr* allocator, RichTextGraphicsPathList.Entry* ptr)
@@ -217,7 +217,7 @@ internal partial class Module
 
     public static unsafe int EnumEMFRecords(HDC__* hDC, tagHANDLETABLE* lpHTable, tagENHMETARECORD* lpEMFR, int nObj, int lpData)
     {
-        return atw(lpData, hDC, lpHTable, lpEMFR, nObj);
+        return HandleEMFRecord(lpData, hDC, lpHTable, lpEMFR, nObj);
     }
 
     public static unsafe void SetRange(dralaro.cn* range, tagPOINT* begin, tagPOINT* end)
@@ -280,7 +280,7 @@ internal partial class Module
 
     public static unsafe dralaro.managed_data_range* UninitializedCopy(std.cw.const_iterator first, std.cw.const_iterator last, dralaro.managed_data_range* dest, std.dz* allocator)
     {
-        return bwo(first, last, dest, allocator, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopy(first, last, dest, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     public static unsafe sbyte* Copy(sbyte* first, sbyte* last, sbyte* dest, std._Scalar_ptr_iterator_tag tag)
