@@ -29,7 +29,7 @@ internal partial class Module{
 				int wide = (int)SysAllocString(s);
 				*(int*)data = wide;
 				if (wide == 0 && s != null) {
-					_com_issue_error(-2147024882);
+					_com_issue_error(HResultOutOfMemory);
 				}
 				result = data;
 			}
@@ -54,7 +54,7 @@ internal partial class Module{
 		// The null result is stored before raising, so the _bstr_t is empty when the error
 		// escapes.
 		if (result == null) {
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResultOutOfMemory);
 		}
 		return a;
 	}
@@ -120,7 +120,7 @@ internal partial class Module{
 		}
 		*(int*)a = (int)result;
 		if (result == null) {
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResultOutOfMemory);
 		}
 	}
 
@@ -166,7 +166,7 @@ internal partial class Module{
 		int wide = (int)SysAllocString(s);
 		*(int*)a = wide;
 		if (wide == 0 && s != null) {
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResultOutOfMemory);
 		}
 		return a;
 	}
@@ -186,7 +186,7 @@ internal partial class Module{
 			int copy = (int)SysAllocStringByteLen((sbyte*)bstr, SysStringByteLen(bstr));
 			*(int*)a = copy;
 			if (copy == 0) {
-				_com_issue_error(-2147024882);
+				_com_issue_error(HResultOutOfMemory);
 			}
 		}
 		else {
@@ -641,7 +641,7 @@ internal partial class Module{
 		// A null source gives a null copy without error. Only a non-null source whose copy failed
 		// raises.
 		if (*(int*)src != 0 && copy == 0) {
-			AtlThrow(-2147024882);
+			AtlThrow(HResultOutOfMemory);
 		}
 		return a;
 	}
