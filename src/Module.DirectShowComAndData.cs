@@ -880,7 +880,7 @@ internal partial class Module{
 	/// Return Type: void
 	///a: DirectShowAtlModule*
 	public static unsafe void DirectShowAtlModuleDestruct(TeldaZo.Multimedia.DirectShow.details.DirectShowAtlModule* a) {
-		cbm((ATL.dk*)a);
+		AtlModuleDestruct((ATL.dk*)a);
 	}
 
 

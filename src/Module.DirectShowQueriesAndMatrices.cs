@@ -1030,7 +1030,7 @@ internal unsafe partial class Module
 	{
 		// The destructor works on the part 4 bytes into the object, not on its start.
 		TeldaZo.Multimedia.DirectShow.details.ModuleInstance* inner = (TeldaZo.Multimedia.DirectShow.details.ModuleInstance*)((byte*)instance + 4);
-		cbm((ATL.dk*)inner);
+		AtlModuleDestruct((ATL.dk*)inner);
 	}
 
 	public static int IncrementImagingManagerRef(ha* manager)

@@ -654,19 +654,19 @@ internal partial class Module
     public static extern unsafe short GetAudioProperty(TeldaZo.Multimedia.QuickTime.QT.ExportAudioDataSource* self, int track_id, TeldaZo.Multimedia.QuickTime.QT.OSType property_type, void* property_value);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bcm(dralaro.QuickTime.SequenceGrabberRefImp* self);
+    public static extern unsafe void DestroySequenceGrabber(dralaro.QuickTime.SequenceGrabberRefImp* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bcp(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.IUnmanagedData settings_data);
+    public static extern unsafe void SetSequenceGrabberSettings(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.IUnmanagedData settings_data);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bcq(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.IUnmanagedData settings_data);
+    public static extern unsafe void GetSequenceGrabberSettings(dralaro.QuickTime.SequenceGrabberRefImp* self, TeldaZo.SyroLix.IUnmanagedData settings_data);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe bool bcr(dralaro.QuickTime.SequenceGrabberRefImp* self);
+    public static extern unsafe bool PoseSequenceGrabberSettingsDialog(dralaro.QuickTime.SequenceGrabberRefImp* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe double bcx(dralaro.QuickTime.SequenceGrabberRefImp* self);
+    public static extern unsafe double GetSequenceGrabberMeterLevel(dralaro.QuickTime.SequenceGrabberRefImp* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SequenceGrabberPrepareCapture(dralaro.QuickTime.SequenceGrabberRefImp* self, string file_path, TeldaZo.SyroLix.IUnmanagedData settings_data);

@@ -265,7 +265,7 @@ namespace TeldaZo.Multimedia.QuickTime
                 // other wrappers holding the same pointer keep it alive.
                 if ((p_imp != null) && (Module.ref_count_release((synchronized_ref_count*)p_imp) == 0))
                 {
-                    Module.bcm(p_imp);
+                    Module.DestroySequenceGrabber(p_imp);
                     Module.delete(p_imp);
                 }
             }
@@ -281,20 +281,20 @@ namespace TeldaZo.Multimedia.QuickTime
 
         public override void SetSettings(IUnmanagedData settings_data)
         {
-            Module.bcp(m_Imp, settings_data);
+            Module.SetSequenceGrabberSettings(m_Imp, settings_data);
         }
 
         public override void GetSettings(IUnmanagedData settings_data)
         {
-            Module.bcq(m_Imp, settings_data);
+            Module.GetSequenceGrabberSettings(m_Imp, settings_data);
         }
 
         public override bool PoseSettingsDialog()
         {
-            return Module.bcr(m_Imp);
+            return Module.PoseSequenceGrabberSettingsDialog(m_Imp);
         }
 
-        public override double MeterLevel() { return Module.bcx(m_Imp); }
+        public override double MeterLevel() { return Module.GetSequenceGrabberMeterLevel(m_Imp); }
 
         public override void CaptureIdle()
         {
