@@ -858,13 +858,13 @@ internal partial class Module{
 
 #region DirectShow pin function stubs
 internal partial class Module{
-	/// Return Type: cy*
-	///a: cy*
-	///filter: bk*
+	/// Return Type: IPinPtr*
+	///a: IPinPtr*
+	///filter: IBaseFilterPtr*
 	///pinDir: PinDirection
 	///is_connected: bool
 	///media_type_guid: System.Guid
-	public static unsafe cy* FindPin(cy* a, bk* filter, TeldaZo.Multimedia.DirectShow.PinDirection pinDir, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool is_connected, System.Guid media_type_guid) {
+	public static unsafe IPinPtr* FindPin(IPinPtr* a, IBaseFilterPtr* filter, TeldaZo.Multimedia.DirectShow.PinDirection pinDir, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool is_connected, System.Guid media_type_guid) {
 		// The pin must match all three of connection state, direction and media type.
 		FindPinMatching(a, filter, TeldaZo.Multimedia.DirectShow.PinMatchFlags.Connection | TeldaZo.Multimedia.DirectShow.PinMatchFlags.Direction | TeldaZo.Multimedia.DirectShow.PinMatchFlags.MediaType, pinDir, is_connected, media_type_guid);
 		return a;

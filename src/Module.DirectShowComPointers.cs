@@ -328,7 +328,7 @@ internal unsafe partial class Module
 		return *(int*)self != *(int*)right;
 	}
 
-	public static cy* PinPtrConstruct(cy* self)
+	public static IPinPtr* PinPtrConstruct(IPinPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -338,7 +338,7 @@ internal unsafe partial class Module
 	/// A COM smart pointer may only be built from a literal null; any other integer raises
 	/// E_POINTER (-2147467261) after the pointer is already zeroed.
 	/// </summary>
-	public static cy* PinPtrConstruct(cy* self, int nullValue)
+	public static IPinPtr* PinPtrConstruct(IPinPtr* self, int nullValue)
 	{
 		*(int*)self = 0;
 		if (nullValue != 0)
@@ -348,7 +348,7 @@ internal unsafe partial class Module
 		return self;
 	}
 
-	public static IPin* PinPtrGet(cy* self)
+	public static IPin* PinPtrGet(IPinPtr* self)
 	{
 		return (IPin*)(*(int*)self);
 	}
@@ -357,7 +357,7 @@ internal unsafe partial class Module
 	/// Dereferencing an empty COM pointer raises E_POINTER instead of returning null; the Get forms
 	/// return the raw value unchecked.
 	/// </summary>
-	public static IPin* PinPtrDeref(cy* self)
+	public static IPin* PinPtrDeref(IPinPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -367,7 +367,7 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool PinPtrEqualsNull(cy* self, int nullValue)
+	public static bool PinPtrEqualsNull(IPinPtr* self, int nullValue)
 	{
 		// Comparison is only defined against null; passing any nonzero value raises E_POINTER.
 		if (nullValue != 0)
@@ -378,7 +378,7 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool PinPtrNotEqualsNull(cy* self, int nullValue)
+	public static bool PinPtrNotEqualsNull(IPinPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -387,13 +387,13 @@ internal unsafe partial class Module
 		return *(int*)self != 0;
 	}
 
-	public static cz* EnumPinsPtrConstruct(cz* self)
+	public static IEnumPinsPtr* EnumPinsPtrConstruct(IEnumPinsPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static cz* EnumPinsPtrConstruct(cz* self, int nullValue)
+	public static IEnumPinsPtr* EnumPinsPtrConstruct(IEnumPinsPtr* self, int nullValue)
 	{
 		*(int*)self = 0;
 		if (nullValue != 0)
@@ -403,7 +403,7 @@ internal unsafe partial class Module
 		return self;
 	}
 
-	public static IEnumPins* EnumPinsPtrDeref(cz* self)
+	public static IEnumPins* EnumPinsPtrDeref(IEnumPinsPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -412,13 +412,13 @@ internal unsafe partial class Module
 		return (IEnumPins*)(*(int*)self);
 	}
 
-	public static bk* BaseFilterPtrConstruct(bk* self)
+	public static IBaseFilterPtr* BaseFilterPtrConstruct(IBaseFilterPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static bk* BaseFilterPtrConstruct(bk* self, int nullValue)
+	public static IBaseFilterPtr* BaseFilterPtrConstruct(IBaseFilterPtr* self, int nullValue)
 	{
 		*(int*)self = 0;
 		if (nullValue != 0)
@@ -428,7 +428,7 @@ internal unsafe partial class Module
 		return self;
 	}
 
-	public static IBaseFilter* BaseFilterPtrDeref(bk* self)
+	public static IBaseFilter* BaseFilterPtrDeref(IBaseFilterPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -438,13 +438,13 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool BaseFilterPtrToBool(bk* self)
+	public static bool BaseFilterPtrToBool(IBaseFilterPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool BaseFilterPtrEqualsNull(bk* self, int nullValue)
+	public static bool BaseFilterPtrEqualsNull(IBaseFilterPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -454,7 +454,7 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool BaseFilterPtrNotEqualsNull(bk* self, int nullValue)
+	public static bool BaseFilterPtrNotEqualsNull(IBaseFilterPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -463,13 +463,13 @@ internal unsafe partial class Module
 		return *(int*)self != 0;
 	}
 
-	public static da* EnumMediaTypesPtrConstruct(da* self)
+	public static IEnumMediaTypesPtr* EnumMediaTypesPtrConstruct(IEnumMediaTypesPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IEnumMediaTypes* EnumMediaTypesPtrDeref(da* self)
+	public static IEnumMediaTypes* EnumMediaTypesPtrDeref(IEnumMediaTypesPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -478,13 +478,13 @@ internal unsafe partial class Module
 		return (IEnumMediaTypes*)(*(int*)self);
 	}
 
-	public static dd* CreateDevEnumPtrConstruct(dd* self)
+	public static ICreateDevEnumPtr* CreateDevEnumPtrConstruct(ICreateDevEnumPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static ICreateDevEnum* CreateDevEnumPtrDeref(dd* self)
+	public static ICreateDevEnum* CreateDevEnumPtrDeref(ICreateDevEnumPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -493,13 +493,13 @@ internal unsafe partial class Module
 		return (ICreateDevEnum*)(*(int*)self);
 	}
 
-	public static de* EnumMonikerPtrConstruct(de* self)
+	public static IEnumMonikerPtr* EnumMonikerPtrConstruct(IEnumMonikerPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IEnumMoniker* EnumMonikerPtrDeref(de* self)
+	public static IEnumMoniker* EnumMonikerPtrDeref(IEnumMonikerPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -508,13 +508,13 @@ internal unsafe partial class Module
 		return (IEnumMoniker*)(*(int*)self);
 	}
 
-	public static df* MonikerPtrConstruct(df* self)
+	public static IMonikerPtr* MonikerPtrConstruct(IMonikerPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IMoniker* MonikerPtrDeref(df* self)
+	public static IMoniker* MonikerPtrDeref(IMonikerPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -523,13 +523,13 @@ internal unsafe partial class Module
 		return (IMoniker*)(*(int*)self);
 	}
 
-	public static dg* PropertyBagPtrConstruct(dg* self)
+	public static IPropertyBagPtr* PropertyBagPtrConstruct(IPropertyBagPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IPropertyBag* PropertyBagPtrDeref(dg* self)
+	public static IPropertyBag* PropertyBagPtrDeref(IPropertyBagPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -584,18 +584,18 @@ internal unsafe partial class Module
 		return (TeldaZo.Multimedia.DirectShow.details.ModuleInstance*)(*(int*)self);
 	}
 
-	public static dl* GraphBuilderPtrConstruct(dl* self)
+	public static IGraphBuilderPtr* GraphBuilderPtrConstruct(IGraphBuilderPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IGraphBuilder* GraphBuilderPtrGet(dl* self)
+	public static IGraphBuilder* GraphBuilderPtrGet(IGraphBuilderPtr* self)
 	{
 		return (IGraphBuilder*)(*(int*)self);
 	}
 
-	public static IGraphBuilder* GraphBuilderPtrDeref(dl* self)
+	public static IGraphBuilder* GraphBuilderPtrDeref(IGraphBuilderPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -605,13 +605,13 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool GraphBuilderPtrToBool(dl* self)
+	public static bool GraphBuilderPtrToBool(IGraphBuilderPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool GraphBuilderPtrEqualsNull(dl* self, int nullValue)
+	public static bool GraphBuilderPtrEqualsNull(IGraphBuilderPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -620,7 +620,7 @@ internal unsafe partial class Module
 		return *(int*)self == 0;
 	}
 
-	public static IMediaFilter* MediaFilterPtrDeref(dm* self)
+	public static IMediaFilter* MediaFilterPtrDeref(IMediaFilterPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -630,12 +630,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool MediaFilterPtrToBool(dm* self)
+	public static bool MediaFilterPtrToBool(IMediaFilterPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IPropertyBag2* PropertyBag2PtrDeref(dp* self)
+	public static IPropertyBag2* PropertyBag2PtrDeref(IPropertyBag2Ptr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -645,24 +645,24 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool PropertyBag2PtrToBool(dp* self)
+	public static bool PropertyBag2PtrToBool(IPropertyBag2Ptr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static du* UnknownPtrConstruct(du* self)
+	public static IUnknownPtr* UnknownPtrConstruct(IUnknownPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IUnknown* UnknownPtrGet(du* self)
+	public static IUnknown* UnknownPtrGet(IUnknownPtr* self)
 	{
 		return (IUnknown*)(*(int*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool UnknownPtrEqualsNull(du* self, int nullValue)
+	public static bool UnknownPtrEqualsNull(IUnknownPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -734,13 +734,13 @@ internal unsafe partial class Module
 		return *(int*)self != *(int*)right;
 	}
 
-	public static dy* StoragePtrConstruct(dy* self)
+	public static IStoragePtr* StoragePtrConstruct(IStoragePtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IStorage* StoragePtrDeref(dy* self)
+	public static IStorage* StoragePtrDeref(IStoragePtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -749,18 +749,18 @@ internal unsafe partial class Module
 		return (IStorage*)(*(int*)self);
 	}
 
-	public static dx* StreamPtrConstruct(dx* self)
+	public static IStreamPtr* StreamPtrConstruct(IStreamPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IStream* StreamPtrGet(dx* self)
+	public static IStream* StreamPtrGet(IStreamPtr* self)
 	{
 		return (IStream*)(*(int*)self);
 	}
 
-	public static IPersistStream* PersistStreamPtrDeref(dz* self)
+	public static IPersistStream* PersistStreamPtrDeref(IPersistStreamPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -770,13 +770,13 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool PersistStreamPtrToBool(dz* self)
+	public static bool PersistStreamPtrToBool(IPersistStreamPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool PersistStreamPtrNotEqualsNull(dz* self, int nullValue)
+	public static bool PersistStreamPtrNotEqualsNull(IPersistStreamPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -804,7 +804,7 @@ internal unsafe partial class Module
 		return (IEnumFilters*)(*(int*)self);
 	}
 
-	public static IMediaSeeking* MediaSeekingPtrDeref(eb* self)
+	public static IMediaSeeking* MediaSeekingPtrDeref(IMediaSeekingPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -814,12 +814,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool MediaSeekingPtrToBool(eb* self)
+	public static bool MediaSeekingPtrToBool(IMediaSeekingPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IMediaControl* MediaControlPtrDeref(ec* self)
+	public static IMediaControl* MediaControlPtrDeref(IMediaControlPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -829,12 +829,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool MediaControlPtrToBool(ec* self)
+	public static bool MediaControlPtrToBool(IMediaControlPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IMediaEvent* MediaEventPtrDeref(ed* self)
+	public static IMediaEvent* MediaEventPtrDeref(IMediaEventPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -844,7 +844,7 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool MediaEventPtrEqualsNull(ed* self, int nullValue)
+	public static bool MediaEventPtrEqualsNull(IMediaEventPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -853,7 +853,7 @@ internal unsafe partial class Module
 		return *(int*)self == 0;
 	}
 
-	public static IFileSourceFilter* FileSourceFilterPtrDeref(ee* self)
+	public static IFileSourceFilter* FileSourceFilterPtrDeref(IFileSourceFilterPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -863,12 +863,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool FileSourceFilterPtrToBool(ee* self)
+	public static bool FileSourceFilterPtrToBool(IFileSourceFilterPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IFileSinkFilter2* FileSinkFilter2PtrDeref(ef* self)
+	public static IFileSinkFilter2* FileSinkFilter2PtrDeref(IFileSinkFilter2Ptr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -878,23 +878,23 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool FileSinkFilter2PtrToBool(ef* self)
+	public static bool FileSinkFilter2PtrToBool(IFileSinkFilter2Ptr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static eg* PropertySetterPtrConstruct(eg* self)
+	public static IPropertySetterPtr* PropertySetterPtrConstruct(IPropertySetterPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IPropertySetter* PropertySetterPtrGet(eg* self)
+	public static IPropertySetter* PropertySetterPtrGet(IPropertySetterPtr* self)
 	{
 		return (IPropertySetter*)(*(int*)self);
 	}
 
-	public static IAMStreamConfig* StreamConfigPtrDeref(eh* self)
+	public static IAMStreamConfig* StreamConfigPtrDeref(IAMStreamConfigPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -904,12 +904,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool StreamConfigPtrToBool(eh* self)
+	public static bool StreamConfigPtrToBool(IAMStreamConfigPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IAMVfwCompressDialogs* VfwCompressDialogsPtrDeref(ei* self)
+	public static IAMVfwCompressDialogs* VfwCompressDialogsPtrDeref(IAMVfwCompressDialogsPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -919,7 +919,7 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool VfwCompressDialogsPtrNotEqualsNull(ei* self, int nullValue)
+	public static bool VfwCompressDialogsPtrNotEqualsNull(IAMVfwCompressDialogsPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -928,13 +928,13 @@ internal unsafe partial class Module
 		return *(int*)self != 0;
 	}
 
-	public static ej* VideoCompressionPtrConstruct(ej* self)
+	public static IAMVideoCompressionPtr* VideoCompressionPtrConstruct(IAMVideoCompressionPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IAMVideoCompression* VideoCompressionPtrDeref(ej* self)
+	public static IAMVideoCompression* VideoCompressionPtrDeref(IAMVideoCompressionPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -944,7 +944,7 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool VideoCompressionPtrNotEqualsNull(ej* self, int nullValue)
+	public static bool VideoCompressionPtrNotEqualsNull(IAMVideoCompressionPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -953,7 +953,7 @@ internal unsafe partial class Module
 		return *(int*)self != 0;
 	}
 
-	public static ISpecifyPropertyPages* SpecifyPropertyPagesPtrDeref(ek* self)
+	public static ISpecifyPropertyPages* SpecifyPropertyPagesPtrDeref(ISpecifyPropertyPagesPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -963,12 +963,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool SpecifyPropertyPagesPtrToBool(ek* self)
+	public static bool SpecifyPropertyPagesPtrToBool(ISpecifyPropertyPagesPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IDVEnc* DVEncPtrDeref(em* self)
+	public static IDVEnc* DVEncPtrDeref(IDVEncPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -978,7 +978,7 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool DVEncPtrToBool(em* self)
+	public static bool DVEncPtrToBool(IDVEncPtr* self)
 	{
 		return *(int*)self != 0;
 	}
@@ -989,7 +989,7 @@ internal unsafe partial class Module
 		return self;
 	}
 
-	public static IWMMediaProps* WMMediaPropsPtrDeref(eo* self)
+	public static IWMMediaProps* WMMediaPropsPtrDeref(IWMMediaPropsPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -999,13 +999,13 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool WMMediaPropsPtrToBool(eo* self)
+	public static bool WMMediaPropsPtrToBool(IWMMediaPropsPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool WMMediaPropsPtrEqualsNull(eo* self, int nullValue)
+	public static bool WMMediaPropsPtrEqualsNull(IWMMediaPropsPtr* self, int nullValue)
 	{
 		if (nullValue != 0)
 		{
@@ -1050,7 +1050,7 @@ internal unsafe partial class Module
 		return self;
 	}
 
-	public static IWMVideoMediaProps* WMVideoMediaPropsPtrDeref(er* self)
+	public static IWMVideoMediaProps* WMVideoMediaPropsPtrDeref(IWMVideoMediaPropsPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -1060,12 +1060,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool WMVideoMediaPropsPtrToBool(er* self)
+	public static bool WMVideoMediaPropsPtrToBool(IWMVideoMediaPropsPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IWMPropertyVault* WMPropertyVaultPtrDeref(es* self)
+	public static IWMPropertyVault* WMPropertyVaultPtrDeref(IWMPropertyVaultPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -1075,18 +1075,18 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool WMPropertyVaultPtrToBool(es* self)
+	public static bool WMPropertyVaultPtrToBool(IWMPropertyVaultPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static et* WMStreamConfigPtrConstruct(et* self)
+	public static IWMStreamConfigPtr* WMStreamConfigPtrConstruct(IWMStreamConfigPtr* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	public static IWMStreamConfig* WMStreamConfigPtrGet(et* self)
+	public static IWMStreamConfig* WMStreamConfigPtrGet(IWMStreamConfigPtr* self)
 	{
 		return (IWMStreamConfig*)(*(int*)self);
 	}
@@ -1107,12 +1107,12 @@ internal unsafe partial class Module
 		return (char*)(*(int*)self);
 	}
 
-	public static IWMCodecInfo* WMCodecInfoPtrGet(ev* self)
+	public static IWMCodecInfo* WMCodecInfoPtrGet(IWMCodecInfoPtr* self)
 	{
 		return (IWMCodecInfo*)(*(int*)self);
 	}
 
-	public static IWMCodecInfo* WMCodecInfoPtrDeref(ev* self)
+	public static IWMCodecInfo* WMCodecInfoPtrDeref(IWMCodecInfoPtr* self)
 	{
 		if (*(int*)self == 0)
 		{
@@ -1122,12 +1122,12 @@ internal unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool WMCodecInfoPtrToBool(ev* self)
+	public static bool WMCodecInfoPtrToBool(IWMCodecInfoPtr* self)
 	{
 		return *(int*)self != 0;
 	}
 
-	public static IWMCodecInfo2* WMCodecInfo2PtrDeref(ew* self)
+	public static IWMCodecInfo2* WMCodecInfo2PtrDeref(IWMCodecInfo2Ptr* self)
 	{
 		if (*(int*)self == 0)
 		{

@@ -36,7 +36,7 @@ internal unsafe partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void DestroyNode(std.go._Node* node);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ComPtrCompare(du* com_ptr, IUnknown* p);
+    public static extern int ComPtrCompare(IUnknownPtr* com_ptr, IUnknown* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern char* UninitializedMoveChars(char* first, char* last, char* dest, std.w* allocator, std._Scalar_ptr_iterator_tag tag);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
@@ -44,33 +44,33 @@ internal unsafe partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void AtlThrow(int hr);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void FindPinMatching(cy* result, bk* filter, TeldaZo.Multimedia.DirectShow.PinMatchFlags flags, TeldaZo.Multimedia.DirectShow.PinDirection direction, [MarshalAs(UnmanagedType.U1)] bool is_connected, System.Guid media_type_guid);
+    public static extern void FindPinMatching(IPinPtr* result, IBaseFilterPtr* filter, TeldaZo.Multimedia.DirectShow.PinMatchFlags flags, TeldaZo.Multimedia.DirectShow.PinDirection direction, [MarshalAs(UnmanagedType.U1)] bool is_connected, System.Guid media_type_guid);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceGraphBuilder(eb* com_ptr, IGraphBuilder* p);
+    public static extern int QueryInterfaceMediaSeeking(IMediaSeekingPtr* com_ptr, IGraphBuilder* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceMediaControl(ec* com_ptr, IGraphBuilder* p);
+    public static extern int QueryInterfaceMediaControl(IMediaControlPtr* com_ptr, IGraphBuilder* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceMediaEvent(ed* com_ptr, IGraphBuilder* p);
+    public static extern int QueryInterfaceMediaEvent(IMediaEventPtr* com_ptr, IGraphBuilder* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceBaseFilter(ee* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfaceFileSourceFilter(IFileSourceFilterPtr* com_ptr, IBaseFilter* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfacePin(ef* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfaceFileSinkFilter2(IFileSinkFilter2Ptr* com_ptr, IBaseFilter* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceMediaObject(em* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfaceDVEnc(IDVEncPtr* com_ptr, IBaseFilter* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceStreamConfig(eo* com_ptr, IWMStreamConfig* p);
+    public static extern int QueryInterfaceMediaProps(IWMMediaPropsPtr* com_ptr, IWMStreamConfig* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceStreamConfig2(er* com_ptr, IWMStreamConfig* p);
+    public static extern int QueryInterfaceVideoMediaProps(IWMVideoMediaPropsPtr* com_ptr, IWMStreamConfig* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceAudioMediaProps(es* com_ptr, IWMStreamConfig* p);
+    public static extern int QueryInterfacePropertyVault(IWMPropertyVaultPtr* com_ptr, IWMStreamConfig* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceCodecInfo(ew* com_ptr, IWMCodecInfo* p);
+    public static extern int QueryInterfaceCodecInfo2(IWMCodecInfo2Ptr* com_ptr, IWMCodecInfo* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceCodecInfo3(ex* com_ptr, IWMCodecInfo* p);
+    public static extern int QueryInterfaceCodecInfo3(IWMCodecInfo3Ptr* com_ptr, IWMCodecInfo* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceProfileManager(fb* com_ptr, IWMProfileManager* p);
+    public static extern int QueryInterfaceProfileManager2(IWMProfileManager2Ptr* com_ptr, IWMProfileManager* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceProfileManager2(ev* com_ptr, IWMProfileManager* p);
+    public static extern int QueryInterfaceCodecInfo(IWMCodecInfoPtr* com_ptr, IWMProfileManager* p);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int QueryInterfaceWriter(fc* com_ptr, IBaseFilter* p);
+    public static extern int QueryInterfaceConfigAsfWriter(IConfigAsfWriterPtr* com_ptr, IBaseFilter* p);
 }

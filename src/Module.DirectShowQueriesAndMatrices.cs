@@ -298,7 +298,7 @@ internal unsafe partial class Module
 
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool InterfaceEqualsComPtr(IUnknown* i, du* p)
+	public static bool InterfaceEqualsComPtr(IUnknown* i, IUnknownPtr* p)
 	{
 		// Identical pointers count as equal without calling ComPtrCompare; otherwise ComPtrCompare
 		// returning zero means equal.
@@ -315,10 +315,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static eb* QueryGraphBuilder(eb* __ret, IGraphBuilder* p)
+	public static IMediaSeekingPtr* QueryMediaSeeking(IMediaSeekingPtr* __ret, IGraphBuilder* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceGraphBuilder(__ret, p);
+		int hr = QueryInterfaceMediaSeeking(__ret, p);
 		// 0x80004002 (E_NOINTERFACE) is not raised, so an object lacking the interface leaves the
 		// wrapper holding null; every other failing HRESULT goes to _com_issue_error, which
 		// throws.
@@ -330,7 +330,7 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static ec* QueryMediaControl(ec* __ret, IGraphBuilder* p)
+	public static IMediaControlPtr* QueryMediaControl(IMediaControlPtr* __ret, IGraphBuilder* p)
 	{
 		*(int*)__ret = 0;
 		int hr = QueryInterfaceMediaControl(__ret, p);
@@ -342,7 +342,7 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static ed* QueryMediaEvent(ed* __ret, IGraphBuilder* p)
+	public static IMediaEventPtr* QueryMediaEvent(IMediaEventPtr* __ret, IGraphBuilder* p)
 	{
 		*(int*)__ret = 0;
 		int hr = QueryInterfaceMediaEvent(__ret, p);
@@ -354,10 +354,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static ee* QueryBaseFilter(ee* __ret, IBaseFilter* p)
+	public static IFileSourceFilterPtr* QueryFileSourceFilter(IFileSourceFilterPtr* __ret, IBaseFilter* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceBaseFilter(__ret, p);
+		int hr = QueryInterfaceFileSourceFilter(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -366,10 +366,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static ef* QueryPin(ef* __ret, IBaseFilter* p)
+	public static IFileSinkFilter2Ptr* QueryFileSinkFilter2(IFileSinkFilter2Ptr* __ret, IBaseFilter* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfacePin(__ret, p);
+		int hr = QueryInterfaceFileSinkFilter2(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -378,10 +378,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static em* QueryMediaObject(em* __ret, IBaseFilter* p)
+	public static IDVEncPtr* QueryDVEnc(IDVEncPtr* __ret, IBaseFilter* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceMediaObject(__ret, p);
+		int hr = QueryInterfaceDVEnc(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -390,10 +390,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static eo* QueryStreamConfig(eo* __ret, IWMStreamConfig* p)
+	public static IWMMediaPropsPtr* QueryMediaProps(IWMMediaPropsPtr* __ret, IWMStreamConfig* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceStreamConfig(__ret, p);
+		int hr = QueryInterfaceMediaProps(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -417,10 +417,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static er* QueryStreamConfig2(er* __ret, IWMStreamConfig* p)
+	public static IWMVideoMediaPropsPtr* QueryVideoMediaProps(IWMVideoMediaPropsPtr* __ret, IWMStreamConfig* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceStreamConfig2(__ret, p);
+		int hr = QueryInterfaceVideoMediaProps(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -429,10 +429,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static es* QueryAudioMediaProps(es* __ret, IWMStreamConfig* p)
+	public static IWMPropertyVaultPtr* QueryPropertyVault(IWMPropertyVaultPtr* __ret, IWMStreamConfig* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceAudioMediaProps(__ret, p);
+		int hr = QueryInterfacePropertyVault(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -441,10 +441,10 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static ew* QueryCodecInfo(ew* __ret, IWMCodecInfo* p)
+	public static IWMCodecInfo2Ptr* QueryCodecInfo2(IWMCodecInfo2Ptr* __ret, IWMCodecInfo* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceCodecInfo(__ret, p);
+		int hr = QueryInterfaceCodecInfo2(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -453,7 +453,7 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static ex* QueryCodecInfo3(ex* __ret, IWMCodecInfo* p)
+	public static IWMCodecInfo3Ptr* QueryCodecInfo3(IWMCodecInfo3Ptr* __ret, IWMCodecInfo* p)
 	{
 		*(int*)__ret = 0;
 		int hr = QueryInterfaceCodecInfo3(__ret, p);
@@ -465,19 +465,7 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static fb* QueryProfileManager(fb* __ret, IWMProfileManager* p)
-	{
-		*(int*)__ret = 0;
-		int hr = QueryInterfaceProfileManager(__ret, p);
-		if (hr < 0 && hr != -2147467262)
-		{
-			_com_issue_error(hr);
-		}
-		return __ret;
-	}
-
-	[SpecialName]
-	public static ev* QueryProfileManager2(ev* __ret, IWMProfileManager* p)
+	public static IWMProfileManager2Ptr* QueryProfileManager2(IWMProfileManager2Ptr* __ret, IWMProfileManager* p)
 	{
 		*(int*)__ret = 0;
 		int hr = QueryInterfaceProfileManager2(__ret, p);
@@ -489,10 +477,22 @@ internal unsafe partial class Module
 	}
 
 	[SpecialName]
-	public static fc* QueryWriter(fc* __ret, IBaseFilter* p)
+	public static IWMCodecInfoPtr* QueryCodecInfo(IWMCodecInfoPtr* __ret, IWMProfileManager* p)
 	{
 		*(int*)__ret = 0;
-		int hr = QueryInterfaceWriter(__ret, p);
+		int hr = QueryInterfaceCodecInfo(__ret, p);
+		if (hr < 0 && hr != -2147467262)
+		{
+			_com_issue_error(hr);
+		}
+		return __ret;
+	}
+
+	[SpecialName]
+	public static IConfigAsfWriterPtr* QueryConfigAsfWriter(IConfigAsfWriterPtr* __ret, IBaseFilter* p)
+	{
+		*(int*)__ret = 0;
+		int hr = QueryInterfaceConfigAsfWriter(__ret, p);
 		if (hr < 0 && hr != -2147467262)
 		{
 			_com_issue_error(hr);
@@ -1204,7 +1204,7 @@ internal unsafe partial class Module
 
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool ComPtrEqualsInterface(du* comPtr, IUnknown* p)
+	public static bool ComPtrEqualsInterface(IUnknownPtr* comPtr, IUnknown* p)
 	{
 		bool isEqual;
 		// Same rule as InterfaceEqualsComPtr with the operands swapped, so both orders give the

@@ -4,7 +4,7 @@ internal partial class Module
     /// Returns true exactly when an interface pointer is held.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool WMCodecInfo2PtrToBool(ew* self)
+    public static unsafe bool WMCodecInfo2PtrToBool(IWMCodecInfo2Ptr* self)
     {
         return *(int*)self != 0;
     }
@@ -13,7 +13,7 @@ internal partial class Module
     /// Unlike WMCodecInfo2PtrToBool, this raises a COM error through _com_issue_error rather than
     /// handing out a null IWMCodecInfo3 pointer.
     /// </summary>
-    public static unsafe IWMCodecInfo3* WMCodecInfo3PtrDeref(ex* self)
+    public static unsafe IWMCodecInfo3* WMCodecInfo3PtrDeref(IWMCodecInfo3Ptr* self)
     {
         if (*(int*)self == 0)
             _com_issue_error(-2147467261);
@@ -21,13 +21,13 @@ internal partial class Module
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool WMCodecInfo3PtrToBool(ex* self)
+    public static unsafe bool WMCodecInfo3PtrToBool(IWMCodecInfo3Ptr* self)
     {
         return *(int*)self != 0;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe ey* WMProfileManagerPtrConstruct(ey* self)
+    public static unsafe IWMProfileManagerPtr* WMProfileManagerPtrConstruct(IWMProfileManagerPtr* self)
     {
         *(int*)self = 0;
         return self;
@@ -37,25 +37,25 @@ internal partial class Module
     /// There is no null check: the pointer stays zero after WMProfileManagerPtrConstruct until an
     /// interface is stored.
     /// </summary>
-    public static unsafe IWMProfileManager* WMProfileManagerPtrGet(ey* self)
+    public static unsafe IWMProfileManager* WMProfileManagerPtrGet(IWMProfileManagerPtr* self)
     {
         return (IWMProfileManager*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe ez* WMProfilePtrConstruct(ez* self)
+    public static unsafe IWMProfilePtr* WMProfilePtrConstruct(IWMProfilePtr* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IWMProfile* WMProfilePtrGet(ez* self)
+    public static unsafe IWMProfile* WMProfilePtrGet(IWMProfilePtr* self)
     {
         return (IWMProfile*)*(int*)self;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool WMProfilePtrToBool(ez* self)
+    public static unsafe bool WMProfilePtrToBool(IWMProfilePtr* self)
     {
         return *(int*)self != 0;
     }
@@ -95,7 +95,7 @@ internal partial class Module
     /// <summary>
     /// Raises a COM error on an empty slot rather than returning a null pointer.
     /// </summary>
-    public static unsafe IWMProfileManager2* WMProfileManager2PtrDeref(fb* self)
+    public static unsafe IWMProfileManager2* WMProfileManager2PtrDeref(IWMProfileManager2Ptr* self)
     {
         if (*(int*)self == 0)
             _com_issue_error(-2147467261);
@@ -103,7 +103,7 @@ internal partial class Module
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool WMProfileManager2PtrToBool(fb* self)
+    public static unsafe bool WMProfileManager2PtrToBool(IWMProfileManager2Ptr* self)
     {
         return *(int*)self != 0;
     }
@@ -111,7 +111,7 @@ internal partial class Module
     /// <summary>
     /// Raises a COM error on an empty slot rather than returning a null pointer.
     /// </summary>
-    public static unsafe IConfigAsfWriter* ConfigAsfWriterPtrDeref(fc* self)
+    public static unsafe IConfigAsfWriter* ConfigAsfWriterPtrDeref(IConfigAsfWriterPtr* self)
     {
         if (*(int*)self == 0)
             _com_issue_error(-2147467261);
@@ -119,13 +119,13 @@ internal partial class Module
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool ConfigAsfWriterPtrToBool(fc* self)
+    public static unsafe bool ConfigAsfWriterPtrToBool(IConfigAsfWriterPtr* self)
     {
         return *(int*)self != 0;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fd* TimelinePtrConstruct(fd* self)
+    public static unsafe IAMTimelinePtr* TimelinePtrConstruct(IAMTimelinePtr* self)
     {
         *(int*)self = 0;
         return self;
@@ -134,43 +134,43 @@ internal partial class Module
     /// <summary>
     /// There is no null check, so an empty slot comes back as a null IAMTimeline pointer.
     /// </summary>
-    public static unsafe IAMTimeline* TimelinePtrGet(fd* self)
+    public static unsafe IAMTimeline* TimelinePtrGet(IAMTimelinePtr* self)
     {
         return (IAMTimeline*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fe* TimelineObjPtrConstruct(fe* self)
+    public static unsafe IAMTimelineObjPtr* TimelineObjPtrConstruct(IAMTimelineObjPtr* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IAMTimelineObj* TimelineObjPtrGet(fe* self)
+    public static unsafe IAMTimelineObj* TimelineObjPtrGet(IAMTimelineObjPtr* self)
     {
         return (IAMTimelineObj*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe ff* MediaDetPtrConstruct(ff* self)
+    public static unsafe IMediaDetPtr* MediaDetPtrConstruct(IMediaDetPtr* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IMediaDet* MediaDetPtrGet(ff* self)
+    public static unsafe IMediaDet* MediaDetPtrGet(IMediaDetPtr* self)
     {
         return (IMediaDet*)*(int*)self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe fg* RenderEnginePtrConstruct(fg* self)
+    public static unsafe IRenderEnginePtr* RenderEnginePtrConstruct(IRenderEnginePtr* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe IRenderEngine* RenderEnginePtrGet(fg* self)
+    public static unsafe IRenderEngine* RenderEnginePtrGet(IRenderEnginePtr* self)
     {
         return (IRenderEngine*)*(int*)self;
     }
@@ -181,7 +181,7 @@ internal partial class Module
     /// by exactly one ByteArrayRootDestroy.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gh* ByteArrayRootConstruct(gh* self, System.Byte[] t)
+    public static unsafe ByteArrayRoot* ByteArrayRootConstruct(ByteArrayRoot* self, System.Byte[] t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -194,7 +194,7 @@ internal partial class Module
     /// other accessors must not be used, because they rebuild a GCHandle from the slot without
     /// checking it.
     /// </summary>
-    public static unsafe void ByteArrayRootDestroy(gh* self)
+    public static unsafe void ByteArrayRootDestroy(ByteArrayRoot* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -209,7 +209,7 @@ internal partial class Module
     /// handle from ByteArrayRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gh* ByteArrayRootAssign(gh* self, System.Byte[] t)
+    public static unsafe ByteArrayRoot* ByteArrayRootAssign(ByteArrayRoot* self, System.Byte[] t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -222,7 +222,7 @@ internal partial class Module
     /// ByteArrayRootGet and ByteArrayRootDeref return the same current target. The result is null
     /// if the target was set to null.
     /// </summary>
-    public static unsafe System.Byte[] ByteArrayRootGet(gh* self)
+    public static unsafe System.Byte[] ByteArrayRootGet(ByteArrayRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -230,7 +230,7 @@ internal partial class Module
         return (System.Byte[])handle.Target;
     }
 
-    public static unsafe System.Byte[] ByteArrayRootDeref(gh* self)
+    public static unsafe System.Byte[] ByteArrayRootDeref(ByteArrayRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -243,7 +243,7 @@ internal partial class Module
     /// reachable but not pinned, and BitmapRootDestroy frees the handle once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gi* BitmapRootConstruct(gi* self, System.Drawing.Bitmap t)
+    public static unsafe BitmapRoot* BitmapRootConstruct(BitmapRoot* self, System.Drawing.Bitmap t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -251,7 +251,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void BitmapRootDestroy(gi* self)
+    public static unsafe void BitmapRootDestroy(BitmapRoot* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -265,7 +265,7 @@ internal partial class Module
     /// The slot must already hold a live handle from BitmapRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gi* BitmapRootAssign(gi* self, System.Drawing.Bitmap t)
+    public static unsafe BitmapRoot* BitmapRootAssign(BitmapRoot* self, System.Drawing.Bitmap t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -274,7 +274,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe System.Drawing.Bitmap BitmapRootGet(gi* self)
+    public static unsafe System.Drawing.Bitmap BitmapRootGet(BitmapRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -282,7 +282,7 @@ internal partial class Module
         return (System.Drawing.Bitmap)handle.Target;
     }
 
-    public static unsafe System.Drawing.Bitmap BitmapRootDeref(gi* self)
+    public static unsafe System.Drawing.Bitmap BitmapRootDeref(BitmapRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -295,7 +295,7 @@ internal partial class Module
     /// once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gj* BitmapDataRootConstruct(gj* self, System.Drawing.Imaging.BitmapData t)
+    public static unsafe BitmapDataRoot* BitmapDataRootConstruct(BitmapDataRoot* self, System.Drawing.Imaging.BitmapData t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -303,7 +303,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void BitmapDataRootDestroy(gj* self)
+    public static unsafe void BitmapDataRootDestroy(BitmapDataRoot* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -317,7 +317,7 @@ internal partial class Module
     /// The slot must already hold a live handle from BitmapDataRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gj* BitmapDataRootAssign(gj* self, System.Drawing.Imaging.BitmapData t)
+    public static unsafe BitmapDataRoot* BitmapDataRootAssign(BitmapDataRoot* self, System.Drawing.Imaging.BitmapData t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -326,7 +326,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe System.Drawing.Imaging.BitmapData BitmapDataRootGet(gj* self)
+    public static unsafe System.Drawing.Imaging.BitmapData BitmapDataRootGet(BitmapDataRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -334,7 +334,7 @@ internal partial class Module
         return (System.Drawing.Imaging.BitmapData)handle.Target;
     }
 
-    public static unsafe System.Drawing.Imaging.BitmapData BitmapDataRootDeref(gj* self)
+    public static unsafe System.Drawing.Imaging.BitmapData BitmapDataRootDeref(BitmapDataRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -491,7 +491,7 @@ internal partial class Module
     /// not close or dispose the stream.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gk* StreamRootConstruct(gk* self, System.IO.Stream t)
+    public static unsafe StreamRoot* StreamRootConstruct(StreamRoot* self, System.IO.Stream t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -499,7 +499,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void StreamRootDestroy(gk* self)
+    public static unsafe void StreamRootDestroy(StreamRoot* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -509,7 +509,7 @@ internal partial class Module
         *(int*)self = 0;
     }
 
-    public static unsafe System.IO.Stream StreamRootGet(gk* self)
+    public static unsafe System.IO.Stream StreamRootGet(StreamRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -517,7 +517,7 @@ internal partial class Module
         return (System.IO.Stream)handle.Target;
     }
 
-    public static unsafe System.IO.Stream StreamRootDeref(gk* self)
+    public static unsafe System.IO.Stream StreamRootDeref(StreamRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -530,7 +530,7 @@ internal partial class Module
     /// handle once.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gl* UnmanagedDataRootConstruct(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
+    public static unsafe UnmanagedDataRoot* UnmanagedDataRootConstruct(UnmanagedDataRoot* self, TeldaZo.SyroLix.IUnmanagedData t)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(t);
         System.IntPtr handlePtr = (System.IntPtr)handle;
@@ -538,7 +538,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void UnmanagedDataRootDestroy(gl* self)
+    public static unsafe void UnmanagedDataRootDestroy(UnmanagedDataRoot* self)
     {
         System.Runtime.InteropServices.GCHandle handle;
         System.IntPtr handlePtr;
@@ -552,7 +552,7 @@ internal partial class Module
     /// The slot must already hold a live handle from UnmanagedDataRootConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe gl* UnmanagedDataRootAssign(gl* self, TeldaZo.SyroLix.IUnmanagedData t)
+    public static unsafe UnmanagedDataRoot* UnmanagedDataRootAssign(UnmanagedDataRoot* self, TeldaZo.SyroLix.IUnmanagedData t)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -561,7 +561,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe TeldaZo.SyroLix.IUnmanagedData UnmanagedDataRootGet(gl* self)
+    public static unsafe TeldaZo.SyroLix.IUnmanagedData UnmanagedDataRootGet(UnmanagedDataRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -569,7 +569,7 @@ internal partial class Module
         return (TeldaZo.SyroLix.IUnmanagedData)handle.Target;
     }
 
-    public static unsafe TeldaZo.SyroLix.IUnmanagedData UnmanagedDataRootDeref(gl* self)
+    public static unsafe TeldaZo.SyroLix.IUnmanagedData UnmanagedDataRootDeref(UnmanagedDataRoot* self)
     {
         System.IntPtr handlePtr;
         handlePtr = new System.IntPtr(*(int*)self);
@@ -784,7 +784,7 @@ internal partial class Module
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool PersistStreamPtrEqualsNull(dz* self, int @null)
+    public static unsafe bool PersistStreamPtrEqualsNull(IPersistStreamPtr* self, int @null)
     {
         if (@null != 0)
             _com_issue_error(-2147467261);
@@ -796,7 +796,7 @@ internal partial class Module
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool VfwCompressDialogsPtrEqualsNull(ei* self, int @null)
+    public static unsafe bool VfwCompressDialogsPtrEqualsNull(IAMVfwCompressDialogsPtr* self, int @null)
     {
         if (@null != 0)
             _com_issue_error(-2147467261);
@@ -808,7 +808,7 @@ internal partial class Module
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool VideoCompressionPtrEqualsNull(ej* self, int @null)
+    public static unsafe bool VideoCompressionPtrEqualsNull(IAMVideoCompressionPtr* self, int @null)
     {
         if (@null != 0)
             _com_issue_error(-2147467261);
