@@ -785,7 +785,7 @@ internal unsafe partial class Module
 		return *(int*)self != 0;
 	}
 
-	public static ea* EnumFiltersPtrConstruct(ea* self, int nullValue)
+	public static IEnumFiltersPtr* EnumFiltersPtrConstruct(IEnumFiltersPtr* self, int nullValue)
 	{
 		*(int*)self = 0;
 		if (nullValue != 0)
@@ -795,7 +795,7 @@ internal unsafe partial class Module
 		return self;
 	}
 
-	public static IEnumFilters* EnumFiltersPtrDeref(ea* self)
+	public static IEnumFilters* EnumFiltersPtrDeref(IEnumFiltersPtr* self)
 	{
 		if (*(int*)self == 0)
 		{

@@ -338,11 +338,11 @@ internal partial class Module {
         parts[3] = -1917765639;
         return guid;
     }
-    public static unsafe al* Construct(al* comPtr) {
+    public static unsafe IUnknownPtr* Construct(IUnknownPtr* comPtr) {
         *(int*)comPtr = 0;
         return comPtr;
     }
-    public static unsafe IUnknown* GetInterface(al* comPtr) {
+    public static unsafe IUnknown* GetInterface(IUnknownPtr* comPtr) {
         // A null interface pointer raises a COM error instead of being returned, so callers never
         // receive null.
         if (*(int*)comPtr == 0) {
@@ -375,7 +375,7 @@ internal partial class Module {
     public static unsafe dralaro.Imaging.ImagingManager* GetManager(boost.an* managerPtr) {
         return (dralaro.Imaging.ImagingManager*)(*(int*)managerPtr);
     }
-    public static unsafe di* Construct(di* root, System.Drawing.Bitmap t) {
+    public static unsafe BitmapRoot* Construct(BitmapRoot* root, System.Drawing.Bitmap t) {
         // A normal (not pinned) handle keeps the object alive until Destroy frees it. Its value is
         // stored in 32 bits, and ToInt32 throws if the value doesn't fit.
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc((object)t);
@@ -383,7 +383,7 @@ internal partial class Module {
         *(int*)root = pointer.ToInt32();
         return root;
     }
-    public static unsafe void Destroy(di* root) {
+    public static unsafe void Destroy(BitmapRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         handle.Free();
         *(int*)root = 0;
@@ -392,40 +392,40 @@ internal partial class Module {
     /// This retargets the existing handle without allocating a new one. The root must already hold
     /// a handle from Construct, and Destroy frees it once.
     /// </summary>
-    public static unsafe di* Assign(di* root, System.Drawing.Bitmap t) {
+    public static unsafe BitmapRoot* Assign(BitmapRoot* root, System.Drawing.Bitmap t) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         handle.Target = (object)t;
         return root;
     }
-    public static unsafe System.Drawing.Bitmap GetBitmap(di* root) {
+    public static unsafe System.Drawing.Bitmap GetBitmap(BitmapRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         return (System.Drawing.Bitmap)handle.Target;
     }
-    public static unsafe System.Drawing.Bitmap ToBitmap(di* root) {
+    public static unsafe System.Drawing.Bitmap ToBitmap(BitmapRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         return (System.Drawing.Bitmap)handle.Target;
     }
-    public static unsafe dj* Construct(dj* root, System.Drawing.Imaging.BitmapData t) {
+    public static unsafe BitmapDataRoot* Construct(BitmapDataRoot* root, System.Drawing.Imaging.BitmapData t) {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         System.IntPtr pointer = (System.IntPtr)handle;
         *(int*)root = pointer.ToInt32();
         return root;
     }
-    public static unsafe void Destroy(dj* root) {
+    public static unsafe void Destroy(BitmapDataRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         handle.Free();
         *(int*)root = 0;
     }
-    public static unsafe dj* Assign(dj* root, System.Drawing.Imaging.BitmapData t) {
+    public static unsafe BitmapDataRoot* Assign(BitmapDataRoot* root, System.Drawing.Imaging.BitmapData t) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         handle.Target = (object)t;
         return root;
     }
-    public static unsafe System.Drawing.Imaging.BitmapData GetBitmapData(dj* root) {
+    public static unsafe System.Drawing.Imaging.BitmapData GetBitmapData(BitmapDataRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         return (System.Drawing.Imaging.BitmapData)handle.Target;
     }
-    public static unsafe System.Drawing.Imaging.BitmapData ToBitmapData(dj* root) {
+    public static unsafe System.Drawing.Imaging.BitmapData ToBitmapData(BitmapDataRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         return (System.Drawing.Imaging.BitmapData)handle.Target;
     }
@@ -492,27 +492,27 @@ internal partial class Module {
     public static unsafe dralaro.Imaging.ortho_data_layout_n_t* AsLayout(dralaro.Imaging.ao* layout) {
         return (dralaro.Imaging.ortho_data_layout_n_t*)layout;
     }
-    public static unsafe dk* Construct(dk* root, System.Drawing.Graphics t) {
+    public static unsafe GraphicsRoot* Construct(GraphicsRoot* root, System.Drawing.Graphics t) {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         System.IntPtr pointer = (System.IntPtr)handle;
         *(int*)root = pointer.ToInt32();
         return root;
     }
-    public static unsafe void Destroy(dk* root) {
+    public static unsafe void Destroy(GraphicsRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         handle.Free();
         *(int*)root = 0;
     }
-    public static unsafe dk* Assign(dk* root, System.Drawing.Graphics t) {
+    public static unsafe GraphicsRoot* Assign(GraphicsRoot* root, System.Drawing.Graphics t) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         handle.Target = (object)t;
         return root;
     }
-    public static unsafe System.Drawing.Graphics GetGraphics(dk* root) {
+    public static unsafe System.Drawing.Graphics GetGraphics(GraphicsRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         return (System.Drawing.Graphics)handle.Target;
     }
-    public static unsafe System.Drawing.Graphics ToGraphics(dk* root) {
+    public static unsafe System.Drawing.Graphics ToGraphics(GraphicsRoot* root) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root);
         return (System.Drawing.Graphics)handle.Target;
     }

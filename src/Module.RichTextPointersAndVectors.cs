@@ -95,21 +95,21 @@ internal partial class Module {
         return point;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bv* InitTextHostPtr(bv* ptr) {
+    public static unsafe ITextHostPtr* InitTextHostPtr(ITextHostPtr* ptr) {
         *(int*)ptr = 0;
         return ptr;
     }
-    public static unsafe dralaro.Win32.RichEdit.ITextHost* GetTextHost(bv* ptr) {
+    public static unsafe dralaro.Win32.RichEdit.ITextHost* GetTextHost(ITextHostPtr* ptr) {
         // Unlike GetTextServices, this returns the raw slot without a null check, so the result
         // may be null.
         return (dralaro.Win32.RichEdit.ITextHost*)(*(int*)ptr);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bu* InitTextServicesPtr(bu* ptr) {
+    public static unsafe ITextServicesPtr* InitTextServicesPtr(ITextServicesPtr* ptr) {
         *(int*)ptr = 0;
         return ptr;
     }
-    public static unsafe dralaro.Win32.RichEdit.ITextServices* GetTextServices(bu* ptr) {
+    public static unsafe dralaro.Win32.RichEdit.ITextServices* GetTextServices(ITextServicesPtr* ptr) {
         // A null interface pointer is reported through _com_issue_error with this code instead of
         // being returned.
         if (*(int*)ptr == 0) {
@@ -117,7 +117,7 @@ internal partial class Module {
         }
         return (dralaro.Win32.RichEdit.ITextServices*)(*(int*)ptr);
     }
-    public static unsafe dralaro.Win32.RichEdit.ITextServices* DereferenceTextServices(bu* ptr) {
+    public static unsafe dralaro.Win32.RichEdit.ITextServices* DereferenceTextServices(ITextServicesPtr* ptr) {
         // This makes the same null check as GetTextServices, so dereferencing an empty holder
         // never yields a null interface pointer silently.
         if (*(int*)ptr == 0) {
@@ -238,7 +238,7 @@ internal partial class Module {
         return (byte*)color;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe cc* InitGraphicsPathRoot(cc* root, System.Drawing.Drawing2D.GraphicsPath t) {
+    public static unsafe GraphicsPathRoot* InitGraphicsPathRoot(GraphicsPathRoot* root, System.Drawing.Drawing2D.GraphicsPath t) {
         System.Runtime.InteropServices.GCHandle handle;
         // This allocates a normal, non-pinned GCHandle. The root keeps the path alive but does not
         // fix its address, and the handle must be released with FreeGraphicsPathRoot.
@@ -249,7 +249,7 @@ internal partial class Module {
         return root;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe cc* InitGraphicsPathRoot(cc* root, cc* r) {
+    public static unsafe GraphicsPathRoot* InitGraphicsPathRoot(GraphicsPathRoot* root, GraphicsPathRoot* r) {
         System.Runtime.InteropServices.GCHandle handle, allocated;
         nint sourcePtr;
         sourcePtr = default(nint);
@@ -264,7 +264,7 @@ internal partial class Module {
         *(int*)root = handlePtr.ToInt32();
         return root;
     }
-    public static unsafe void FreeGraphicsPathRoot(cc* root) {
+    public static unsafe void FreeGraphicsPathRoot(GraphicsPathRoot* root) {
         System.Runtime.InteropServices.GCHandle handle;
         nint handlePtr;
         handlePtr = default(nint);
@@ -276,14 +276,14 @@ internal partial class Module {
         toFree.Free();
         *(int*)root = 0;
     }
-    public static unsafe System.Drawing.Drawing2D.GraphicsPath GetGraphicsPath(cc* root) {
+    public static unsafe System.Drawing.Drawing2D.GraphicsPath GetGraphicsPath(GraphicsPathRoot* root) {
         nint handlePtr;
         handlePtr = default(nint);
         handlePtr = new System.IntPtr(*(int*)root);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)handlePtr;
         return (System.Drawing.Drawing2D.GraphicsPath)handle.Target;
     }
-    public static unsafe System.Drawing.Drawing2D.GraphicsPath DereferenceGraphicsPath(cc* root) {
+    public static unsafe System.Drawing.Drawing2D.GraphicsPath DereferenceGraphicsPath(GraphicsPathRoot* root) {
         nint handlePtr;
         handlePtr = default(nint);
         handlePtr = new System.IntPtr(*(int*)root);
@@ -471,7 +471,7 @@ internal partial class Module {
         return (byte*)(*(int*)range + (int)idx);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dw* InitByteArrayRoot(dw* root, byte[] t) {
+    public static unsafe ByteArrayRoot* InitByteArrayRoot(ByteArrayRoot* root, byte[] t) {
         System.Runtime.InteropServices.GCHandle handle;
         System.Runtime.InteropServices.GCHandle allocated = System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         handle = allocated;
@@ -479,7 +479,7 @@ internal partial class Module {
         *(int*)root = handlePtr.ToInt32();
         return root;
     }
-    public static unsafe void FreeByteArrayRoot(dw* root) {
+    public static unsafe void FreeByteArrayRoot(ByteArrayRoot* root) {
         System.Runtime.InteropServices.GCHandle handle;
         nint handlePtr;
         handlePtr = default(nint);
@@ -490,7 +490,7 @@ internal partial class Module {
         *(int*)root = 0;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dw* AssignByteArrayRoot(dw* root, byte[] t) {
+    public static unsafe ByteArrayRoot* AssignByteArrayRoot(ByteArrayRoot* root, byte[] t) {
         nint handlePtr;
         handlePtr = default(nint);
         handlePtr = new System.IntPtr(*(int*)root);
@@ -500,14 +500,14 @@ internal partial class Module {
         handle.Target = (object)t;
         return root;
     }
-    public static unsafe byte[] GetByteArray(dw* root) {
+    public static unsafe byte[] GetByteArray(ByteArrayRoot* root) {
         nint handlePtr;
         handlePtr = default(nint);
         handlePtr = new System.IntPtr(*(int*)root);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)handlePtr;
         return (byte[])handle.Target;
     }
-    public static unsafe byte[] DereferenceByteArray(dw* root) {
+    public static unsafe byte[] DereferenceByteArray(ByteArrayRoot* root) {
         nint handlePtr;
         handlePtr = default(nint);
         handlePtr = new System.IntPtr(*(int*)root);
@@ -560,7 +560,7 @@ internal partial class Module {
         return differ != 0;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe ea* InitStreamRoot(ea* root, System.IO.Stream t) {
+    public static unsafe StreamRoot* InitStreamRoot(StreamRoot* root, System.IO.Stream t) {
         System.Runtime.InteropServices.GCHandle handle;
         System.Runtime.InteropServices.GCHandle allocated = System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         handle = allocated;
@@ -568,7 +568,7 @@ internal partial class Module {
         *(int*)root = handlePtr.ToInt32();
         return root;
     }
-    public static unsafe void FreeStreamRoot(ea* root) {
+    public static unsafe void FreeStreamRoot(StreamRoot* root) {
         System.Runtime.InteropServices.GCHandle handle;
         nint handlePtr;
         handlePtr = default(nint);
@@ -578,14 +578,14 @@ internal partial class Module {
         toFree.Free();
         *(int*)root = 0;
     }
-    public static unsafe System.IO.Stream GetStream(ea* root) {
+    public static unsafe System.IO.Stream GetStream(StreamRoot* root) {
         nint handlePtr;
         handlePtr = default(nint);
         handlePtr = new System.IntPtr(*(int*)root);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)handlePtr;
         return (System.IO.Stream)handle.Target;
     }
-    public static unsafe System.IO.Stream DereferenceStream(ea* root) {
+    public static unsafe System.IO.Stream DereferenceStream(StreamRoot* root) {
         nint handlePtr;
         handlePtr = default(nint);
         handlePtr = new System.IntPtr(*(int*)root);

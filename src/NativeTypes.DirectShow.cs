@@ -81,6 +81,7 @@ public struct BitmapRoot { }
 public struct BitmapDataRoot { }
 public struct StreamRoot { }
 public struct UnmanagedDataRoot { }
+public struct IEnumFiltersPtr { }
 public struct gq { }
 public struct guid_less { }
 public struct gy { }

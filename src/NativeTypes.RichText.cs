@@ -2,14 +2,11 @@
 // native code gives its helper types. Only pointers to them are passed.
 using System.Runtime.InteropServices;
 
-public struct al { }
 public struct bt { }
-public struct bu { }
-public struct bv { }
-public struct cc { }
-public struct di { }
-public struct dj { }
-public struct dk { }
+public struct ITextServicesPtr { }
+public struct ITextHostPtr { }
+public struct GraphicsPathRoot { }
+public struct GraphicsRoot { }
 namespace dralaro
 {
     public struct ag { }
@@ -68,8 +65,6 @@ namespace dralaro
         }
     }
 }
-public struct dw { }
-public struct ea { }
 namespace TeldaZo
 {
     namespace TextServices
