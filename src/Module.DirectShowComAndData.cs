@@ -1002,10 +1002,10 @@ internal partial class Module{
 	}
 
 
-	/// Return Type: fl*
+	/// Return Type: ortho_data_layout_2_t*
 	///a: BitmapLocker*
-	///b: fl*
-	public static unsafe dralaro.Imaging.fl* BitmapLockerLayout(dralaro.NET.System.Drawing.BitmapLocker* a, dralaro.Imaging.fl* b) {
+	///b: ortho_data_layout_2_t*
+	public static unsafe dralaro.Imaging.ortho_data_layout_2_t* BitmapLockerLayout(dralaro.NET.System.Drawing.BitmapLocker* a, dralaro.Imaging.ortho_data_layout_2_t* b) {
 		System.Runtime.InteropServices.GCHandle dataHandle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*((int*)a + 1));
 		System.Drawing.Imaging.BitmapData data = (System.Drawing.Imaging.BitmapData)dataHandle.Target;
 		// This turns bits per pixel into bytes per pixel, so 32 bpp gives 4. Any format under 8
@@ -1079,8 +1079,8 @@ internal partial class Module{
 #region Drawing transform function stubs
 internal partial class Module{
 	/// Return Type: System.Drawing.Drawing2D.Matrix
-	///trans: cd*
-	public static unsafe System.Drawing.Drawing2D.Matrix ToMatrix(dralaro.geometry.cd* trans) {
+	///trans: affine_transform*
+	public static unsafe System.Drawing.Drawing2D.Matrix ToMatrix(dralaro.geometry.affine_transform* trans) {
 		// The source transform is stored as two rows, (m11, m21, dx) then (m12, m22, dy), so x' =
 		// t0*x + t1*y + t2 and y' = t3*x + t4*y + t5. GDI+ takes the arguments in the order (m11,
 		// m12, m21, m22, dx, dy), hence the 0,3,1,4,2,5 indexing. A shift by (5, 7) is stored as
@@ -1089,10 +1089,10 @@ internal partial class Module{
 	}
 
 
-	/// Return Type: cd*
-	///a: cd*
+	/// Return Type: affine_transform*
+	///a: affine_transform*
 	///matrix: System.Drawing.Drawing2D.Matrix
-	public static unsafe dralaro.geometry.cd* FromMatrix(dralaro.geometry.cd* a, System.Drawing.Drawing2D.Matrix matrix) {
+	public static unsafe dralaro.geometry.affine_transform* FromMatrix(dralaro.geometry.affine_transform* a, System.Drawing.Drawing2D.Matrix matrix) {
 		// This is the inverse of ToMatrix. Elements arrive as m11, m12, m21, m22, dx, dy and are
 		// spread back into the two-row layout, so a round trip keeps only float precision.
 		float[] elements = matrix.Elements;
@@ -1107,8 +1107,8 @@ internal partial class Module{
 
 
 	/// Return Type: System.Drawing.Imaging.ColorMatrix
-	///trans: fq*
-	public static unsafe System.Drawing.Imaging.ColorMatrix ToColorMatrix(dralaro.geometry.fq* trans) {
+	///trans: color_transform*
+	public static unsafe System.Drawing.Imaging.ColorMatrix ToColorMatrix(dralaro.geometry.color_transform* trans) {
 		// Each group of five source values becomes one column of the ColorMatrix, which transposes
 		// it. The source computes output channel k from its row k, while GDI+ multiplies a row
 		// colour vector by the matrix. For example, values[4], the constant term of channel 0,

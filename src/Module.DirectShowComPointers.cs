@@ -86,7 +86,7 @@ internal unsafe partial class Module
 		return *(double*)((byte*)self + 8);
 	}
 
-	public static dralaro.geometry.cd* AffineMatrixConstruct(dralaro.geometry.cd* self, double m00, double m01, double t0, double m10, double m11, double t1)
+	public static dralaro.geometry.affine_transform* AffineMatrixConstruct(dralaro.geometry.affine_transform* self, double m00, double m01, double t0, double m10, double m11, double t1)
 	{
 		*(double*)self = m00;
 		*(double*)((byte*)self + 8) = m01;
@@ -139,28 +139,28 @@ internal unsafe partial class Module
 		return (dralaro.I_DataBuffer**)result;
 	}
 
-	public static dralaro.cf* CharRangeConstruct(dralaro.cf* self)
+	public static dralaro.wchar_range* CharRangeConstruct(dralaro.wchar_range* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 
-	public static dralaro.cf* CharRangeConstruct(dralaro.cf* self, char* beg, char* end)
+	public static dralaro.wchar_range* CharRangeConstruct(dralaro.wchar_range* self, char* beg, char* end)
 	{
 		*(int*)self = (int)beg;
 		*(int*)((byte*)self + 4) = (int)end;
 		return self;
 	}
 
-	public static uint CharRangeLength(dralaro.cf* self)
+	public static uint CharRangeLength(dralaro.wchar_range* self)
 	{
 		// Byte span between the two stored char pointers, halved because each char is 2 bytes;
 		// e.g. begin 0x1000, end 0x100A gives 10 bytes, so length 5.
 		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 1);
 	}
 
-	public static char* CharRangeBegin(dralaro.cf* self)
+	public static char* CharRangeBegin(dralaro.wchar_range* self)
 	{
 		return (char*)(*(int*)self);
 	}
@@ -260,14 +260,14 @@ internal unsafe partial class Module
 		return null;
 	}
 
-	public static dralaro.cs* ByteRangeCopy(dralaro.cs* self, dralaro.cs* other)
+	public static dralaro.byte_range* ByteRangeCopy(dralaro.byte_range* self, dralaro.byte_range* other)
 	{
 		*(int*)self = *(int*)other;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
 		return self;
 	}
 
-	public static uint ByteRangeSize(dralaro.cs* self)
+	public static uint ByteRangeSize(dralaro.byte_range* self)
 	{
 		// Size is end minus begin in bytes; for an empty default range both are zero, giving 0.
 		return (uint)(*(int*)((byte*)self + 4) - *(int*)self);
@@ -276,7 +276,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// No bounds check; idx must be below ByteRangeSize.
 	/// </summary>
-	public static byte* ByteRangeAt(dralaro.cs* self, uint idx)
+	public static byte* ByteRangeAt(dralaro.byte_range* self, uint idx)
 	{
 		return (byte*)(*(int*)self + (int)idx);
 	}

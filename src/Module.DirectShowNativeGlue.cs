@@ -24,7 +24,7 @@ internal unsafe partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void cwn(std.dw.const_iterator* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern dralaro.geometry.fq* ColorTransformAssign(dralaro.geometry.fq* self, dralaro.operation.identity op);
+    public static extern dralaro.geometry.color_transform* ColorTransformAssign(dralaro.geometry.color_transform* self, dralaro.operation.identity op);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void DataRangeVectorLengthError(std.cv* self);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]

@@ -135,7 +135,7 @@ internal unsafe partial class Module
 		return _Ptr + _Count;
 	}
 
-	public static double* MatrixRef25(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef25(dralaro.geometry.color_transform* matrix)
 	{
 		// Index 25 lies past the 0 to 24 read by MatrixGet, so this matrix spans at least 26
 		// doubles.
@@ -532,282 +532,282 @@ internal unsafe partial class Module
 		return point;
 	}
 
-	public static double AffineGet0(dralaro.geometry.cd* matrix)
+	public static double AffineGet0(dralaro.geometry.affine_transform* matrix)
 	{
 		return *(double*)matrix;
 	}
 
-	public static double AffineGet3(dralaro.geometry.cd* matrix)
+	public static double AffineGet3(dralaro.geometry.affine_transform* matrix)
 	{
 		return *((double*)matrix + 3);
 	}
 
-	public static double AffineGet1(dralaro.geometry.cd* matrix)
+	public static double AffineGet1(dralaro.geometry.affine_transform* matrix)
 	{
 		return *((double*)matrix + 1);
 	}
 
-	public static double AffineGet4(dralaro.geometry.cd* matrix)
+	public static double AffineGet4(dralaro.geometry.affine_transform* matrix)
 	{
 		return *((double*)matrix + 4);
 	}
 
-	public static double AffineGet2(dralaro.geometry.cd* matrix)
+	public static double AffineGet2(dralaro.geometry.affine_transform* matrix)
 	{
 		return *((double*)matrix + 2);
 	}
 
-	public static double AffineGet5(dralaro.geometry.cd* matrix)
+	public static double AffineGet5(dralaro.geometry.affine_transform* matrix)
 	{
 		return *((double*)matrix + 5);
 	}
 
-	public static double MatrixGet0(dralaro.geometry.fq* matrix)
+	public static double MatrixGet0(dralaro.geometry.color_transform* matrix)
 	{
 		return *(double*)matrix;
 	}
 
-	public static double MatrixGet1(dralaro.geometry.fq* matrix)
+	public static double MatrixGet1(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 1);
 	}
 
-	public static double MatrixGet2(dralaro.geometry.fq* matrix)
+	public static double MatrixGet2(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 2);
 	}
 
-	public static double MatrixGet3(dralaro.geometry.fq* matrix)
+	public static double MatrixGet3(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 3);
 	}
 
-	public static double MatrixGet4(dralaro.geometry.fq* matrix)
+	public static double MatrixGet4(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 4);
 	}
 
-	public static double MatrixGet5(dralaro.geometry.fq* matrix)
+	public static double MatrixGet5(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 5);
 	}
 
-	public static double MatrixGet6(dralaro.geometry.fq* matrix)
+	public static double MatrixGet6(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 6);
 	}
 
-	public static double MatrixGet7(dralaro.geometry.fq* matrix)
+	public static double MatrixGet7(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 7);
 	}
 
-	public static double MatrixGet8(dralaro.geometry.fq* matrix)
+	public static double MatrixGet8(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 8);
 	}
 
-	public static double MatrixGet9(dralaro.geometry.fq* matrix)
+	public static double MatrixGet9(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 9);
 	}
 
-	public static double MatrixGet10(dralaro.geometry.fq* matrix)
+	public static double MatrixGet10(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 10);
 	}
 
-	public static double MatrixGet11(dralaro.geometry.fq* matrix)
+	public static double MatrixGet11(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 11);
 	}
 
-	public static double MatrixGet12(dralaro.geometry.fq* matrix)
+	public static double MatrixGet12(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 12);
 	}
 
-	public static double MatrixGet13(dralaro.geometry.fq* matrix)
+	public static double MatrixGet13(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 13);
 	}
 
-	public static double MatrixGet14(dralaro.geometry.fq* matrix)
+	public static double MatrixGet14(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 14);
 	}
 
-	public static double MatrixGet15(dralaro.geometry.fq* matrix)
+	public static double MatrixGet15(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 15);
 	}
 
-	public static double MatrixGet16(dralaro.geometry.fq* matrix)
+	public static double MatrixGet16(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 16);
 	}
 
-	public static double MatrixGet17(dralaro.geometry.fq* matrix)
+	public static double MatrixGet17(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 17);
 	}
 
-	public static double MatrixGet18(dralaro.geometry.fq* matrix)
+	public static double MatrixGet18(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 18);
 	}
 
-	public static double MatrixGet19(dralaro.geometry.fq* matrix)
+	public static double MatrixGet19(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 19);
 	}
 
-	public static double MatrixGet20(dralaro.geometry.fq* matrix)
+	public static double MatrixGet20(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 20);
 	}
 
-	public static double MatrixGet21(dralaro.geometry.fq* matrix)
+	public static double MatrixGet21(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 21);
 	}
 
-	public static double MatrixGet22(dralaro.geometry.fq* matrix)
+	public static double MatrixGet22(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 22);
 	}
 
-	public static double MatrixGet23(dralaro.geometry.fq* matrix)
+	public static double MatrixGet23(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 23);
 	}
 
-	public static double MatrixGet24(dralaro.geometry.fq* matrix)
+	public static double MatrixGet24(dralaro.geometry.color_transform* matrix)
 	{
 		return *((double*)matrix + 24);
 	}
 
-	public static double* MatrixRef0(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef0(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix;
 	}
 
-	public static double* MatrixRef5(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef5(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 5;
 	}
 
-	public static double* MatrixRef10(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef10(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 10;
 	}
 
-	public static double* MatrixRef15(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef15(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 15;
 	}
 
-	public static double* MatrixRef20(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef20(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 20;
 	}
 
-	public static double* MatrixRef1(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef1(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 1;
 	}
 
-	public static double* MatrixRef6(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef6(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 6;
 	}
 
-	public static double* MatrixRef11(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef11(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 11;
 	}
 
-	public static double* MatrixRef16(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef16(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 16;
 	}
 
-	public static double* MatrixRef21(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef21(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 21;
 	}
 
-	public static double* MatrixRef2(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef2(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 2;
 	}
 
-	public static double* MatrixRef7(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef7(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 7;
 	}
 
-	public static double* MatrixRef12(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef12(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 12;
 	}
 
-	public static double* MatrixRef17(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef17(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 17;
 	}
 
-	public static double* MatrixRef22(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef22(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 22;
 	}
 
-	public static double* MatrixRef3(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef3(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 3;
 	}
 
-	public static double* MatrixRef8(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef8(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 8;
 	}
 
-	public static double* MatrixRef13(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef13(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 13;
 	}
 
-	public static double* MatrixRef18(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef18(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 18;
 	}
 
-	public static double* MatrixRef23(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef23(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 23;
 	}
 
-	public static double* MatrixRef4(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef4(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 4;
 	}
 
-	public static double* MatrixRef9(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef9(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 9;
 	}
 
-	public static double* MatrixRef14(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef14(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 14;
 	}
 
-	public static double* MatrixRef19(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef19(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 19;
 	}
 
-	public static double* MatrixRef24(dralaro.geometry.fq* matrix)
+	public static double* MatrixRef24(dralaro.geometry.color_transform* matrix)
 	{
 		return (double*)matrix + 24;
 	}
@@ -846,32 +846,32 @@ internal unsafe partial class Module
 		return (char*)@new(_Count << 1);
 	}
 
-	public static double* AffineRef0(dralaro.geometry.cd* matrix)
+	public static double* AffineRef0(dralaro.geometry.affine_transform* matrix)
 	{
 		return (double*)matrix;
 	}
 
-	public static double* AffineRef1(dralaro.geometry.cd* matrix)
+	public static double* AffineRef1(dralaro.geometry.affine_transform* matrix)
 	{
 		return (double*)matrix + 1;
 	}
 
-	public static double* AffineRef2(dralaro.geometry.cd* matrix)
+	public static double* AffineRef2(dralaro.geometry.affine_transform* matrix)
 	{
 		return (double*)matrix + 2;
 	}
 
-	public static double* AffineRef3(dralaro.geometry.cd* matrix)
+	public static double* AffineRef3(dralaro.geometry.affine_transform* matrix)
 	{
 		return (double*)matrix + 3;
 	}
 
-	public static double* AffineRef4(dralaro.geometry.cd* matrix)
+	public static double* AffineRef4(dralaro.geometry.affine_transform* matrix)
 	{
 		return (double*)matrix + 4;
 	}
 
-	public static double* AffineRef5(dralaro.geometry.cd* matrix)
+	public static double* AffineRef5(dralaro.geometry.affine_transform* matrix)
 	{
 		return (double*)matrix + 5;
 	}

@@ -347,7 +347,7 @@ internal partial class Module
     /// zero.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.Imaging.fm* Section2Construct(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* Section2Construct(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -359,13 +359,13 @@ internal partial class Module
     /// Passes 2 as the dimension count to byt, together with the data, type and layout.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.Imaging.fm* Section2Construct(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* Section2Construct(dralaro.Imaging.ortho_data_section_2_t* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
     {
         ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
         return self;
     }
 
-    public static unsafe void Section2Extract(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect)
+    public static unsafe void Section2Extract(dralaro.Imaging.ortho_data_section_2_t* self, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect)
     {
         ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)self, max_dim, data_sect);
     }
@@ -374,17 +374,17 @@ internal partial class Module
     /// Uses the dimension count stored at offset 0 as max_dim, the same value that Section2NumDim
     /// returns.
     /// </summary>
-    public static unsafe void Section2Extract(dralaro.Imaging.fm* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
+    public static unsafe void Section2Extract(dralaro.Imaging.ortho_data_section_2_t* self, dralaro.Imaging.ortho_data_section_n_t* data_sect)
     {
         ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)self, (uint)*(int*)self, data_sect);
     }
 
-    public static unsafe uint Section2NumDim(dralaro.Imaging.fm* self)
+    public static unsafe uint Section2NumDim(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         return (uint)*(int*)self;
     }
 
-    public static unsafe byte* Section2DataPtr(dralaro.Imaging.fm* self)
+    public static unsafe byte* Section2DataPtr(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         return (byte*)*(int*)((nint)self + 4);
     }
@@ -393,32 +393,32 @@ internal partial class Module
     /// Replaces only the data pointer at offset 4. The type descriptor at offset 8 is left as it
     /// was.
     /// </summary>
-    public static unsafe dralaro.Imaging.fm* Section2SetDataPtr(dralaro.Imaging.fm* self, byte* data_ptr)
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* Section2SetDataPtr(dralaro.Imaging.ortho_data_section_2_t* self, byte* data_ptr)
     {
         *(int*)((nint)self + 4) = (int)data_ptr;
         return self;
     }
 
-    public static unsafe dralaro.numeric_data_descriptor* Section2Descriptor(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.numeric_data_descriptor* Section2Descriptor(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         return (dralaro.numeric_data_descriptor*)*(int*)((nint)self + 8);
     }
 
-    public static unsafe uint Section2GetSize(dralaro.Imaging.fm* self)
+    public static unsafe uint Section2GetSize(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         return ortho_data_section_get_size((dralaro.Imaging.ortho_data_section_n_t*)self);
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_size_n_t* Section2MaxSizes(dralaro.Imaging.fm* self, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size)
+    public static unsafe dralaro.Imaging.ortho_data_size_n_t* Section2MaxSizes(dralaro.Imaging.ortho_data_section_2_t* self, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size)
     {
         return compute_max_sizes(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)self, size);
     }
 
     /// <summary>
-    /// fm begins with the section fields, so the same address can serve as a section pointer.
-    /// Section2ToBase and Section2ToBaseConst make the same cast.
+    /// ortho_data_section_2_t begins with the section fields, so the same address can serve as a
+    /// section pointer. Section2ToBase and Section2ToBaseConst make the same cast.
     /// </summary>
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2AsSection(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2AsSection(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         return (dralaro.Imaging.ortho_data_section_n_t*)self;
     }
@@ -429,7 +429,7 @@ internal partial class Module
     /// negative values can be stored.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.Imaging.fl* Layout2Construct(dralaro.Imaging.fl* self, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
+    public static unsafe dralaro.Imaging.ortho_data_layout_2_t* Layout2Construct(dralaro.Imaging.ortho_data_layout_2_t* self, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
     {
         *(int*)self = 2;
         *(int*)((nint)self + 4) = offset;
@@ -441,7 +441,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* Layout2AsLayout(dralaro.Imaging.fl* self)
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* Layout2AsLayout(dralaro.Imaging.ortho_data_layout_2_t* self)
     {
         return (dralaro.Imaging.ortho_data_layout_n_t*)self;
     }
@@ -450,20 +450,20 @@ internal partial class Module
     /// Copies 25 doubles, 200 bytes, from [t2, t2 + 200) into this object.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.geometry.fq* ColorTransformCopyConstruct(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
+    public static unsafe dralaro.geometry.color_transform* ColorTransformCopyConstruct(dralaro.geometry.color_transform* self, dralaro.geometry.color_transform* t2)
     {
         copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, default(std._Scalar_ptr_iterator_tag));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.geometry.fq* ColorTransformConstruct(dralaro.geometry.fq* self, dralaro.operation.identity op)
+    public static unsafe dralaro.geometry.color_transform* ColorTransformConstruct(dralaro.geometry.color_transform* self, dralaro.operation.identity op)
     {
         ColorTransformAssign(self, op);
         return self;
     }
 
-    public static unsafe int IntHolderValue(dralaro.fr* self)
+    public static unsafe int IntHolderValue(dralaro.int_holder* self)
     {
         return *(int*)self;
     }
@@ -472,7 +472,7 @@ internal partial class Module
     /// The point count is the byte distance from first to last divided by 8, the size of a
     /// tagPOINT, so 24 bytes apart gives 3.
     /// </summary>
-    public static unsafe uint PointListSize(dralaro.fs* self)
+    public static unsafe uint PointListSize(dralaro.point_list* self)
     {
         return (uint)(*(int*)((nint)self + 4) - *(int*)self >> 3);
     }
@@ -481,7 +481,7 @@ internal partial class Module
     /// There is no bounds check: idx must be below the count from PointListSize, or the pointer
     /// lands past the stored points.
     /// </summary>
-    public static unsafe tagPOINT* PointListAt(dralaro.fs* self, uint idx)
+    public static unsafe tagPOINT* PointListAt(dralaro.point_list* self, uint idx)
     {
         return (tagPOINT*)((int)(idx * (uint)8) + *(int*)self);
     }
@@ -607,7 +607,7 @@ internal partial class Module
     /// Stores six doubles at 8-byte steps in the order m00, m01, t0, m10, m11, t1: two rows of a
     /// 2-by-3 matrix, each ending with its translation.
     /// </summary>
-    public static unsafe dralaro.geometry.cd* AffineTransformConstruct(dralaro.geometry.cd* self, double m00, double m01, double t0, double m10, double m11, double t1)
+    public static unsafe dralaro.geometry.affine_transform* AffineTransformConstruct(dralaro.geometry.affine_transform* self, double m00, double m01, double t0, double m10, double m11, double t1)
     {
         *(double*)self = m00;
         *(double*)((nint)self + 8) = m01;
@@ -892,17 +892,17 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2ToBase(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2ToBase(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         return (dralaro.Imaging.ortho_data_section_n_t*)self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2ToBaseConst(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* Section2ToBaseConst(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         return (dralaro.Imaging.ortho_data_section_n_t*)self;
     }
 
-    public static unsafe dralaro.Imaging.fm* Section2Init(dralaro.Imaging.fm* self)
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* Section2Init(dralaro.Imaging.ortho_data_section_2_t* self)
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -910,7 +910,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe dralaro.Imaging.fm* Section2Init(dralaro.Imaging.fm* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* Section2Init(dralaro.Imaging.ortho_data_section_2_t* self, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout)
     {
         ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)self, 2, data_ptr, type_desc, data_layout);
         return self;
@@ -920,7 +920,7 @@ internal partial class Module
     /// Writes the same 28 bytes as Layout2Construct but takes the dimension count from the caller.
     /// Only two length and stride pairs are written, whatever num_dim is.
     /// </summary>
-    public static unsafe dralaro.Imaging.fl* Layout2Init(dralaro.Imaging.fl* self, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
+    public static unsafe dralaro.Imaging.ortho_data_layout_2_t* Layout2Init(dralaro.Imaging.ortho_data_layout_2_t* self, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1)
     {
         *(int*)self = (int)num_dim;
         *(int*)((nint)self + 4) = offset;
@@ -932,7 +932,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* Layout2ToBase(dralaro.Imaging.fl* self)
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* Layout2ToBase(dralaro.Imaging.ortho_data_layout_2_t* self)
     {
         return (dralaro.Imaging.ortho_data_layout_n_t*)self;
     }
@@ -940,7 +940,7 @@ internal partial class Module
     /// <summary>
     /// Makes the same 200-byte copy as ColorTransformCopyConstruct.
     /// </summary>
-    public static unsafe dralaro.geometry.fq* ColorTransformAssign(dralaro.geometry.fq* self, dralaro.geometry.fq* t2)
+    public static unsafe dralaro.geometry.color_transform* ColorTransformAssign(dralaro.geometry.color_transform* self, dralaro.geometry.color_transform* t2)
     {
         copy_doubles((double*)t2, (double*)((nint)t2 + 200), (double*)self, default(std._Scalar_ptr_iterator_tag));
         return self;
@@ -1139,12 +1139,12 @@ internal partial class Module
     {
     }
 
-    public static unsafe double* ColorTransformBegin(dralaro.geometry.fq* self)
+    public static unsafe double* ColorTransformBegin(dralaro.geometry.color_transform* self)
     {
         return (double*)self;
     }
 
-    public static unsafe double* ColorTransformBeginConst(dralaro.geometry.fq* self)
+    public static unsafe double* ColorTransformBeginConst(dralaro.geometry.color_transform* self)
     {
         return (double*)self;
     }
@@ -1152,7 +1152,7 @@ internal partial class Module
     /// <summary>
     /// Returns the position one past the last of the 25 doubles.
     /// </summary>
-    public static unsafe double* ColorTransformEnd(dralaro.geometry.fq* self)
+    public static unsafe double* ColorTransformEnd(dralaro.geometry.color_transform* self)
     {
         return (double*)((nint)self + 200);
     }
@@ -1161,16 +1161,16 @@ internal partial class Module
     /// Writes 0.0 into each of the 25 doubles between self and self + 200. end never equals self,
     /// so the loop always runs 25 times.
     /// </summary>
-    public static unsafe dralaro.geometry.fq* ColorTransformAssign(dralaro.geometry.fq* self, dralaro.operation.zero zero)
+    public static unsafe dralaro.geometry.color_transform* ColorTransformAssign(dralaro.geometry.color_transform* self, dralaro.operation.zero zero)
     {
-        dralaro.geometry.fq* cursor = self;
-        dralaro.geometry.fq* end = (dralaro.geometry.fq*)((nint)self + 200);
+        dralaro.geometry.color_transform* cursor = self;
+        dralaro.geometry.color_transform* end = (dralaro.geometry.color_transform*)((nint)self + 200);
         if (self != end)
         {
             do
             {
                 *(double*)cursor = 0;
-                cursor = (dralaro.geometry.fq*)((nint)cursor + 8);
+                cursor = (dralaro.geometry.color_transform*)((nint)cursor + 8);
             }
             while (cursor != end);
         }

@@ -112,7 +112,7 @@ internal partial class Module {
         }
         *(sbyte*)((byte*)locker + 8) = 0;
     }
-    public static unsafe dralaro.Imaging.ao* GetDataLayout(dralaro.NET.System.Drawing.BitmapLocker* locker, dralaro.Imaging.ao* layout) {
+    public static unsafe dralaro.Imaging.ortho_data_layout_2_t* GetDataLayout(dralaro.NET.System.Drawing.BitmapLocker* locker, dralaro.Imaging.ortho_data_layout_2_t* layout) {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((byte*)locker + 4));
         System.Drawing.Imaging.BitmapData data = (System.Drawing.Imaging.BitmapData)handle.Target;
         // Bits per pixel are divided by 8. For example, 32bpp gives 4 and 24bpp gives 3, but any
@@ -433,52 +433,52 @@ internal partial class Module {
     /// Dimension count, data pointer and type descriptor start at zero, so a default section has no
     /// data.
     /// </summary>
-    public static unsafe dralaro.Imaging.ap* Construct(dralaro.Imaging.ap* section) {
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* Construct(dralaro.Imaging.ortho_data_section_2_t* section) {
         *(int*)((byte*)section + 4) = 0;
         *(int*)((byte*)section + 8) = 0;
         *(int*)section = 0;
         return section;
     }
-    public static unsafe dralaro.Imaging.ap* Construct(dralaro.Imaging.ap* section, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout) {
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* Construct(dralaro.Imaging.ortho_data_section_2_t* section, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout) {
         ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)section, 2u, data_ptr, type_desc, data_layout);
         return section;
     }
-    public static unsafe void CopySection(dralaro.Imaging.ap* section, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect) {
+    public static unsafe void CopySection(dralaro.Imaging.ortho_data_section_2_t* section, uint max_dim, dralaro.Imaging.ortho_data_section_n_t* data_sect) {
         ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)section, max_dim, data_sect);
     }
     /// <summary>
     /// The stored dimension count serves as the limit for the copy.
     /// </summary>
-    public static unsafe void CopySection(dralaro.Imaging.ap* section, dralaro.Imaging.ortho_data_section_n_t* data_sect) {
+    public static unsafe void CopySection(dralaro.Imaging.ortho_data_section_2_t* section, dralaro.Imaging.ortho_data_section_n_t* data_sect) {
         ortho_data_section_get_section((dralaro.Imaging.ortho_data_section_n_t*)section, (uint)(*(int*)section), data_sect);
     }
-    public static unsafe uint GetDimensionCount(dralaro.Imaging.ap* section) {
+    public static unsafe uint GetDimensionCount(dralaro.Imaging.ortho_data_section_2_t* section) {
         return (uint)(*(int*)section);
     }
-    public static unsafe byte* GetDataPointer(dralaro.Imaging.ap* section) {
+    public static unsafe byte* GetDataPointer(dralaro.Imaging.ortho_data_section_2_t* section) {
         return (byte*)(*(int*)((byte*)section + 4));
     }
-    public static unsafe dralaro.Imaging.ap* SetDataPointer(dralaro.Imaging.ap* section, byte* data_ptr) {
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* SetDataPointer(dralaro.Imaging.ortho_data_section_2_t* section, byte* data_ptr) {
         *(int*)((byte*)section + 4) = (int)data_ptr;
         return section;
     }
-    public static unsafe dralaro.numeric_data_descriptor* GetTypeDescriptor(dralaro.Imaging.ap* section) {
+    public static unsafe dralaro.numeric_data_descriptor* GetTypeDescriptor(dralaro.Imaging.ortho_data_section_2_t* section) {
         return (dralaro.numeric_data_descriptor*)(*(int*)((byte*)section + 8));
     }
-    public static unsafe uint GetElementCount(dralaro.Imaging.ap* section) {
+    public static unsafe uint GetElementCount(dralaro.Imaging.ortho_data_section_2_t* section) {
         return ortho_data_section_get_size((dralaro.Imaging.ortho_data_section_n_t*)section);
     }
-    public static unsafe dralaro.Imaging.ortho_data_size_n_t* GetDataSize(dralaro.Imaging.ap* section, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size) {
+    public static unsafe dralaro.Imaging.ortho_data_size_n_t* GetDataSize(dralaro.Imaging.ortho_data_section_2_t* section, uint max_dim, dralaro.Imaging.ortho_data_size_n_t* size) {
         return compute_max_sizes(max_dim, (dralaro.Imaging.ortho_data_section_n_t*)section, size);
     }
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* AsSection(dralaro.Imaging.ap* section) {
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* AsSection(dralaro.Imaging.ortho_data_section_2_t* section) {
         return (dralaro.Imaging.ortho_data_section_n_t*)section;
     }
     /// <summary>
     /// This always describes two dimensions. Each dimension is a length followed by a signed step,
     /// placed after the offset and element size.
     /// </summary>
-    public static unsafe dralaro.Imaging.ao* Construct(dralaro.Imaging.ao* layout, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1) {
+    public static unsafe dralaro.Imaging.ortho_data_layout_2_t* Construct(dralaro.Imaging.ortho_data_layout_2_t* layout, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1) {
         int* fields = (int*)layout;
         fields[0] = 2;
         fields[1] = offset;
@@ -489,7 +489,7 @@ internal partial class Module {
         fields[6] = s_1;
         return layout;
     }
-    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* AsLayout(dralaro.Imaging.ao* layout) {
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* AsLayout(dralaro.Imaging.ortho_data_layout_2_t* layout) {
         return (dralaro.Imaging.ortho_data_layout_n_t*)layout;
     }
     public static unsafe GraphicsRoot* Construct(GraphicsRoot* root, System.Drawing.Graphics t) {
@@ -560,31 +560,31 @@ internal partial class Module {
         *(int*)((byte*)value + 4) = 0;
         return value;
     }
-    public static unsafe dralaro.ax* Construct(dralaro.ax* range) {
+    public static unsafe dralaro.wchar_range* Construct(dralaro.wchar_range* range) {
         *(int*)range = 0;
         *(int*)((byte*)range + 4) = 0;
         return range;
     }
-    public static unsafe dralaro.ax* Construct(dralaro.ax* range, char* beg, char* end) {
+    public static unsafe dralaro.wchar_range* Construct(dralaro.wchar_range* range, char* beg, char* end) {
         *(int*)range = (int)beg;
         *(int*)((byte*)range + 4) = (int)end;
         return range;
     }
-    public static unsafe dralaro.ax* Assign(dralaro.ax* range, char* beg, char* end) {
+    public static unsafe dralaro.wchar_range* Assign(dralaro.wchar_range* range, char* beg, char* end) {
         *(int*)range = (int)beg;
         *(int*)((byte*)range + 4) = (int)end;
         return range;
     }
-    public static unsafe uint GetLength(dralaro.ax* range) {
+    public static unsafe uint GetLength(dralaro.wchar_range* range) {
         // The byte distance is halved because each char is two bytes. For example, begin 0x1000
         // and end 0x100A give 5. An empty range of two zeros gives 0, and GetSize returns the same
         // value.
         return (uint)(*(int*)((byte*)range + 4) - *(int*)range >> 1);
     }
-    public static unsafe uint GetSize(dralaro.ax* range) {
+    public static unsafe uint GetSize(dralaro.wchar_range* range) {
         return (uint)(*(int*)((byte*)range + 4) - *(int*)range >> 1);
     }
-    public static unsafe char* GetBegin(dralaro.ax* range) {
+    public static unsafe char* GetBegin(dralaro.wchar_range* range) {
         return (char*)(*(int*)range);
     }
     public static unsafe ATL.dn* Construct(ATL.dn* array) {

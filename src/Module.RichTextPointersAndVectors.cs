@@ -448,25 +448,25 @@ internal partial class Module {
         *(byte*)((nint)color + 3) = alpha;
         return color;
     }
-    public static unsafe uint GetPointCount(dralaro.cn* points) {
+    public static unsafe uint GetPointCount(dralaro.point_list* points) {
         // Points are 8 bytes each (two ints). An end minus begin of 24 gives 3. No null check is
         // made, unlike the vector size helpers.
         return (uint)(*(int*)((nint)points + 4) - *(int*)points >> 3);
     }
-    public static unsafe tagPOINT* GetPointAt(dralaro.cn* points, uint idx) {
+    public static unsafe tagPOINT* GetPointAt(dralaro.point_list* points, uint idx) {
         // The index is not checked against GetPointCount.
         return (tagPOINT*)((int)(idx * 8u) + *(int*)points);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe dralaro.cl* CopyByteRange(dralaro.cl* range, dralaro.cl* r2) {
+    public static unsafe dralaro.byte_range* CopyByteRange(dralaro.byte_range* range, dralaro.byte_range* r2) {
         *(int*)range = *(int*)r2;
         *(int*)((nint)range + 4) = *(int*)((nint)r2 + 4);
         return range;
     }
-    public static unsafe uint GetByteRangeSize(dralaro.cl* range) {
+    public static unsafe uint GetByteRangeSize(dralaro.byte_range* range) {
         return (uint)(*(int*)((nint)range + 4) - *(int*)range);
     }
-    public static unsafe byte* GetByteAt(dralaro.cl* range, uint idx) {
+    public static unsafe byte* GetByteAt(dralaro.byte_range* range, uint idx) {
         // The index is not checked against GetByteRangeSize.
         return (byte*)(*(int*)range + (int)idx);
     }
@@ -514,7 +514,7 @@ internal partial class Module {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)handlePtr;
         return (byte[])handle.Target;
     }
-    public static unsafe int GetStoredValue(dralaro.cu* value) {
+    public static unsafe int GetStoredValue(dralaro.int_holder* value) {
         return *(int*)value;
     }
     public static unsafe std.cw.const_iterator* GetDataRangeBegin(std.cw* vector, std.cw.const_iterator* iterator) {
@@ -657,19 +657,19 @@ internal partial class Module {
     public static unsafe dralaro.dh* ConstructDh(dralaro.dh* value) {
         return value;
     }
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* AsDataSection(dralaro.Imaging.ap* section) {
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* AsDataSection(dralaro.Imaging.ortho_data_section_2_t* section) {
         return (dralaro.Imaging.ortho_data_section_n_t*)section;
     }
-    public static unsafe dralaro.Imaging.ortho_data_section_n_t* AsConstDataSection(dralaro.Imaging.ap* section) {
+    public static unsafe dralaro.Imaging.ortho_data_section_n_t* AsConstDataSection(dralaro.Imaging.ortho_data_section_2_t* section) {
         return (dralaro.Imaging.ortho_data_section_n_t*)section;
     }
-    public static unsafe dralaro.Imaging.ap* InitDataSection(dralaro.Imaging.ap* section) {
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* InitDataSection(dralaro.Imaging.ortho_data_section_2_t* section) {
         *(int*)((nint)section + 4) = 0;
         *(int*)((nint)section + 8) = 0;
         *(int*)section = 0;
         return section;
     }
-    public static unsafe dralaro.Imaging.ap* InitDataSection(dralaro.Imaging.ap* section, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout) {
+    public static unsafe dralaro.Imaging.ortho_data_section_2_t* InitDataSection(dralaro.Imaging.ortho_data_section_2_t* section, byte* data_ptr, dralaro.numeric_data_descriptor* type_desc, dralaro.Imaging.ortho_data_layout_n_t* data_layout) {
         // The 2 passed to alx is the dimension count, matching the two axis lengths and strides
         // set by InitDataLayout.
         ortho_data_section_ctor((dralaro.Imaging.ortho_data_section_n_t*)section, 2u, data_ptr, type_desc, data_layout);
@@ -679,7 +679,7 @@ internal partial class Module {
     /// The layout is stored as dimension count, element offset, element size, and then a length and
     /// stride for each of the two axes.
     /// </summary>
-    public static unsafe dralaro.Imaging.ao* InitDataLayout(dralaro.Imaging.ao* layout, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1) {
+    public static unsafe dralaro.Imaging.ortho_data_layout_2_t* InitDataLayout(dralaro.Imaging.ortho_data_layout_2_t* layout, uint num_dim, int offset, uint elem_size, uint l_0, int s_0, uint l_1, int s_1) {
         *(int*)layout = (int)num_dim;
         *(int*)((nint)layout + 4) = offset;
         *(int*)((nint)layout + 8) = (int)elem_size;
@@ -689,7 +689,7 @@ internal partial class Module {
         *(int*)((nint)layout + 24) = s_1;
         return layout;
     }
-    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* AsDataLayout(dralaro.Imaging.ao* layout) {
+    public static unsafe dralaro.Imaging.ortho_data_layout_n_t* AsDataLayout(dralaro.Imaging.ortho_data_layout_2_t* layout) {
         return (dralaro.Imaging.ortho_data_layout_n_t*)layout;
     }
     public static unsafe double* GetMatrixData(dralaro.geometry.av* matrix) {

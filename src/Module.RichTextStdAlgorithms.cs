@@ -126,33 +126,33 @@ internal partial class Module
     }
 
     // Value converters
-    public static unsafe void Convert(dralaro.ev* converter, byte* src, byte* dst)
+    public static unsafe void Convert(dralaro.byte_to_byte* converter, byte* src, byte* dst)
     {
         *dst = *src;
     }
 
-    public static unsafe void Convert(dralaro.ew* converter, int* src, int* dst)
+    public static unsafe void Convert(dralaro.int_to_int* converter, int* src, int* dst)
     {
         *dst = *src;
     }
 
-    public static unsafe void Convert(dralaro.ex* converter, int* src, double* dst)
+    public static unsafe void Convert(dralaro.int_to_double* converter, int* src, double* dst)
     {
         *dst = *src;
     }
 
     // Rounds and saturates to the byte range
-    public static unsafe void Convert(dralaro.ey* converter, double* src, byte* dst)
+    public static unsafe void Convert(dralaro.double_to_byte* converter, double* src, byte* dst)
     {
         *dst = ClampToByte(RoundToInt(*src));
     }
 
-    public static unsafe void Convert(dralaro.ez* converter, float* src, double* dst)
+    public static unsafe void Convert(dralaro.float_to_double* converter, float* src, double* dst)
     {
         *dst = *src;
     }
 
-    public static unsafe void Convert(dralaro.fa* converter, double* src, float* dst)
+    public static unsafe void Convert(dralaro.double_to_float* converter, double* src, float* dst)
     {
         *dst = (float)*src;
     }
@@ -182,7 +182,7 @@ internal partial class Module
     }
 
     // Gets the [begin, end) range of a point vector
-    public static unsafe void GetRange(std.dt* vector, dralaro.cn* range)
+    public static unsafe void GetRange(std.dt* vector, dralaro.point_list* range)
     {
         // Reads the vector's first-element pointer at offset 4 and its end pointer at offset 8.
         // This assumes 4-byte pointers.
@@ -201,7 +201,7 @@ internal partial class Module
     }
 
     // Gets the [begin, end) range of a byte vector
-    public static unsafe void GetRange(std.dv* vector, dralaro.cl* range)
+    public static unsafe void GetRange(std.dv* vector, dralaro.byte_range* range)
     {
         byte* first = *(byte**)((byte*)vector + 4);
         uint count = 0u;
@@ -220,13 +220,13 @@ internal partial class Module
         return HandleEMFRecord(lpData, hDC, lpHTable, lpEMFR, nObj);
     }
 
-    public static unsafe void SetRange(dralaro.cn* range, tagPOINT* begin, tagPOINT* end)
+    public static unsafe void SetRange(dralaro.point_list* range, tagPOINT* begin, tagPOINT* end)
     {
         *(tagPOINT**)range = begin;
         *(tagPOINT**)((byte*)range + 4) = end;
     }
 
-    public static unsafe void SetRange(dralaro.cl* range, byte* begin, byte* end)
+    public static unsafe void SetRange(dralaro.byte_range* range, byte* begin, byte* end)
     {
         *(byte**)range = begin;
         *(byte**)((byte*)range + 4) = end;
@@ -403,12 +403,12 @@ internal partial class Module
         return range;
     }
 
-    public static unsafe void Convert(dralaro.fb* converter, int* src, byte* dst)
+    public static unsafe void Convert(dralaro.int_to_byte* converter, int* src, byte* dst)
     {
         *dst = ClampToByte(*src);
     }
 
-    public static unsafe void Convert(dralaro.fc* converter, double* src, double* dst)
+    public static unsafe void Convert(dralaro.double_to_double* converter, double* src, double* dst)
     {
         *dst = *src;
     }

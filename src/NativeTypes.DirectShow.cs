@@ -21,28 +21,18 @@ namespace dralaro
     {
         public struct guid_less { }
     }
-    public struct cs { }
     public struct db { }
     public struct dj { }
     public struct ds { }
     public struct en { }
     public struct fi { }
-    public struct fr { }
-    public struct fs { }
     public struct fz { }
     namespace geometry
     {
-        public struct cd { }
         public struct eq { }
-        public struct fq { }
     }
     public struct gq { }
     public struct gy { }
-    namespace Imaging
-    {
-        public struct fl { }
-        public struct fm { }
-    }
 }
 public struct ds { }
 public struct IUnknownPtr { }

@@ -11,39 +11,27 @@ namespace dralaro
 {
     public struct ag { }
     public struct aw { }
-    public struct ax { }
     public struct bw { }
     public struct cd { }
     public struct cf { }
     public struct ch { }
     public struct cj { }
     public struct ck { }
-    public struct cl { }
-    public struct cn { }
     public struct cr { }
-    public struct cu { }
     public struct df { }
     public struct dh { }
     public struct dq { }
-    public struct ev { }
-    public struct ew { }
-    public struct ex { }
-    public struct ey { }
-    public struct ez { }
-    public struct fa { }
-    public struct fb { }
-    public struct fc { }
+    public struct byte_to_byte { }
+    public struct int_to_int { }
+    public struct double_to_byte { }
+    public struct float_to_double { }
+    public struct int_to_byte { }
     namespace geometry
     {
         public struct ah { }
         public struct ai { }
         public struct av { }
         public struct bq { }
-    }
-    namespace Imaging
-    {
-        public struct ao { }
-        public struct ap { }
     }
     namespace NET
     {
