@@ -1,5 +1,5 @@
 // Stand-in for QuickTime for Windows (QTML), which can't be had here. The native records are
-// declared for the pointers that the code passes; the calls that the jobs reach keep the movies,
+// declared for the pointers that the code passes; the calls that the library makes keep the movies,
 // tracks, media, handles, atom containers, components and time bases they create in a table, with
 // a movie's rate, time base and user data, creation and modification dates, inserted segments,
 // references between tracks and an exporter's settings, and answer from it, with QuickTime's error
