@@ -483,7 +483,7 @@ internal partial class Module
     /// </summary>
     public static unsafe tagPOINT* PointListAt(dralaro.point_list* self, uint idx)
     {
-        return (tagPOINT*)((int)(idx * (uint)8) + *(int*)self);
+        return (tagPOINT*)((int)(idx * 8u) + *(int*)self);
     }
 
     /// <summary>
@@ -649,10 +649,10 @@ internal partial class Module
             // Larger requests go to DataRangeVectorLengthError before anything is allocated.
             if (_Capacity > 357913941)
                 DataRangeVectorLengthError(self);
-            int buffer = (int)@new(_Capacity * (uint)12);
+            int buffer = (int)@new(_Capacity * 12u);
             *(int*)((nint)self + 4) = buffer;
             *(int*)((nint)self + 8) = buffer;
-            *(int*)((nint)self + 12) = buffer + (int)(_Capacity * (uint)12);
+            *(int*)((nint)self + 12) = buffer + (int)(_Capacity * 12u);
             return true;
         }
     }
@@ -720,7 +720,7 @@ internal partial class Module
     /// </summary>
     public static unsafe char* CharArrayAt(boost.gn* self, uint i)
     {
-        return (char*)((nint)self + (int)(i * (uint)2));
+        return (char*)((nint)self + (int)(i * 2u));
     }
 
     public static void crb()
@@ -864,10 +864,10 @@ internal partial class Module
             // allocating.
             if (_Capacity > 2147483647)
                 CharVectorLengthError(self);
-            int buffer = (int)@new(_Capacity * (uint)2);
+            int buffer = (int)@new(_Capacity * 2u);
             *(int*)((nint)self + 4) = buffer;
             *(int*)((nint)self + 8) = buffer;
-            *(int*)((nint)self + 12) = buffer + (int)(_Capacity * (uint)2);
+            *(int*)((nint)self + 12) = buffer + (int)(_Capacity * 2u);
             return true;
         }
     }
@@ -992,7 +992,7 @@ internal partial class Module
     /// </summary>
     public static unsafe dralaro.managed_data_range* DataRangeAllocatorAllocate(std.ge* self, uint _Count)
     {
-        return (dralaro.managed_data_range*)@new(_Count * (uint)12);
+        return (dralaro.managed_data_range*)@new(_Count * 12u);
     }
 
     public static unsafe sbyte* NodeIsNil(std.go._Node* _Pnode)
