@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 using System.Security;
 
 /// <summary>
-/// The product's native DirectShow glue that the DirectShow wrappers call and that no part defines.
+/// The product's native DirectShow glue that the DirectShow wrappers call; its bodies are not in
+/// this code base.
 /// </summary>
 internal unsafe partial class Module
 {

@@ -4,7 +4,8 @@ using System.Security;
 using TeldaZo.TextServices;
 
 /// <summary>
-/// The product's native text-services functions that the rich-text code calls and that no part defines.
+/// The product's native text-services functions that the rich-text code calls; their bodies are
+/// not in this code base.
 /// </summary>
 internal unsafe partial class Module
 {
