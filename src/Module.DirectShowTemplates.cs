@@ -596,7 +596,7 @@ internal partial class Module
     /// <summary>
     /// x is stored at offset 0 and y at offset 8.
     /// </summary>
-    public static unsafe dralaro.fz* VectorConstruct(dralaro.fz* self, double x_, double y_)
+    public static unsafe dralaro.fz* PointConstruct(dralaro.fz* self, double x_, double y_)
     {
         *(double*)self = x_;
         *(double*)((nint)self + 8) = y_;
@@ -951,12 +951,12 @@ internal partial class Module
         return (char*)*(int*)self;
     }
 
-    public static unsafe double* VectorXRef(dralaro.fz* self)
+    public static unsafe double* PointXRef(dralaro.fz* self)
     {
         return (double*)self;
     }
 
-    public static unsafe double* VectorYRef(dralaro.fz* self)
+    public static unsafe double* PointYRef(dralaro.fz* self)
     {
         return (double*)((nint)self + 8);
     }
