@@ -14,8 +14,9 @@ internal partial class Module {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe boost.bp* CopyIntrusivePtr(boost.bp* ptr, boost.bp* rhs) {
-        // The pointee address is copied before the count is touched, so the new holder already
-        // owns it when ref_count_add_ref is called. A null source leaves a null copy and skips the count.
+        // The pointee address is copied before the count is touched, so the new holder already owns
+        // it when ref_count_add_ref is called. A null source leaves a null copy and skips the
+        // count.
         int target = *(int*)rhs;
         *(int*)ptr = target;
         if (target != 0) {
@@ -29,9 +30,9 @@ internal partial class Module {
         uint raw = (uint)(*(int*)ptr);
         if (raw != 0u) {
             target = (int)raw;
-            // Only the holder whose decrement makes ref_count_release return zero tears the object down. It runs
-            // DestroyCountedObject and then frees the memory, in that order, so the object's cleanup sees valid
-            // storage.
+            // Only the holder whose decrement makes ref_count_release return zero tears the object
+            // down. It runs DestroyCountedObject and then frees the memory, in that order, so the
+            // object's cleanup sees valid storage.
             if (ref_count_release((dralaro.synchronized_ref_count*)target) == 0) {
                 DestroyCountedObject(target);
                 delete((void*)target);
@@ -778,8 +779,8 @@ internal partial class Module {
         if (_Capacity == 0u) {
             return false;
         }
-        // Above this count, doubling into a byte count would overflow 32 bits, so CharVectorLengthError is called
-        // first.
+        // Above this count, doubling into a byte count would overflow 32 bits, so
+        // CharVectorLengthError is called first.
         if (2147483647u < _Capacity) {
             CharVectorLengthError(vector);
         }
@@ -843,8 +844,8 @@ internal partial class Module {
         if (_Capacity == 0u) {
             return false;
         }
-        // Above this count, multiplying by 8 would overflow 32 bits, so PathEntryVectorLengthError is called before any
-        // allocation.
+        // Above this count, multiplying by 8 would overflow 32 bits, so PathEntryVectorLengthError
+        // is called before any allocation.
         if (536870911u < _Capacity) {
             PathEntryVectorLengthError(vector);
         }

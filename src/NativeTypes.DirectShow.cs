@@ -97,7 +97,8 @@ namespace TeldaZo
     }
 }
 
-// Namespaces that the DirectShow files import; the parts of the product that filled them are not in this code base.
+// Namespaces that the DirectShow files import; the parts of the product that filled them are not in
+// this code base.
 namespace TeldaZo.Multimedia.Exceptions { }
 namespace TeldaZo.Multimedia.Util { }
 namespace TeldaZo.Multimedia.DirectShow.Util { }
